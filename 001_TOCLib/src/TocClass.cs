@@ -18,7 +18,7 @@ namespace TOCLib
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("26395C64-7951-4F17-B5A5-4325CC2BE52C")]
     [TypeLibType(((short)(34)))]
-    public class TocClass : _DToc, Toc, _DTocEvents_Event
+    public partial class TocClass : _DToc, Toc, _DTocEvents_Event
     {
         
         /// <summary>

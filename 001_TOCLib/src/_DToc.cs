@@ -14,7 +14,7 @@ namespace TOCLib
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
-    public interface _DToc
+    public partial interface _DToc
     {
         /// <summary>
         /// DispIds run upward one per member from here. A new member needs an unused id, because

@@ -14,7 +14,7 @@ namespace TOCLib
     /// connection. m_ConnectionPoint and m_aEventSinkHelpers are either both null (no handlers) or
     /// both set.
     /// </summary>
-    internal sealed class _DTocEvents_EventProvider : _DTocEvents_Event, System.IDisposable
+    internal sealed partial class _DTocEvents_EventProvider : _DTocEvents_Event, System.IDisposable
     {
         
         // Private class-scope variables that hold a reference to IConnectionPointContainer
