@@ -1,5 +1,4 @@
 using System;
-using HelperFunctions;
 using System.Xml.XPath;
 
 namespace velbeRia

@@ -317,7 +317,7 @@ namespace velbeRia
 		/// </summary>
 		public static xDocType GetFileType(String strDoc, out xEncodingType encoding)
 		{
-			 byte[] szDoc = Encoding.Default.GetBytes(strDoc);
+			 byte[] szDoc = Encoding.Default.GetBytes(strDoc + "\0");
 
 			 Int32 enc = 0;
 			 xDocType docType = (xDocType)FileType(szDoc, out enc);

@@ -1330,7 +1330,7 @@ namespace velbeRia
         /// Tries untitled.wbrl first, then untitled1.wbrl, untitled2.wbrl and so on, in the last
         /// opened folder, until a name does not exist.
         /// </summary>
-        private string getUniqueUntitledDoc()
+        internal string getUniqueUntitledDoc()
         {
             int i = 1;
             string newDocName = this.frmMain.LastOpenDir + "\\" + WBGlobalSettings.GetString("DOC_untitled") + ".wbrl";

@@ -260,7 +260,7 @@ namespace velbeRia
         private void newToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             
-            WizardShell.NewFileDialog fileDialog = new WizardShell.NewFileDialog(this);
+            NewFileDialog fileDialog = new NewFileDialog(this);
            
             fileDialog.Places.Add((object)0);
             fileDialog.Places.Add((object)Environment.GetFolderPath(Environment.SpecialFolder.Personal));

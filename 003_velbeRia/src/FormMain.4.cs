@@ -30,13 +30,8 @@ using System;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Windows.Forms;
-using TEControl;
-using TEParameters;
-using SiSy.Syllabification;
-using SiSy.SiSyPrefs;
 using NetSpell.SpellChecker.Dictionary;
 using NetSpell.SpellChecker;
-using MRU;
 
 namespace velbeRia
 {

@@ -43,7 +43,7 @@ namespace velbeRia
         public bool                     cliShouldDeleteMySelf = false;
 		public MRUManager				mruManager;
 		public WBTranslate				m_Translate = null;
-        private openFiledata            m_openFiledata = null;
+        private openFiledata            m_openFiledata;
         public searchAndReplace         searchAndReplace = new searchAndReplace();
         private WBList<string>			m_statusBarItems = new WBList<string>();
         private System.Windows.Forms.Timer ToolStripMessageTimer = new System.Windows.Forms.Timer();

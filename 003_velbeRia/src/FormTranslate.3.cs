@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Microsoft.Win32;
-using nvResources;
-using BrailleTranslate.Forms;
-using velbeRia.Options;
 using Wizard.UI;
 
 namespace velbeRia

@@ -211,7 +211,6 @@ namespace velbeRia
 		
 		void FormUpgrade_Load(object sender, System.EventArgs e)
 		{
-			init();
 			displayProgressInfo(false);
 			textBoxUserInfo.SelectionStart=0;
 			textBoxUserInfo.SelectionLength=0;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using velbeRia.Engine;
 using Wizard.UI;
 using System.Drawing.Design;
 
@@ -49,7 +48,7 @@ namespace velbeRia
                     int pos_x = (rectActiveScreen.Right + rectActiveScreen.Left - (r.Right - r.Left)) / 2;
                     int pos_y = (rectActiveScreen.Bottom + rectActiveScreen.Top - (r.Bottom - r.Top)) / 2;
                     WBFileDialog.SetWindowPos(parenthwnd, (int)0,
-                        pos_x, pos_y, (r.Right - r.Left), (r.Bottom - r.Top)+32, (int)(SetWindowPosFlags.SWP_NOZORDER));
+                        pos_x, pos_y, (r.Right - r.Left), (r.Bottom - r.Top)+32, (int)(SWP_NOZORDER));
                     break;
                 case WM_NOTIFY:
                     NMHDR nmh = (NMHDR)System.Runtime.InteropServices.Marshal.PtrToStructure(new IntPtr(lParam), typeof(NMHDR));

@@ -428,7 +428,7 @@ namespace velbeRia
             return AppSettings.UoM.unitPoints;
         if (pos.Equals(WBGlobalSettings.GetString("UNIT_Pt")))
             return AppSettings.UoM.unitPoints;
-        if (pos.Equals(WBGlobalSettings.GetString("UNIT_Mm")))
+        if (pos.Equals(WBGlobalSettings.GetString("UNIT_Mm").ToUpper()))
             return AppSettings.UoM.unitMM;
         if (pos.Equals(WBGlobalSettings.GetString("UNIT_In")))
             return AppSettings.UoM.unitInch;

@@ -177,7 +177,7 @@ namespace velbeRia {
 					WBFileDialog.GetWindowRect(handle,ref dlgRect);
 					nLeft = (screenRect.Right+screenRect.Left-(dlgRect.Right-dlgRect.Left))/2;
 					nTop = (screenRect.Bottom+screenRect.Top-(dlgRect.Bottom-dlgRect.Top))/2;
-					bool success = WBFileDialog.SetWindowPos(handle,0,nLeft,nTop,dlgRect.Right-dlgRect.Left,dlgRect.Bottom-dlgRect.Top+32,(uint)SET_HANDLE_FLAGS.SWP_NOZORDER);
+					bool success = WBFileDialog.SetWindowPos(handle,0,nLeft,nTop,dlgRect.Right-dlgRect.Left,dlgRect.Bottom-dlgRect.Top+32,(uint)SWP_NOZORDER);
 					int fileTypeHandle = WBFileDialog.GetDlgItem(handle,FILEFORMAT_TEXT);
 					WBFileDialog.RECT comboRect = new WBFileDialog.RECT();
 					WBFileDialog.GetWindowRect(fileTypeHandle,ref comboRect);

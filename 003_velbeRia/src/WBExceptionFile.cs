@@ -35,7 +35,7 @@ namespace velbeRia
 		}
 
 
-		public string NameFullPath
+		public new string NameFullPath
 		{
 			get
 			{

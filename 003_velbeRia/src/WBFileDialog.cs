@@ -117,6 +117,15 @@ namespace velbeRia
         protected const int FILEFORMAT_TEXT = 0x0441; // 1089
         protected const int FILENAME_TEXT = 0x0442; // 1090
         protected const int LOOKIN_TEXT = 0x0443; // 1091
+        protected const uint SS_LEFT = 0x00000000;
+
+        /// <summary>
+        /// Ids of the controls the dialogs add themselves.
+        /// </summary>
+        protected enum CDID
+        {
+            AdditionalSaveProperties = 0x04A0
+        }
 
         //CSIDL values of the folders that can be listed in the Places bar.
         public const int Desktop = 0x0000;

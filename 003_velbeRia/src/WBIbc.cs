@@ -305,6 +305,11 @@ namespace velbeRia
 			load();
 		}
 
+		public void load(string newRules, string newParameters)
+		{
+			load(newRules, newParameters, null);
+		}
+
 		/// <summary>
 		/// Reloads only when isChanged() is true; a repeated call with the same settings keeps the
 		/// loaded context.

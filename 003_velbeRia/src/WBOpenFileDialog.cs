@@ -258,8 +258,8 @@ namespace velbeRia
                     m_ComboHandle = hwndOFNCombo;
 
                     // change button text
-                    SetDlgItemText(GetParent(hdlg), (int)DialogItems.IDOK, WBGlobalSettings.GetString("MAIN_CommonDlg_OpenButton"));
-                    SetDlgItemText(GetParent(hdlg), (int)DialogItems.IDCANCEL, WBGlobalSettings.GetString("MAIN_CommonDlg_CancelButton"));
+                    SetDlgItemText(GetParent(hdlg), OK_BUTTON, WBGlobalSettings.GetString("MAIN_CommonDlg_OpenButton"));
+                    SetDlgItemText(GetParent(hdlg), CANCEL_BUTTON, WBGlobalSettings.GetString("MAIN_CommonDlg_CancelButton"));
                     SetDlgItemText(GetParent(hdlg), FILEFORMAT_TEXT, WBGlobalSettings.GetString("MAIN_CommonDlg_FileFormatText"));
                     SetDlgItemText(GetParent(hdlg), FILENAME_TEXT, WBGlobalSettings.GetString("MAIN_CommonDlg_FileNameText"));
                     SetDlgItemText(GetParent(hdlg), LOOKIN_TEXT, WBGlobalSettings.GetString("MAIN_CommonDlg_LookInText"));

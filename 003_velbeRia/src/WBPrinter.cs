@@ -471,12 +471,16 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// Uses PrinterSettings.InstalledPrinters rather than EnumPrinters. It therefore counts
-        /// every installed printer, embossers included, and does no classification by driver name.
+        /// Uses PrinterSettings.InstalledPrinters, and EnumPrinters too since Mono's list holds the
+        /// CUPS printers only. It therefore counts every installed printer, embossers included,
+        /// and does no classification by driver name.
         /// </summary>
         public static bool IsAnyPrintersInstalled()
         {
             if (PrinterSettings.InstalledPrinters.Count > 0)
+                return true;
+            WBPrinterObject[] vPrnList = enumPrinterObjects(PrinterObjectEnumFlags.PRINTER_ENUM_ALL);
+            if (vPrnList != null && vPrnList.Length > 0)
                 return true;
             return false;
         }

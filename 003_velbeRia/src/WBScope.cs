@@ -20,55 +20,55 @@ namespace velbeRia
             //
             // Localization
             //
-            if (((int)type > (int)WBAttributeType.Attribute_Localization_Start) && ((int)type < (int)WBAttributeType.Attribute_Localization_End))
+            if (((int)type > (int)WBAttributeType._LocalizeAttribute_First) && ((int)type < (int)WBAttributeType._LocalizeAttribute_Last))
                 return WBAttributeScope.Localize;
 
             // 
             // Static Style
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_StaticStyle_start) && ((int)type < (int)WBAttributeType.Attribute_StaticStyle_End))
+            if (((int)type > (int)WBAttributeType._StaticStyleAttribute_First) && ((int)type < (int)WBAttributeType._StaticStyleAttribute_Last))
                 return WBAttributeScope.StaticStyle;
 
             // 
             // Dynamic Style
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_DynamicStyle_Start) && ((int)type < (int)WBAttributeType.Attribute_DynamicStyle_End))
+            if (((int)type > (int)WBAttributeType._DynamicStyleAttribute_First) && ((int)type < (int)WBAttributeType._DynamicStyleAttribute_Last))
                 return WBAttributeScope.DynamicStyle;
 
             // 
             // Document
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_Document_Start) && ((int)type < (int)WBAttributeType.Attribute_Document_End))
+            if (((int)type > (int)WBAttributeType._DocumentAttribute_First) && ((int)type < (int)WBAttributeType._DocumentAttribute_Last))
                 return WBAttributeScope.Document;
 
             // 
             // Paragraph
             // 
-            if (((int)type > (int)WBAttributeType.Attributes_Paragraph_Start) && ((int)type < (int)WBAttributeType.Attribute_Paragraph_End))
+            if (((int)type > (int)WBAttributeType._ParagraphAttribute_First) && ((int)type < (int)WBAttributeType._ParagraphAttribute_Last))
                 return WBAttributeScope.Paragraph;
 
             // 
             // Character 
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_Character_Start) && ((int)type < (int)WBAttributeType.Attribute_Character_End))
+            if (((int)type > (int)WBAttributeType._CharacterAttribute_First) && ((int)type < (int)WBAttributeType._CharacterAttribute_Last))
                 return WBAttributeScope.Character;
 
             // 
             // Document Translation
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_DocumentTranslation_Start) && ((int)type < (int)WBAttributeType.Attribute_DocumentTranslation_End))
+            if (((int)type > (int)WBAttributeType._DocumentTranslationAttribute_First) && ((int)type < (int)WBAttributeType._DocumentTranslationAttribute_Last))
                 return WBAttributeScope.DocumentTranslation;
 
             // 
             // Paragraph Translation
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_ParagraphTranslation_Start) && ((int)type < (int)WBAttributeType.Attribute_ParagraphTranslation_End))
+            if (((int)type > (int)WBAttributeType._ParagraphTranslationAttribute_First) && ((int)type < (int)WBAttributeType._ParagraphTranslationAttribute_Last))
                 return WBAttributeScope.ParagraphTranslation;
 
             // 
             // Character Translation
             // 
-            if (((int)type > (int)WBAttributeType.Attribute_CharacterTranslation_Start) && ((int)type < (int)WBAttributeType.Attribute_CharacterTranslation_End))
+            if (((int)type > (int)WBAttributeType._CharacterTranslationAttribute_First) && ((int)type < (int)WBAttributeType._CharacterTranslationAttribute_Last))
                 return WBAttributeScope.CharacterTranslation;
 
             // Any value outside every bracket, including the marker values themselves, ends up as

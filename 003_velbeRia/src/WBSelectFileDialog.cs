@@ -256,9 +256,9 @@ namespace velbeRia
                     SetWindowText(hWndLabel, "&Braille Template:");
 
                     // set same font as for "FileType" caption
-                    Int32 hFont = SendMessage(hWndFileFormatText, (Int32)WM.GETFONT, 0, 0);
+                    Int32 hFont = SendMessage(hWndFileFormatText, WM_GETFONT, 0, 0);
                     // Gives the new label the same font as the standard file type caption.
-                    SendMessage(hWndLabel, (Int32)WM.SETFONT, hFont, 0);
+                    SendMessage(hWndLabel, WM_SETFONT, hFont, 0);
 
                     Int32 hWndFileTypeBox = GetDlgItem(hWndDialog, FILETYPE_TEXTBOX);
                     rcText = new RECT();
@@ -285,7 +285,7 @@ namespace velbeRia
                         0, //hinstance
                         0);
 
-                    SendMessage(hWndCombo, (Int32)WM.SETFONT, hFont, 0);
+                    SendMessage(hWndCombo, WM_SETFONT, hFont, 0);
 
                     String template = System.IO.Path.GetFileNameWithoutExtension(WBGlobalSettings.Settings.template.defaultTemplate);
                     // Stays 0 when the default template is not among the files, so the first

@@ -240,8 +240,15 @@ namespace LicenseGenerator
 			RSACryptoServiceProvider rsaProvider = new RSACryptoServiceProvider();
 			rsaProvider.FromXmlString(PublicKey);
 
-			bool isValid = rsaProvider.VerifyData(SignatureData, sha1Provider, Convert.FromBase64String(Key));
-			return isValid;
+			// A key that is empty or not base64 is no valid signature (it throws instead).
+			try
+			{
+				return rsaProvider.VerifyData(SignatureData, sha1Provider, Convert.FromBase64String(Key));
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 		}
 
 		internal void Save(string fileName)

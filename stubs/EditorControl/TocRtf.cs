@@ -1,0 +1,632 @@
+// Stand-in for the RTF reader and writer of the COM editor control behind TOCLib._DToc: reads and
+// writes a TocDocument with its fonts, paragraph formats, styles and page layout.
+namespace velbeRia
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.Text;
+
+    internal static class TocRtf
+    {
+        /// <summary>
+        /// RTF of [start, end) of the document.
+        /// </summary>
+        public static string Write(TocDocument doc, int start, int end)
+        {
+            List<string> faces = new List<string>();
+            List<uint> colors = new List<uint>();
+            StringBuilder body = new StringBuilder();
+            StringBuilder sheet = new StringBuilder();
+            for (int i = 0; i < doc.Styles.Count; i++)
+            {
+                TocStyle style = doc.Styles[i];
+                if (style.Deleted || style.Font == null)
+                {
+                    continue;
+                }
+                if (style.Type == TeConstants.SSTYPE_CHAR)
+                {
+                    sheet.Append("{\\*\\cs").Append(i);
+                }
+                else
+                {
+                    sheet.Append("{\\s").Append(i);
+                    WritePara(sheet, style.Para, false);
+                }
+                WriteFont(sheet, style.Font, faces, colors, false);
+                if (style.Next != i)
+                {
+                    sheet.Append("\\snext").Append(style.Next);
+                }
+                sheet.Append(' ');
+                Escape(sheet, style.Name);
+                sheet.Append(";}");
+            }
+            int line = doc.LineOf(start);
+            int font = -1;
+            body.Append("\\pard\\plain");
+            WritePara(body, doc.Para(doc.Paras[line]), true);
+            for (int i = start; i < end; i++)
+            {
+                if (doc.Fonts[i] != font)
+                {
+                    font = doc.Fonts[i];
+                    body.Append("\\plain");
+                    WriteFont(body, doc.Font(font), faces, colors, true);
+                    body.Append(' ');
+                }
+                char c = doc.Text[i];
+                if (c == '\n')
+                {
+                    body.Append("\\par\r\n\\pard\\plain");
+                    WritePara(body, doc.Para(doc.Paras[++line]), true);
+                    font = -1;
+                }
+                else
+                {
+                    Escape(body, c.ToString());
+                }
+            }
+            StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg1252\\deff0\\uc1\r\n{\\fonttbl");
+            for (int i = 0; i < faces.Count; i++)
+            {
+                rtf.Append("{\\f").Append(i).Append("\\fnil ");
+                Escape(rtf, faces[i]);
+                rtf.Append(";}");
+            }
+            rtf.Append("}\r\n{\\colortbl ;");
+            foreach (uint color in colors)
+            {
+                rtf.Append("\\red").Append(color & 0xFF).Append("\\green").Append((color >> 8) & 0xFF).Append("\\blue").Append((color >> 16) & 0xFF).Append(';');
+            }
+            rtf.Append("}\r\n{\\stylesheet").Append(sheet).Append("}\r\n");
+            rtf.Append("\\paperw").Append(doc.PaperWidth).Append("\\paperh").Append(doc.PaperHeight)
+               .Append("\\margl").Append(doc.MarginLeft).Append("\\margr").Append(doc.MarginRight)
+               .Append("\\margt").Append(doc.MarginTop).Append("\\margb").Append(doc.MarginBottom)
+               .Append("\\deftab").Append(doc.DefTabWidth).Append(doc.Landscape ? "\\landscape" : "").Append("\r\n");
+            rtf.Append(body).Append("}");
+            return rtf.ToString();
+        }
+
+        private static void WriteFont(StringBuilder rtf, TocFont font, List<string> faces, List<uint> colors, bool withStyle)
+        {
+            int face = faces.IndexOf(font.TypeFace);
+            if (face < 0)
+            {
+                face = faces.Count;
+                faces.Add(font.TypeFace);
+            }
+            rtf.Append("\\f").Append(face).Append("\\fs").Append(font.TwipsSize / 10);
+            int[] bits = { TeConstants.BOLD, TeConstants.ITALIC, TeConstants.ULINE, TeConstants.ULINED, TeConstants.STRIKE, TeConstants.DOUBLE_STRIKE, TeConstants.SUPSCR, TeConstants.SUBSCR, TeConstants.HIDDEN, TeConstants.PROTECT, TeConstants.CAPS, TeConstants.SCAPS };
+            string[] words = { "\\b", "\\i", "\\ul", "\\uldb", "\\strike", "\\striked1", "\\super", "\\sub", "\\v", "\\protect", "\\caps", "\\scaps" };
+            for (int i = 0; i < bits.Length; i++)
+            {
+                if ((font.Styles & bits[i]) != 0)
+                {
+                    rtf.Append(words[i]);
+                }
+            }
+            if (font.TextColor != 0)
+            {
+                rtf.Append("\\cf").Append(ColorIndex(colors, font.TextColor));
+            }
+            if (font.BkColor != TocDocument.White)
+            {
+                rtf.Append("\\highlight").Append(ColorIndex(colors, font.BkColor));
+            }
+            if (font.Expand != 0)
+            {
+                rtf.Append("\\expndtw").Append(font.Expand);
+            }
+            if (withStyle && font.CharStyleId != 1)
+            {
+                rtf.Append("\\cs").Append(font.CharStyleId);
+            }
+        }
+
+        private static int ColorIndex(List<uint> colors, uint color)
+        {
+            int i = colors.IndexOf(color);
+            if (i < 0)
+            {
+                i = colors.Count;
+                colors.Add(color);
+            }
+            return i + 1;
+        }
+
+        private static void WritePara(StringBuilder rtf, TocPara para, bool withStyle)
+        {
+            if ((para.Pflags & TeConstants.BULLET) != 0)
+            {
+                int type = Array.IndexOf(ListTypes, para.ListType);
+                rtf.Append("{\\*\\pn\\pnlvl").Append(para.ListLevel + 1).Append(type >= 0 ? ListWords[type] : "\\pndec").Append("\\pnstart").Append(para.ListStart).Append("{\\pntxtb ");
+                Escape(rtf, para.ListBefore);
+                rtf.Append("}{\\pntxta ");
+                Escape(rtf, para.ListAfter);
+                rtf.Append("}}");
+            }
+            if (withStyle)
+            {
+                rtf.Append("\\s").Append(para.StyleId);
+            }
+            int align = para.Pflags & TocPara.Alignment;
+            rtf.Append(align == TeConstants.CENTER ? "\\qc" : align == TeConstants.RIGHT_JUSTIFY ? "\\qr" : align == TeConstants.JUSTIFY ? "\\qj" : "\\ql");
+            rtf.Append("\\li").Append(para.LeftIndent).Append("\\ri").Append(para.RightIndent).Append("\\fi").Append(para.FirstIndent);
+            if (para.SpaceBefore != 0) rtf.Append("\\sb").Append(para.SpaceBefore);
+            if (para.SpaceAfter != 0) rtf.Append("\\sa").Append(para.SpaceAfter);
+            if ((para.Pflags & TeConstants.DOUBLE_SPACE) != 0) rtf.Append("\\sl480\\slmult1");
+            else if (para.LineSpacing != 0) rtf.Append("\\sl").Append(para.LineSpacing * 240 / 100).Append("\\slmult1");
+            else if (para.SpaceBetween != 0) rtf.Append("\\sl").Append(para.SpaceBetween).Append("\\slmult0");
+            if ((para.Pflags & TeConstants.PARA_KEEP) != 0) rtf.Append("\\keep");
+            if ((para.Pflags & TeConstants.PARA_KEEP_NEXT) != 0) rtf.Append("\\keepn");
+            if (para.OutlineLevel != 0) rtf.Append("\\outlinelevel").Append(para.OutlineLevel - 1);
+            rtf.Append(' ');
+        }
+
+        private static readonly int[] ListTypes = { TeConstants.LIST_BLT, TeConstants.LIST_DEC, TeConstants.LIST_UPR_ROMAN, TeConstants.LIST_LWR_ROMAN, TeConstants.LIST_UPR_ALPHA, TeConstants.LIST_LWR_ALPHA };
+        private static readonly string[] ListWords = { "\\pnlvlblt", "\\pndec", "\\pnucrm", "\\pnlcrm", "\\pnucltr", "\\pnlcltr" };
+
+        private static void Escape(StringBuilder rtf, string s)
+        {
+            foreach (char c in s)
+            {
+                switch (c)
+                {
+                    case '\\': rtf.Append("\\\\"); break;
+                    case '{': rtf.Append("\\{"); break;
+                    case '}': rtf.Append("\\}"); break;
+                    case '\t': rtf.Append("\\tab "); break;
+                    case '\f': rtf.Append("\\page "); break;
+                    default:
+                        if (c < 0x20)
+                        {
+                            rtf.Append("\\'").Append(((int)c).ToString("x2"));
+                        }
+                        else if (c > 0x7E)
+                        {
+                            rtf.Append("\\u").Append((int)(short)c).Append('?');
+                        }
+                        else
+                        {
+                            rtf.Append(c);
+                        }
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads RTF into a new document. Groups it does not show (pictures, headers, fields'
+        /// instructions, document info) are skipped; a field shows its result.
+        /// </summary>
+        public static TocDocument Read(string rtf)
+        {
+            Reader reader = new Reader(rtf);
+            reader.Run();
+            return reader.Doc;
+        }
+
+        private class State
+        {
+            public TocFont Font;
+            public TocPara Para;
+            public int Dest;
+            public int Uc = 1;
+            public int StyleNo = -1;
+            public int StyleType;
+            public int Next = -1;
+
+            public State Copy()
+            {
+                State s = (State)this.MemberwiseClone();
+                s.Font = this.Font.Clone();
+                s.Para = this.Para.Clone();
+                return s;
+            }
+        }
+
+        private class Reader
+        {
+            private const int Text = 0, Skip = 1, FontTable = 2, ColorTable = 3, StyleSheet = 4, List = 5, ListBefore = 6, ListAfter = 7, Sheet = -2;
+            private static readonly HashSet<string> skipped = new HashSet<string>
+            {
+                "info", "pict", "header", "headerl", "headerr", "headerf", "footer", "footerl", "footerr", "footerf",
+                "object", "fldinst", "footnote", "listtable", "listoverridetable", "revtbl", "rsidtbl", "themedata",
+                "colorschememapping", "latentstyles", "datastore", "filetbl", "nonshppict", "shp", "bkmkstart",
+                "bkmkend", "xe", "tc", "annotation", "atnid", "template", "generator", "pntext", "listtext", "xmlnstbl",
+            };
+
+            public readonly TocDocument Doc = new TocDocument();
+            private readonly string rtf;
+            private readonly StringBuilder text = new StringBuilder();
+            private readonly List<int> fonts = new List<int>();
+            private readonly List<int> paras = new List<int>();
+            private readonly Dictionary<int, string> faces = new Dictionary<int, string>();
+            private readonly List<uint?> colors = new List<uint?>();
+            private readonly StringBuilder name = new StringBuilder();
+            private readonly Stack<State> stack = new Stack<State>();
+            private State state;
+            private int pos;
+            private int skipChars;
+            private int faceNo;
+            private int deff;
+            private uint red, green, blue;
+            private bool colorSet;
+            private Encoding encoding;
+            private TocFont lastFont;
+            private int lastFontId;
+            private int lastPara = -1;
+
+            public Reader(string rtf)
+            {
+                this.rtf = rtf;
+                this.state = new State { Font = this.Doc.FontTable[0].Clone(), Para = this.Doc.ParaTable[0].Clone() };
+                this.Codepage(1252);
+            }
+
+            private void Codepage(int cp)
+            {
+                try
+                {
+                    this.encoding = Encoding.GetEncoding(cp);
+                }
+                catch (Exception)
+                {
+                    this.encoding = Encoding.GetEncoding(28591);
+                }
+            }
+
+            public void Run()
+            {
+                while (this.pos < this.rtf.Length)
+                {
+                    char c = this.rtf[this.pos++];
+                    if (c == '{')
+                    {
+                        this.stack.Push(this.state);
+                        this.state = this.state.Copy();
+                        this.lastFont = null;
+                        if (this.state.Dest == StyleSheet && this.state.StyleNo == Sheet)
+                        {
+                            this.state.StyleNo = 0;
+                            this.state.StyleType = TeConstants.SSTYPE_PARA;
+                            this.state.Next = -1;
+                            this.state.Font = this.Doc.FontTable[0].Clone();
+                            this.state.Para = this.Doc.ParaTable[0].Clone();
+                            this.name.Length = 0;
+                        }
+                    }
+                    else if (c == '}')
+                    {
+                        this.EndGroup();
+                    }
+                    else if (c == '\\')
+                    {
+                        this.ControlWord();
+                    }
+                    else if (c != '\r' && c != '\n')
+                    {
+                        this.Char(c);
+                    }
+                }
+                this.paras.Add(this.lastPara >= 0 ? this.lastPara : this.Doc.InternPara(this.state.Para));
+                this.Doc.Replace(0, 0, this.text.ToString(), this.fonts, -1);
+                this.Doc.Paras.Clear();
+                this.Doc.Paras.AddRange(this.paras);
+            }
+
+            private void EndGroup()
+            {
+                if (this.state.Dest == StyleSheet && this.state.StyleNo >= 0 && this.stack.Count > 0 && this.stack.Peek().StyleNo == Sheet)
+                {
+                    this.AddStyle();
+                }
+                if (this.stack.Count == 1)
+                {
+                    this.lastPara = this.Doc.InternPara(this.state.Para);
+                }
+                if (this.stack.Count > 0)
+                {
+                    State inner = this.state;
+                    this.state = this.stack.Pop();
+                    if (inner.Dest >= List)
+                    {
+                        TocPara from = inner.Para;
+                        TocPara to = this.state.Para;
+                        to.Pflags = (to.Pflags & ~TeConstants.BULLET) | (from.Pflags & TeConstants.BULLET);
+                        to.ListType = from.ListType;
+                        to.ListLevel = from.ListLevel;
+                        to.ListStart = from.ListStart;
+                        to.ListBefore = from.ListBefore;
+                        to.ListAfter = from.ListAfter;
+                    }
+                }
+                this.lastFont = null;
+            }
+
+            private void AddStyle()
+            {
+                int id = this.state.StyleNo;
+                while (this.Doc.Styles.Count <= id)
+                {
+                    this.Doc.Styles.Add(new TocStyle { Name = "", Deleted = true });
+                }
+                string styleName = this.name.ToString().Trim().TrimEnd(';');
+                this.name.Length = 0;
+                TocStyle style = this.Doc.Styles[id];
+                style.Name = styleName.Length > 0 ? styleName : style.Name;
+                style.Deleted = false;
+                style.Type = this.state.StyleType;
+                style.Font = this.state.Font.Clone();
+                style.Font.CharStyleId = style.Type == TeConstants.SSTYPE_CHAR ? id : 1;
+                style.Para = this.state.Para.Clone();
+                style.Para.StyleId = style.Type == TeConstants.SSTYPE_CHAR ? 0 : id;
+                style.Next = this.state.Next >= 0 ? this.state.Next : id;
+                this.state.StyleNo = -1;
+            }
+
+            private void ControlWord()
+            {
+                if (this.pos >= this.rtf.Length)
+                {
+                    return;
+                }
+                char c = this.rtf[this.pos];
+                if (!char.IsLetter(c))
+                {
+                    this.pos++;
+                    switch (c)
+                    {
+                        case '\'':
+                            int b;
+                            if (this.pos + 2 <= this.rtf.Length && int.TryParse(this.rtf.Substring(this.pos, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b))
+                            {
+                                this.pos += 2;
+                                this.Char(b < 0x80 ? (char)b : this.encoding.GetString(new byte[] { (byte)b })[0], true);
+                            }
+                            break;
+                        case '*':
+                            if (this.state.Dest == Text && string.CompareOrdinal(this.rtf, this.pos, "\\pn", 0, 3) == 0 && !char.IsLetter(this.rtf, Math.Min(this.pos + 3, this.rtf.Length - 1)))
+                            {
+                                this.state.Dest = List;
+                            }
+                            else if (this.state.Dest != StyleSheet || string.CompareOrdinal(this.rtf, this.pos, "\\cs", 0, 3) != 0)
+                            {
+                                this.state.Dest = Skip;
+                            }
+                            break;
+                        case '~': this.Char('\u00A0'); break;
+                        case '-': this.Char('\u00AD'); break;
+                        case '_': this.Char('\u2011'); break;
+                        case '\r':
+                        case '\n': this.Word("par", false, 0); break;
+                        default: this.Char(c); break;
+                    }
+                    return;
+                }
+                int start = this.pos;
+                while (this.pos < this.rtf.Length && char.IsLetter(this.rtf[this.pos]))
+                {
+                    this.pos++;
+                }
+                string word = this.rtf.Substring(start, this.pos - start);
+                int numStart = this.pos;
+                if (this.pos < this.rtf.Length && (this.rtf[this.pos] == '-' || char.IsDigit(this.rtf[this.pos])))
+                {
+                    this.pos++;
+                    while (this.pos < this.rtf.Length && char.IsDigit(this.rtf[this.pos]))
+                    {
+                        this.pos++;
+                    }
+                }
+                int value = 0;
+                bool hasValue = this.pos > numStart && int.TryParse(this.rtf.Substring(numStart, this.pos - numStart), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out value);
+                if (this.pos < this.rtf.Length && this.rtf[this.pos] == ' ')
+                {
+                    this.pos++;
+                }
+                this.Word(word, hasValue, value);
+            }
+
+            private void Word(string word, bool hasValue, int value)
+            {
+                State s = this.state;
+                this.lastFont = null;
+                TocFont f = s.Font;
+                TocPara p = s.Para;
+                bool on = !hasValue || value != 0;
+                if (skipped.Contains(word) || word == "fonttbl" || word == "colortbl" || word == "stylesheet")
+                {
+                    s.Dest = word == "fonttbl" ? FontTable : word == "colortbl" ? ColorTable : word == "stylesheet" ? StyleSheet : Skip;
+                    s.StyleNo = word == "stylesheet" ? Sheet : s.StyleNo;
+                    return;
+                }
+                if (s.Dest == Skip)
+                {
+                    return;
+                }
+                if (s.Dest == ColorTable)
+                {
+                    if (word == "red") { this.red = (uint)value; this.colorSet = true; }
+                    else if (word == "green") { this.green = (uint)value; this.colorSet = true; }
+                    else if (word == "blue") { this.blue = (uint)value; this.colorSet = true; }
+                    return;
+                }
+                if (s.Dest == FontTable)
+                {
+                    if (word == "f") { this.faceNo = value; this.name.Length = 0; }
+                    return;
+                }
+                if (s.Dest >= List)
+                {
+                    int type = Array.IndexOf(ListWords, "\\" + word);
+                    if (type >= 0) p.ListType = ListTypes[type];
+                    if (word == "pnlvl" || word == "pnlvlbody" || type >= 0) p.Pflags |= TeConstants.BULLET;
+                    if (word == "pnlvl") p.ListLevel = Math.Max(0, value - 1);
+                    if (word == "pnstart") p.ListStart = value;
+                    if (word == "pntxtb") { s.Dest = ListBefore; p.ListBefore = ""; }
+                    if (word == "pntxta") { s.Dest = ListAfter; p.ListAfter = ""; }
+                    return;
+                }
+                switch (word)
+                {
+                    case "ansicpg": this.Codepage(value); break;
+                    case "deff": this.deff = value; break;
+                    case "uc": s.Uc = value; break;
+                    case "u": this.Char((char)(value < 0 ? value + 65536 : value)); this.skipChars = s.Uc; break;
+                    case "par":
+                    case "line":
+                    case "row":
+                    case "sect":
+                        this.Char('\n');
+                        break;
+                    case "page": this.Char('\f'); break;
+                    case "tab":
+                    case "cell":
+                        this.Char('\t');
+                        break;
+                    case "emdash": this.Char('\u2014'); break;
+                    case "endash": this.Char('\u2013'); break;
+                    case "bullet": this.Char('\u2022'); break;
+                    case "lquote": this.Char('\u2018'); break;
+                    case "rquote": this.Char('\u2019'); break;
+                    case "ldblquote": this.Char('\u201C'); break;
+                    case "rdblquote": this.Char('\u201D'); break;
+                    case "plain":
+                        s.Font = this.Doc.FontTable[0].Clone();
+                        if (this.faces.ContainsKey(this.deff)) s.Font.TypeFace = this.faces[this.deff];
+                        break;
+                    case "f": if (this.faces.ContainsKey(value)) f.TypeFace = this.faces[value]; break;
+                    case "fs": f.TwipsSize = value * 10; break;
+                    case "b": Bit(f, TeConstants.BOLD, on); break;
+                    case "i": Bit(f, TeConstants.ITALIC, on); break;
+                    case "ul": Bit(f, TeConstants.ULINE, on); break;
+                    case "uldb": Bit(f, TeConstants.ULINED, on); break;
+                    case "ulnone": Bit(f, TeConstants.ULINE | TeConstants.ULINED, false); break;
+                    case "strike": Bit(f, TeConstants.STRIKE, on); break;
+                    case "striked": Bit(f, TeConstants.DOUBLE_STRIKE, on); break;
+                    case "super": Bit(f, TeConstants.SUPSCR, on); Bit(f, TeConstants.SUBSCR, false); break;
+                    case "sub": Bit(f, TeConstants.SUBSCR, on); Bit(f, TeConstants.SUPSCR, false); break;
+                    case "nosupersub": Bit(f, TeConstants.SUPSCR | TeConstants.SUBSCR, false); break;
+                    case "v": Bit(f, TeConstants.HIDDEN, on); break;
+                    case "protect": Bit(f, TeConstants.PROTECT, on); break;
+                    case "caps": Bit(f, TeConstants.CAPS, on); break;
+                    case "scaps": Bit(f, TeConstants.SCAPS, on); break;
+                    case "cf": f.TextColor = this.Color(value, 0); break;
+                    case "cb":
+                    case "highlight":
+                    case "chcbpat":
+                        f.BkColor = this.Color(value, TocDocument.White);
+                        break;
+                    case "expndtw": f.Expand = value; break;
+                    case "cs":
+                        if (s.Dest == StyleSheet) { s.StyleNo = value; s.StyleType = TeConstants.SSTYPE_CHAR; }
+                        else f.CharStyleId = value;
+                        break;
+                    case "s":
+                        if (s.Dest == StyleSheet) { s.StyleNo = value; s.StyleType = TeConstants.SSTYPE_PARA; }
+                        else p.StyleId = value;
+                        break;
+                    case "snext": s.Next = value; break;
+                    case "pard": s.Para = this.Doc.ParaTable[0].Clone(); break;
+                    case "ql": p.Pflags &= ~TocPara.Alignment; break;
+                    case "qc": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.CENTER; break;
+                    case "qr": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.RIGHT_JUSTIFY; break;
+                    case "qj": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.JUSTIFY; break;
+                    case "li": p.LeftIndent = value; break;
+                    case "ri": p.RightIndent = value; break;
+                    case "fi": p.FirstIndent = value; break;
+                    case "sb": p.SpaceBefore = value; break;
+                    case "sa": p.SpaceAfter = value; break;
+                    case "sl": p.SpaceBetween = value; p.LineSpacing = 0; break;
+                    case "slmult":
+                        if (value == 1 && p.SpaceBetween == 480) p.Pflags |= TeConstants.DOUBLE_SPACE;
+                        else if (value == 1 && p.SpaceBetween > 0) p.LineSpacing = p.SpaceBetween * 100 / 240;
+                        if (value == 1) p.SpaceBetween = 0;
+                        break;
+                    case "keep": p.Pflags = on ? p.Pflags | TeConstants.PARA_KEEP : p.Pflags & ~TeConstants.PARA_KEEP; break;
+                    case "keepn": p.Pflags = on ? p.Pflags | TeConstants.PARA_KEEP_NEXT : p.Pflags & ~TeConstants.PARA_KEEP_NEXT; break;
+                    case "outlinelevel": p.OutlineLevel = value + 1; break;
+                    case "paperw": this.Doc.PaperWidth = value; break;
+                    case "paperh": this.Doc.PaperHeight = value; break;
+                    case "margl": this.Doc.MarginLeft = value; break;
+                    case "margr": this.Doc.MarginRight = value; break;
+                    case "margt": this.Doc.MarginTop = value; break;
+                    case "margb": this.Doc.MarginBottom = value; break;
+                    case "deftab": this.Doc.DefTabWidth = value; break;
+                    case "landscape": this.Doc.Landscape = true; break;
+                }
+            }
+
+            private static void Bit(TocFont font, int bit, bool on)
+            {
+                font.Styles = on ? font.Styles | bit : font.Styles & ~bit;
+            }
+
+            private uint Color(int index, uint fallback)
+            {
+                return index >= 0 && index < this.colors.Count && this.colors[index].HasValue ? this.colors[index].Value : fallback;
+            }
+
+            private void Char(char c)
+            {
+                this.Char(c, false);
+            }
+
+            private void Char(char c, bool hex)
+            {
+                if (this.skipChars > 0 && (hex || c != '\\'))
+                {
+                    this.skipChars--;
+                    return;
+                }
+                switch (this.state.Dest)
+                {
+                    case Text:
+                        this.text.Append(c);
+                        if (this.lastFont == null)
+                        {
+                            this.lastFont = this.state.Font;
+                            this.lastFontId = this.Doc.InternFont(this.state.Font);
+                        }
+                        this.fonts.Add(this.lastFontId);
+                        if (c == '\n')
+                        {
+                            this.paras.Add(this.Doc.InternPara(this.state.Para));
+                        }
+                        break;
+                    case FontTable:
+                        if (c == ';')
+                        {
+                            this.faces[this.faceNo] = this.name.ToString().Trim();
+                            this.name.Length = 0;
+                        }
+                        else
+                        {
+                            this.name.Append(c);
+                        }
+                        break;
+                    case ColorTable:
+                        if (c == ';')
+                        {
+                            this.colors.Add(this.colorSet ? this.red | (this.green << 8) | (this.blue << 16) : (uint?)null);
+                            this.colorSet = false;
+                            this.red = this.green = this.blue = 0;
+                        }
+                        break;
+                    case StyleSheet:
+                        this.name.Append(c);
+                        break;
+                    case ListBefore:
+                        this.state.Para.ListBefore += c;
+                        break;
+                    case ListAfter:
+                        this.state.Para.ListAfter += c;
+                        break;
+                }
+            }
+        }
+    }
+}
