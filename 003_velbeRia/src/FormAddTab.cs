@@ -65,16 +65,16 @@ namespace velbeRia
 			switch (WBGlobalSettings.Settings.Unit)
 			{
 				case AppSettings.UoM.unitMM:
-					maxVal=(int)unitConverter.inch100ToMM(docFrm.ActiveTeControl.PageSettings.PaperSize.Width);
+					maxVal=(int)unitConverter.inch100ToMM(FormPageSetup.PaperWidth(docFrm.ActiveTeControl));
 					break;
 				case AppSettings.UoM.unitInch:
-					maxVal=docFrm.ActiveTeControl.PageSettings.PaperSize.Width/100;		
+					maxVal=FormPageSetup.PaperWidth(docFrm.ActiveTeControl)/100;		
 					break;
 				case AppSettings.UoM.unitPoints:
-					maxVal=(int)unitConverter.inch100ToTwips(docFrm.ActiveTeControl.PageSettings.PaperSize.Width)/20;		
+					maxVal=(int)unitConverter.inch100ToTwips(FormPageSetup.PaperWidth(docFrm.ActiveTeControl))/20;		
 					break;
 				case AppSettings.UoM.unitTwips:
-					maxVal=(int)unitConverter.inch100ToTwips(docFrm.ActiveTeControl.PageSettings.PaperSize.Width);
+					maxVal=(int)unitConverter.inch100ToTwips(FormPageSetup.PaperWidth(docFrm.ActiveTeControl));
 					break;
 				default:
 					break;

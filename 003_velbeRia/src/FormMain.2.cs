@@ -371,6 +371,13 @@ namespace velbeRia
                     aTeControl.TerGetPrinter(ref printer, ref file, ref po);
 
                     PageSettings pageSettings = aTeControl.getPageSettings();
+                    if (!pageSettings.PrinterSettings.IsValid)
+                    {
+                        // Without a valid printer (Mono has none without CUPS) the page settings can be
+                        // neither read nor set, nor a DEVMODE made; the editor still gets the embosser.
+                        aTeControl.UpdatePrinter(printer, po, IntPtr.Zero);
+                        return;
+                    }
                     pageSettings.PaperSize.PaperName = size.paperName.ToString();
                     pageSettings.PaperSize.Height = size.paperSize.Height;
                     pageSettings.PaperSize.Width = size.paperSize.Width;
@@ -728,8 +735,13 @@ namespace velbeRia
               delta.TerGetPrinter(ref printer, ref file, ref org);
               // The DEVMODE handle allocated here is released with GlobalFree after UpdatePrinter,
               // so it must not be used after that call.
-              IntPtr hdevmode = delta.getPageSettings().PrinterSettings.GetHdevmode(delta.getPageSettings());
-              delta.getPageSettings().SetHdevmode(hdevmode);
+              IntPtr hdevmode = IntPtr.Zero;
+              // A DEVMODE needs a valid printer (Mono has none without CUPS).
+              if (delta.getPageSettings().PrinterSettings.IsValid)
+              {
+                  hdevmode = delta.getPageSettings().PrinterSettings.GetHdevmode(delta.getPageSettings());
+                  delta.getPageSettings().SetHdevmode(hdevmode);
+              }
               if (PrintToFile)
               {
                   printer = "";

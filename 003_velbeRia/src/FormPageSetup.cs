@@ -92,6 +92,19 @@ namespace velbeRia
 			AddButtons();
 		}
 
+		/// <summary>
+		/// The editor's paper width in hundredths of an inch: from its page settings where a
+		/// printer backs them, else from the document's page size (A4 without one).
+		/// </summary>
+		internal static int PaperWidth(TeControl te)
+		{
+			PageSettings settings = te.PageSettings;
+			if (settings.PrinterSettings.IsValid)
+				return settings.PaperSize.Width;
+			WBPaperSize paper = te.getDocumentAttributes().getAttribute(WBAttributeType.PageSize).value as WBPaperSize;
+			return paper != null ? paper.paperSize.Width : 827;
+		}
+
 		private static int twips(WBStyle style, WBAttributeType type, int defaultValue)
 		{
 			object value = style.getAttribute(type).value;

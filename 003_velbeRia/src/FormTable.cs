@@ -41,10 +41,6 @@ namespace velbeRia
 		protected FormDocument frmDoc;
 		private RadioButton[] radioButtonsApplyTo;
 
-		public WBTableDialog()
-		{
-		}
-
 		protected WBTableDialog(FormDocument frm, string title)
 		{
 			frmDoc = frm;

@@ -471,7 +471,7 @@ namespace velbeRia
                   Int32 newPageMarginLeft = (Int32)numericUpDownBindingMargin.Value;
                   // On failure each margin only ever grows: it takes the larger of the reported
                   // value and the current one.
-                  numericUpDownBindingMargin.Value = (marginLeft > newPageMarginLeft) ? marginLeft : newPageMarginLeft;
+                  numericUpDownBindingMargin.Value = Math.Max((Int32)unitConverter.twipsToCh(marginLeft), newPageMarginLeft);
 
                   Int32 newPageMarginTop = (Int32)numericUpDownMarginsTop.TwipsValue;
                   numericUpDownMarginsTop.TwipsValue = (marginTop > newPageMarginTop) ? marginTop : newPageMarginTop;
@@ -549,7 +549,14 @@ namespace velbeRia
           Int32 printerPageTopMargin, printerPageLeftMargin;
 
           PrinterSettings psx = new PrinterSettings();
-          psx.PrinterName = embosser;
+          // Mono's printing fails on a printer name its printer list does not hold.
+          foreach (string installed in PrinterSettings.InstalledPrinters)
+          {
+              if (installed.Equals(embosser))
+              {
+                  psx.PrinterName = embosser;
+              }
+          }
 
           PageSettings ps = new PageSettings(psx);
           PaperSize papx = new PaperSize(null,
@@ -573,8 +580,8 @@ namespace velbeRia
               printerPageTopMargin = (int)unitConverter.inch100ToTwips((decimal)ps.PrintableArea.X);
               Int32 printableAreaLandscapeHeight = (int)unitConverter.inch100ToTwips((decimal)ps.PrintableArea.Height);
               Int32 printableAreaLandscapeWidth = (int)unitConverter.inch100ToTwips((decimal)ps.PrintableArea.Width);
-              Int32 azimuthAreaLandscapeHeight = (int)unitConverter.inch100ToTwips(ps.PaperSize.Height);
-              Int32 azimuthAreaLandscapeWidth = (int)unitConverter.inch100ToTwips(ps.PaperSize.Width);
+              Int32 azimuthAreaLandscapeHeight = (int)unitConverter.inch100ToTwips(papx.Height);
+              Int32 azimuthAreaLandscapeWidth = (int)unitConverter.inch100ToTwips(papx.Width);
               paperWidth = (azimuthAreaLandscapeHeight -
               printableAreaLandscapeHeight - printerPageLeftMargin);
               paperHeight = (azimuthAreaLandscapeWidth -
@@ -586,8 +593,8 @@ namespace velbeRia
               printerPageTopMargin = (int)unitConverter.inch100ToTwips((decimal)ps.PrintableArea.Y);
               Int32 printableAreaPortraitHeight = (int)unitConverter.inch100ToTwips((decimal)ps.PrintableArea.Height);
               Int32 printableAreaPortraitWidth = (int)unitConverter.inch100ToTwips((decimal)ps.PrintableArea.Width);
-              Int32 azimuthAreaPortraitHeight = (int)unitConverter.inch100ToTwips(ps.PaperSize.Height);
-              Int32 azimuthAreaPortraitWidth = (int)unitConverter.inch100ToTwips(ps.PaperSize.Width);
+              Int32 azimuthAreaPortraitHeight = (int)unitConverter.inch100ToTwips(papx.Height);
+              Int32 azimuthAreaPortraitWidth = (int)unitConverter.inch100ToTwips(papx.Width);
               // This is the strip the printer cannot reach on the right: paper width minus
               // printable width minus the left offset. paperHeight is the same strip at the
               // bottom.

@@ -242,9 +242,11 @@ namespace velbeRia
 			TextAlignmentArray = alignmentArray(WBAttributeType.ParagraphTranslationAlignment, false);
 			SeparatorAboveAlignmentArray = alignmentArray(WBAttributeType.SeparatorAbove, true);
 			SeparatorBelowAlignmentArray = alignmentArray(WBAttributeType.SeparatorBelow, true);
-			// Start a paragraph on a new page when fewer lines than this are left (0: always).
+			// Start a paragraph on a new page when fewer lines than this are left; the first entry
+			// (no value) always starts a new page.
 			TopOfPageRangeArray = new WBAttribute[11];
-			for (int i = 0; i < TopOfPageRangeArray.Length; i++)
+			TopOfPageRangeArray[0] = new WBAttribute(WBAttributeType.ParagraphTranslationTopOfPageRange, null);
+			for (int i = 1; i < TopOfPageRangeArray.Length; i++)
 			{
 				TopOfPageRangeArray[i] = new WBAttribute(WBAttributeType.ParagraphTranslationTopOfPageRange, i);
 			}
@@ -259,15 +261,19 @@ namespace velbeRia
 			EnableApplyToSelectedStyles();
 		}
 
-		private static WBAttribute[] alignmentArray(WBAttributeType type, bool withNone)
+		/// <summary>
+		/// The first entry has no value: it stands for "not set" (or mixed) in the combo boxes.
+		/// </summary>
+		private static WBAttribute[] alignmentArray(WBAttributeType type, bool separator)
 		{
-			WBAlignmentName[] names = withNone ?
-				new WBAlignmentName[] { WBAlignmentName.None, WBAlignmentName.Left, WBAlignmentName.Center, WBAlignmentName.Right } :
+			WBAlignmentName[] names = separator ?
+				new WBAlignmentName[] { WBAlignmentName.Left, WBAlignmentName.Center, WBAlignmentName.Right } :
 				new WBAlignmentName[] { WBAlignmentName.Left, WBAlignmentName.Center, WBAlignmentName.Right, WBAlignmentName.Justify };
-			WBAttribute[] array = new WBAttribute[names.Length];
+			WBAttribute[] array = new WBAttribute[names.Length + 1];
+			array[0] = new WBAttribute(type, null);
 			for (int i = 0; i < names.Length; i++)
 			{
-				array[i] = new WBAttribute(type, new WBAlignment(names[i]));
+				array[i + 1] = new WBAttribute(type, new WBAlignment(names[i]));
 			}
 			return array;
 		}
@@ -396,6 +402,10 @@ namespace velbeRia
 		{
 			numericUpDownPageWidth.setUnit(settings.Unit);
 			numericUpDownPageHeight.setUnit(settings.Unit);
+			numericUpDownPageWidth.SetMinimumMM = 50;
+			numericUpDownPageWidth.SetMaximumMM = 500;
+			numericUpDownPageHeight.SetMinimumMM = 50;
+			numericUpDownPageHeight.SetMaximumMM = 500;
 			numericUpDownMarginsTop.initWithAttribute(currentFormat, AppSettings.UoM.unitLines, 0, 20, WBAttributeType.PageMarginTop);
 
 			// The embosser of the document, else the current one, else the first.

@@ -192,12 +192,16 @@ namespace velbeRia
             StringBuilder text = new StringBuilder();
             for (int line = 0, lines = lineCount(); line < lines; line++)
             {
-                string lineChars = "";
-                string lineFonts = "";
-                TerGetLineU2(line, ref lineChars, ref lineFonts);
-                text.Append(lineChars);
-                if (fontIds != null)
+                if (fontIds == null)
                 {
+                    text.Append(lineText(line));
+                }
+                else
+                {
+                    string lineChars = "";
+                    string lineFonts = "";
+                    TerGetLineU2(line, ref lineChars, ref lineFonts);
+                    text.Append(lineChars);
                     fontIds.Append(lineFonts);
                 }
             }
@@ -211,7 +215,8 @@ namespace velbeRia
 
         public int txGetTextLength()
         {
-            return txGetAllText().Length;
+            int lastLine = lineCount() - 1;
+            return lastLine < 0 ? 0 : TerRowColToAbs(lastLine, 0) + lineText(lastLine).Length;
         }
 
         /// <summary>

@@ -104,37 +104,39 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// Vendor, family, model and stepping of the first processor in /proc/cpuinfo.
+        /// The identification fields of the first processor in /proc/cpuinfo (vendor, family, model,
+        /// stepping; on ARM implementer, architecture, variant, part, revision), joined by '-'.
         /// </summary>
         private static string cpuIdFromCpuInfo()
         {
+            string[] keys = { "vendor_id", "cpu family", "model", "stepping",
+                              "CPU implementer", "CPU architecture", "CPU variant", "CPU part", "CPU revision" };
+            string[] values = new string[keys.Length];
             try
             {
-                string vendor = "", family = "", model = "", stepping = "";
                 foreach (string line in File.ReadAllLines("/proc/cpuinfo"))
                 {
+                    if (line.Trim().Length == 0)
+                    {
+                        break;
+                    }
                     int colon = line.IndexOf(':');
                     if (colon < 0)
                     {
-                        if (vendor.Length > 0)
-                        {
-                            break;
-                        }
                         continue;
                     }
-                    string name = line.Substring(0, colon).Trim();
-                    string value = line.Substring(colon + 1).Trim();
-                    if (name == "vendor_id") vendor = value;
-                    else if (name == "cpu family") family = value;
-                    else if (name == "model") model = value;
-                    else if (name == "stepping") stepping = value;
+                    int index = Array.IndexOf(keys, line.Substring(0, colon).Trim());
+                    if (index >= 0)
+                    {
+                        values[index] = line.Substring(colon + 1).Trim();
+                    }
                 }
-                return vendor + "-" + family + "-" + model + "-" + stepping;
             }
             catch (Exception)
             {
                 return string.Empty;
             }
+            return string.Join("-", Array.FindAll(values, delegate(string value) { return value != null; }));
         }
     }
 }

@@ -54,8 +54,8 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// The text with every code replaced: "\n" ends a paragraph or line, "\f" a page. Null
-        /// when Escape stopped the import.
+        /// The text with every code replaced: "\n" ends a paragraph or line (not before the
+        /// first one nor right after a page), "\f" a page. Null when Escape stopped the import.
         /// </summary>
         private string splitParagraphs()
         {
@@ -83,7 +83,8 @@ namespace velbeRia
                     {
                         result.Append('\f');
                     }
-                    else if (code.StartsWith("p") || code.StartsWith("l"))
+                    else if ((code.StartsWith("p") || code.StartsWith("l")) &&
+                        result.Length > 0 && result[result.Length - 1] != '\f')
                     {
                         result.Append('\n');
                     }
@@ -103,7 +104,7 @@ namespace velbeRia
 
         /// <summary>
         /// Breaks each paragraph into lines of at most cellsPerLine cells at blanks (a longer word
-        /// is cut), and starts a new page after linesPerPage lines or at a "\f".
+        /// is cut), and starts a new page ("\n\f") after linesPerPage lines or at a "\f".
         /// </summary>
         internal static string layout(string paragraphs, int cellsPerLine, int linesPerPage)
         {
@@ -114,7 +115,7 @@ namespace velbeRia
             {
                 if (p > 0)
                 {
-                    result.Append('\f');
+                    result.Append("\n\f");
                     lineOnPage = 0;
                 }
                 foreach (string paragraph in pages[p].Split('\n'))
@@ -133,7 +134,7 @@ namespace velbeRia
                         }
                         if (lineOnPage == linesPerPage)
                         {
-                            result.Append('\f');
+                            result.Append("\n\f");
                             lineOnPage = 0;
                         }
                         else if (lineOnPage > 0)

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace velbeRia
@@ -47,8 +48,8 @@ namespace velbeRia
         /// <summary>
         /// Opens strDoc into the document. With newDocumentBasedOnTemplate, strDoc is a template
         /// and the result is a new untitled document with its content and format. Otherwise a
-        /// template given for a file that is not the program's own takes the format the file's
-        /// text is loaded into. Returns false for a type that cannot be read; a missing file
+        /// file that is not the program's own is loaded into the format of the template given, or
+        /// of the default template. Returns false for a type that cannot be read; a missing file
         /// throws FileNotFoundException.
         /// </summary>
         public bool openDocument(string strDoc, out DocumentType.xEncodingType encoding, bool newDocumentBasedOnTemplate, string template)
@@ -75,7 +76,14 @@ namespace velbeRia
                 return false;
             }
             bool ownFormat = (type == DocumentType.xDocType.FILETYPE_WBRL || type == DocumentType.xDocType.FILETYPE_WBRT);
-            if (!ownFormat && template != null && File.Exists(template))
+            if (!ownFormat && template == null)
+            {
+                // Opened without a choice (drag and drop, recent files, command line): the default
+                // template gives the document its format.
+                template = WBGlobalSettings.Settings.template.defaultTemplate;
+            }
+            bool withTemplate = !ownFormat && template != null && File.Exists(template);
+            if (withTemplate)
             {
                 DocumentType.xEncodingType templateEncoding;
                 if (!openWBRTFile(template, out templateEncoding))
@@ -111,8 +119,13 @@ namespace velbeRia
                         result = true;
                         break;
                     default:
-                        // RTF, DOC, DOCX, PDF and the rest are read by the editor itself.
+                        // RTF, DOC, DOCX, PDF and the rest are read by the editor itself; the
+                        // template's styles then take over the ones of the same name.
                         result = m_doc.teControl.ReadTerFile(strDoc);
+                        if (result && withTemplate)
+                        {
+                            m_doc.teControl.updateStyles();
+                        }
                         break;
                 }
             }
@@ -373,7 +386,8 @@ namespace velbeRia
                         writeText(file, m_doc.ActiveTeControl.txGetAllText(), encoding);
                         return true;
                     case DocumentType.xDocType.FILETYPE_BRF:
-                        writeText(file, WBPef.toAsciiBraille(brailleText()), DocumentType.xEncodingType.Ansi);
+                        // Each page break starts a line.
+                        writeText(file, WBPef.toAsciiBraille(brailleText()).Replace("\n\f", "\f").Replace("\f", "\n\f"), DocumentType.xEncodingType.Ansi);
                         return true;
                     case DocumentType.xDocType.FILETYPE_PEF:
                         writePEF(file, head);
@@ -427,7 +441,10 @@ namespace velbeRia
             {
                 return null;
             }
-            return (WBFormat)new BinaryFormatter().Deserialize(new MemoryStream(r.ReadBytes(length)));
+            BinaryFormatter formatter = new BinaryFormatter();
+            // Files written by another build of the program still bind to this one.
+            formatter.AssemblyFormat = FormatterAssemblyStyle.Simple;
+            return (WBFormat)formatter.Deserialize(new MemoryStream(r.ReadBytes(length)));
         }
 
         /// <summary>
@@ -484,7 +501,7 @@ namespace velbeRia
                 text = reader.ReadToEnd();
             }
             m_doc.teControl.txDeleteContent();
-            return m_doc.teControl.InsertTerText(normalizeLineBreaks(text), 1);
+            return m_doc.teControl.InsertTerText(withoutLastLineBreak(normalizeLineBreaks(text)), 1);
         }
 
         private static Encoding textEncoding(DocumentType.xEncodingType encoding)
@@ -511,6 +528,14 @@ namespace velbeRia
         }
 
         /// <summary>
+        /// The line break that ends a file's last line; the editor ends its last paragraph itself.
+        /// </summary>
+        private static string withoutLastLineBreak(string text)
+        {
+            return text.EndsWith("\n") ? text.Substring(0, text.Length - 1) : text;
+        }
+
+        /// <summary>
         /// Line breaks in every form the editor or a file uses become "\n".
         /// </summary>
         internal static string normalizeLineBreaks(string text)
@@ -525,11 +550,7 @@ namespace velbeRia
         private bool readBRF(string file)
         {
             string text = File.ReadAllText(file, textEncoding(DocumentType.xEncodingType.Ansi));
-            if (!setBrailleText(WBPef.toUnicodeBraille(normalizeLineBreaks(text))))
-            {
-                return false;
-            }
-            return true;
+            return setBrailleText(WBPef.toUnicodeBraille(withoutLastLineBreak(normalizeLineBreaks(text))));
         }
 
         /// <summary>

@@ -98,7 +98,7 @@ namespace velbeRia
                 {
                     if (i > 0)
                     {
-                        braille.Append('\f');
+                        braille.Append("\n\f");
                     }
                     XmlNodeList rows = pages[i].SelectNodes("pef:row", ns);
                     for (int j = 0; j < rows.Count; j++)
@@ -147,6 +147,7 @@ namespace velbeRia
             int rows = documentValue(format, WBAttributeType.LinesPerPage);
             for (int i = 0; i < pages.Length; i++)
             {
+                pages[i] = pages[i].TrimEnd('\n');
                 string[] lines = pages[i].Split('\n');
                 rows = Math.Max(rows, lines.Length);
                 for (int j = 0; j < lines.Length; j++)

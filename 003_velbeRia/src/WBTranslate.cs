@@ -92,6 +92,22 @@ namespace velbeRia
         /// </summary>
         public void StartTranslate(bool toBraille)
         {
+            try
+            {
+                prepareAndStart(toBraille);
+            }
+            catch (Exception ex)
+            {
+                setNotBusy();
+                if (TranslateFinished != null)
+                {
+                    TranslateFinished(this, new TranslateEventArgs(WBGlobalSettings.GetString("PB_error_in") + " " + ex.Message));
+                }
+            }
+        }
+
+        private void prepareAndStart(bool toBraille)
+        {
             m_toBraille = toBraille;
             TeControl source = m_doc.teControl;
             TeControl translated = m_doc.teControlTranslated;
@@ -347,36 +363,50 @@ namespace velbeRia
         /// </summary>
         private void finishTranslation()
         {
-            TeControl translated = m_doc.teControlTranslated;
             string info;
-            if (m_stopRequested)
+            try
             {
-                translated.txDeleteContent();
-                info = WBGlobalSettings.GetString("PB_translation_aborted");
+                info = writeResults();
             }
-            else
+            catch (Exception ex)
             {
-                step("PB_update_text");
-                WBList<int> positions = new WBList<int>();
-                translateText_UpdateText(m_buffer.Ranges, m_buffer.Fonts, m_translatedTexts, positions, m_buffer.ParaIds,
-                    0, translated.txGetTextLength(), m_buffer.Tables, false);
-
-                step("PB_move_to_beginning_of_text");
-                translated.txSetSelectionRange(new WBRange(0, translated.txGetTextLength()), false);
-                translated.txSetIndexFont(m_toBraille, false);
-                translated.DeselectTerText(1);
-                translated.txSetSelectionRange(new WBRange(0, 0), false);
-
-                m_doc.updateBrailleView(m_toBraille);
-                m_doc.ViewTranslatedDoc = true;
-                step("PB_translate_end");
-                info = WBGlobalSettings.GetString("PB_Success");
+                // The run ends either way, so the document does not stay marked as translating.
+                info = WBGlobalSettings.GetString("PB_error_in") + " " + ex.Message;
             }
             setNotBusy();
             if (TranslateFinished != null)
             {
                 TranslateFinished(this, new TranslateEventArgs(info));
             }
+        }
+
+        private string writeResults()
+        {
+            TeControl translated = m_doc.teControlTranslated;
+            if (!m_stopRequested)
+            {
+                step("PB_update_text");
+                WBList<int> positions = new WBList<int>();
+                translateText_UpdateText(m_buffer.Ranges, m_buffer.Fonts, m_translatedTexts, positions, m_buffer.ParaIds,
+                    0, translated.txGetTextLength(), m_buffer.Tables, false);
+            }
+            // Escape is also read between the ranges written back.
+            if (m_stopRequested)
+            {
+                translated.txDeleteContent();
+                return WBGlobalSettings.GetString("PB_translation_aborted");
+            }
+
+            step("PB_move_to_beginning_of_text");
+            translated.txSetSelectionRange(new WBRange(0, translated.txGetTextLength()), false);
+            translated.txSetIndexFont(m_toBraille, false);
+            translated.DeselectTerText(1);
+            translated.txSetSelectionRange(new WBRange(0, 0), false);
+
+            m_doc.updateBrailleView(m_toBraille);
+            m_doc.ViewTranslatedDoc = true;
+            step("PB_translate_end");
+            return WBGlobalSettings.GetString("PB_Success");
         }
 
         /// <summary>
@@ -410,18 +440,15 @@ namespace velbeRia
                 m_frmMain.changeTotalProgressBar(count > 0 ? count : 1);
             }
             bool[] written = new bool[count];
-            for (int i = count - 1; i >= 0; i--)
+            // The editor lays the text out once at the end instead of after every range.
+            translated.TerEnableRefresh(0);
+            try
             {
-                WBRange range = ranges[i];
-                if (range.length > 0 && range.position >= startPos && range.position + range.length - 1 <= endPos)
-                {
-                    translated.txReplaceText(output[i], range.position, range.position + range.length - 1);
-                    written[i] = true;
-                }
-                if (progress)
-                {
-                    m_frmMain.updateTotalProgressBar(null, true);
-                }
+                replaceRanges(ranges, output, written, startPos, endPos, progress);
+            }
+            finally
+            {
+                translated.TerEnableRefresh(1);
             }
 
             newPositions.Clear();
@@ -432,6 +459,40 @@ namespace velbeRia
                 if (written[i])
                 {
                     shift += output[i].Length - ranges[i].length;
+                }
+            }
+        }
+
+        private void replaceRanges(WBList<WBRange> ranges, string[] output, bool[] written, int startPos, int endPos, bool progress)
+        {
+            TeControl translated = m_doc.teControlTranslated;
+            string original = translated.txGetAllText();
+            for (int i = output.Length - 1; i >= 0 && !m_stopRequested; i--)
+            {
+                WBRange range = ranges[i];
+                if (range.length > 0 && range.position >= startPos && range.position + range.length - 1 <= endPos &&
+                    range.position + range.length <= original.Length)
+                {
+                    // Paragraph marks at the end that stay are not rewritten, so the paragraphs
+                    // keep their format; an unchanged text is left alone.
+                    string before = original.Substring(range.position, range.length);
+                    string after = output[i];
+                    int keep = 0;
+                    while (keep < before.Length && keep < after.Length &&
+                        before[before.Length - 1 - keep] == after[after.Length - 1 - keep] &&
+                        Array.IndexOf(BREAK_CHARS, after[after.Length - 1 - keep]) >= 0)
+                    {
+                        keep++;
+                    }
+                    if (!before.Equals(after))
+                    {
+                        translated.txReplaceText(after.Substring(0, after.Length - keep), range.position, range.position + range.length - 1 - keep);
+                    }
+                    written[i] = true;
+                }
+                if (progress)
+                {
+                    m_frmMain.updateTotalProgressBar(null, true);
                 }
             }
         }
@@ -508,6 +569,7 @@ namespace velbeRia
             translated.getCharacterRanges(new WBRange(0, translated.txGetTextLength()), ref ranges, ref fonts, ref texts, true, true, true);
 
             WBList<WBToc> entries = new WBList<WBToc>();
+            int firstHeading = -1;
             int lastParaId = -1;
             WBToc entry = null;
             WBStyleList styles = translated.format.getStyleList();
@@ -534,21 +596,28 @@ namespace velbeRia
                 if (entry != null)
                 {
                     entry.m_Heading.Add(texts[i]);
+                    if (firstHeading < 0)
+                    {
+                        firstHeading = i;
+                    }
                 }
             }
 
             step("PB_process_table_of_contents");
+            // The page numbers are translated with the rule file of the first heading.
             WBRuleFile ruleFile = null;
-            WBAttribute ruleAttribute = translated.format.getDocumentFormat().getAttribute(WBAttributeType.CharacterTranslationFile);
-            if (ruleAttribute == null || ruleAttribute.value == null)
+            if (firstHeading >= 0)
             {
-                WBStyle defaultStyle = styles.getDefaultStyle();
-                ruleAttribute = (defaultStyle == null) ? null : defaultStyle.getAttribute(WBAttributeType.CharacterTranslationFile);
-            }
-            if (ruleAttribute != null && ruleAttribute.value != null)
-            {
-                ruleFile = (WBRuleFile)ruleAttribute.value;
-                m_ibc.load(ruleFile.NameFullPath, ruleFile.parameter, null);
+                int line = 0;
+                int col = 0;
+                translated.TerAbsToRowCol(ranges[firstHeading].position, ref line, ref col);
+                WBStyle brailleFormat = translated.getCharacterBrailleFormat(fonts[firstHeading], ranges[firstHeading].position, translated.txGetParaID(line));
+                WBAttribute ruleAttribute = (brailleFormat == null) ? null : brailleFormat.getAttribute(WBAttributeType.CharacterTranslationFile);
+                if (ruleAttribute != null && ruleAttribute.value != null)
+                {
+                    ruleFile = (WBRuleFile)ruleAttribute.value;
+                    m_ibc.load(ruleFile.NameFullPath, ruleFile.parameter, null);
+                }
             }
             m_toBraille = m_doc.BrailleView;
             string guide = m_toBraille ? "\u2810" : m_ibc.BrailleToBlacktext('\u2810');

@@ -64,6 +64,8 @@ namespace velbeRia
             Directory.CreateDirectory(m_mailbox);
             m_context = SynchronizationContext.Current;
             m_timer = new System.Threading.Timer(new TimerCallback(timer_Tick), null, 250, 250);
+            // The mailbox goes with the process.
+            AppDomain.CurrentDomain.ProcessExit += delegate(object sender, EventArgs e) { Dispose(); };
         }
 
         public string ChannelName

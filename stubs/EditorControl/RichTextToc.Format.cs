@@ -11,6 +11,9 @@ namespace velbeRia
         private int editStyle = -1;
         private TocStyle editStyleOld;
         private int zoom = 100;
+        private readonly System.Collections.Generic.List<int> pictures = new System.Collections.Generic.List<int>();
+        private int watermark;
+        private int watermarkWash;
         private int command;
         private readonly System.Collections.Generic.HashSet<int> toggles = new System.Collections.Generic.HashSet<int>();
 
@@ -160,7 +163,7 @@ namespace velbeRia
             }
             this.SaveUndo();
             this.doc.ChangeFonts(this.selStart, this.selLength, change);
-            this.Reformat(this.selStart, this.selLength, repaint);
+            this.Reformat(this.selStart, this.selLength, repaint, false);
             return true;
         }
 
@@ -247,7 +250,7 @@ namespace velbeRia
             this.SaveUndo();
             this.doc.ChangeParas(first, last, change);
             int start = this.doc.LineStart(first);
-            this.Reformat(start, this.doc.LineStart(last) + this.doc.LineLength(last) - start, repaint);
+            this.Reformat(start, this.doc.LineStart(last) + this.doc.LineLength(last) - start, repaint, true);
             return true;
         }
 
@@ -353,7 +356,7 @@ namespace velbeRia
             {
                 this.doc.Paras[i] = ParaId;
             }
-            this.Reformat(this.doc.LineStart(FirstLine), this.doc.LineStart(LastLine) + this.doc.LineLength(LastLine) - this.doc.LineStart(FirstLine), true);
+            this.Reformat(this.doc.LineStart(FirstLine), this.doc.LineStart(LastLine) + this.doc.LineLength(LastLine) - this.doc.LineStart(FirstLine), true, true);
             return true;
         }
 
@@ -591,7 +594,7 @@ namespace velbeRia
                 }
             }
             this.doc.Changed();
-            this.Reformat(0, this.doc.Length, repaint);
+            this.Reformat(0, this.doc.Length, repaint, true);
         }
 
         /// <summary>Gives the selected paragraphs paragraph style StyleId.</summary>
@@ -615,7 +618,7 @@ namespace velbeRia
                 this.doc.ChangeParas(line, line, p => { p.Follow(old.Para, style.Para); p.StyleId = StyleId; });
             }
             int from = this.doc.LineStart(first);
-            this.Reformat(from, this.doc.LineStart(last) + this.doc.LineLength(last) - from, Repaint != 0);
+            this.Reformat(from, this.doc.LineStart(last) + this.doc.LineLength(last) - from, Repaint != 0, true);
             return true;
         }
 
@@ -902,6 +905,28 @@ namespace velbeRia
             return this.InsertTerText(text, Repaint);
         }
 
+        /// <summary>
+        /// Takes a picture (a bitmap handle) into the picture table and returns its id; pictures
+        /// are not shown in the text.
+        /// </summary>
+        public int TerPastePicture(int PictFormat, int hData, int ParaFID, int align, int insert)
+        {
+            this.pictures.Add(hData);
+            return this.pictures.Count;
+        }
+
+        /// <summary>Picture PictId becomes the page watermark; 0 removes it.</summary>
+        public bool TerSetWatermarkPict(int PictId, int wash, int Repaint)
+        {
+            if (PictId < 0 || PictId > this.pictures.Count)
+            {
+                return false;
+            }
+            this.watermark = PictId;
+            this.watermarkWash = wash;
+            return true;
+        }
+
         /// <summary>Sets the zoom in percent; GET_ZOOM (-2) only reads it.</summary>
         public int TerSetZoom(int ZoomPercent)
         {
@@ -937,14 +962,33 @@ namespace velbeRia
             bool word = (flags & TeConstants.SRCH_WORD) != 0;
             if ((flags & TeConstants.SRCH_REPLACE) != 0)
             {
-                int count = 0;
-                for (int at = this.Find(SearchText, start, end, comparison, word, false); at >= 0; at = this.Find(SearchText, at + (ReplaceText ?? "").Length, end, comparison, word, false))
+                System.Collections.Generic.List<int> hits = new System.Collections.Generic.List<int>();
+                for (int at = this.Find(SearchText, start, end, comparison, word, false); at >= 0; at = this.Find(SearchText, at + SearchText.Length, end, comparison, word, false))
                 {
-                    this.Edit(at, SearchText.Length, ReplaceText ?? "", -1, -1, true);
-                    end += (ReplaceText ?? "").Length - SearchText.Length;
-                    count++;
+                    hits.Add(at);
                 }
-                return count;
+                if (hits.Count > 0 && hits.Count <= 8)
+                {
+                    for (int i = hits.Count - 1; i >= 0; i--)
+                    {
+                        this.Edit(hits[i], SearchText.Length, ReplaceText, -1, -1, true);
+                    }
+                }
+                else if (hits.Count > 0)
+                {
+                    // Many replacements: the document changes at once, the box is redrawn once.
+                    this.SaveUndo();
+                    for (int i = hits.Count - 1; i >= 0; i--)
+                    {
+                        this.doc.Replace(hits[i], SearchText.Length, ReplaceText, this.doc.Fonts[hits[i]], -1);
+                    }
+                    this.selStart = this.caret = Math.Min(this.caret, this.doc.Length);
+                    this.selLength = 0;
+                    this.selMark = false;
+                    this.Invalidate();
+                    this.Changed();
+                }
+                return hits.Count;
             }
             int found = (flags & TeConstants.SRCH_BACK) != 0 ? this.Find(SearchText, 0, start, comparison, word, true) : this.Find(SearchText, start, end, comparison, word, false);
             if (found >= 0 && (flags & TeConstants.SRCH_SCROLL) != 0)
@@ -1015,6 +1059,8 @@ namespace velbeRia
                 case TeConstants.TP_TOTAL_PAGES: return this.doc.PageCount;
                 case TeConstants.TP_CUR_LINE: return this.doc.LineOf(this.caret);
                 case TeConstants.TP_CUR_COL: this.TerAbsToRowCol(this.caret, ref line, ref col); return col;
+                case TeConstants.TP_WATERMARK_WASH: return this.watermarkWash;
+                case TeConstants.TP_WATERMARK_PICT: return this.watermark != 0 ? 1 : 0;
                 case TeConstants.TP_SELECTION_TYPE: return this.SelectionEnd > this.selStart ? TeConstants.HILIGHT_CHAR : TeConstants.HILIGHT_OFF;
                 case TeConstants.TP_SELECTION_START_LINE: return this.doc.LineOf(this.selStart);
                 case TeConstants.TP_SELECTION_START_COL: this.TerAbsToRowCol(this.selStart, ref line, ref col); return col;

@@ -7,6 +7,7 @@ namespace velbeRia
     using System.Collections.Generic;
     using System.Drawing;
     using System.IO;
+    using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
 
@@ -21,6 +22,8 @@ namespace velbeRia
         private int selStart;
         private int selLength;
         private bool selMark;
+        private int viewStart = -1;
+        private int viewLength = -1;
         private int caret;
         private int syncing;
         private bool viewDirty;
@@ -40,6 +43,9 @@ namespace velbeRia
         private readonly HashSet<int> disabledKeys = new HashSet<int>();
         private readonly Dictionary<string, Font> viewFonts = new Dictionary<string, Font>();
         private readonly Dictionary<int, string> handles = new Dictionary<int, string>();
+        private static readonly FieldInfo viewDocument = typeof(TextBoxBase).GetField("document", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly MethodInfo suspendRecalc = viewDocument == null ? null : viewDocument.FieldType.GetMethod("SuspendRecalc", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+        private static readonly MethodInfo resumeRecalc = viewDocument == null ? null : viewDocument.FieldType.GetMethod("ResumeRecalc", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null);
 
         public RichTextToc()
         {
@@ -78,6 +84,10 @@ namespace velbeRia
         private void Idle()
         {
             this.posted = false;
+            if (this.View.IsDisposed)
+            {
+                return;
+            }
             if (this.viewDirty && this.refreshOff == 0)
             {
                 this.RenderAll();
@@ -131,16 +141,52 @@ namespace velbeRia
                 this.viewDirty = true;
                 return;
             }
+            this.BeginView();
+            try
+            {
+                this.View.Rtf = TocRtf.Write(this.doc, 0, this.doc.Length, true);
+            }
+            finally
+            {
+                this.EndView();
+            }
             this.syncing++;
             try
             {
-                this.View.Rtf = TocRtf.Write(this.doc, 0, this.doc.Length);
                 if (this.View.Text != this.doc.Text)
                 {
                     this.View.Text = this.doc.Text;
                 }
                 this.viewDirty = false;
-                this.View.Select(this.selStart, this.selLength);
+                this.SelectInView();
+            }
+            finally
+            {
+                this.syncing--;
+            }
+        }
+
+        /// <summary>
+        /// Starts a change of the box made here; Mono's box then lays its text out once, at EndView,
+        /// instead of after every step.
+        /// </summary>
+        private void BeginView()
+        {
+            this.syncing++;
+            if (suspendRecalc != null)
+            {
+                suspendRecalc.Invoke(viewDocument.GetValue(this.View), null);
+            }
+        }
+
+        private void EndView()
+        {
+            try
+            {
+                if (resumeRecalc != null)
+                {
+                    resumeRecalc.Invoke(viewDocument.GetValue(this.View), new object[] { true });
+                }
             }
             finally
             {
@@ -152,13 +198,15 @@ namespace velbeRia
         /// Shows the fonts and alignment of [start, start + length) and of its paragraphs; many runs
         /// are redrawn at once instead.
         /// </summary>
-        private void RenderRange(int start, int length)
+        private void RenderRange(int start, int length, bool paragraphs)
         {
             int end = Math.Min(start + length, this.doc.Length);
             List<int> runs = new List<int>();
+            // Runs of one font; the paragraph marks are left out (Mono's box can fail setting a font
+            // on a selection that ends after one).
             for (int i = start; i < end; i++)
             {
-                if (i == start || this.doc.Fonts[i] != this.doc.Fonts[i - 1])
+                if (this.doc.Text[i] != '\n' && (i == start || this.doc.Fonts[i] != this.doc.Fonts[i - 1] || this.doc.Text[i - 1] == '\n'))
                 {
                     runs.Add(i);
                 }
@@ -173,17 +221,27 @@ namespace velbeRia
             runs.Add(end);
             for (int i = 0; i + 1 < runs.Count; i++)
             {
-                this.View.Select(runs[i], runs[i + 1] - runs[i]);
+                int runEnd = runs[i] + 1;
+                while (runEnd < runs[i + 1] && this.doc.Text[runEnd] != '\n')
+                {
+                    runEnd++;
+                }
+                this.View.Select(runs[i], runEnd - runs[i]);
                 TocFont font = this.doc.Font(this.doc.Fonts[runs[i]]);
                 this.View.SelectionFont = this.ViewFont(font);
                 this.View.SelectionColor = ColorOf(font.TextColor);
                 this.View.SelectionBackColor = font.BkColor == TocDocument.White ? this.View.BackColor : ColorOf(font.BkColor);
             }
-            for (int line = firstLine; line <= lastLine; line++)
+            // Mono's box lays out the whole text after an alignment change, so only changed ones are set.
+            for (int line = firstLine; paragraphs && line <= lastLine; line++)
             {
                 int align = this.doc.Para(this.doc.Paras[line]).Pflags & TocPara.Alignment;
+                HorizontalAlignment view = align == TeConstants.CENTER ? HorizontalAlignment.Center : align == TeConstants.RIGHT_JUSTIFY ? HorizontalAlignment.Right : HorizontalAlignment.Left;
                 this.View.Select(this.doc.LineStart(line), this.doc.LineLength(line));
-                this.View.SelectionAlignment = align == TeConstants.CENTER ? HorizontalAlignment.Center : align == TeConstants.RIGHT_JUSTIFY ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+                if (this.View.SelectionAlignment != view)
+                {
+                    this.View.SelectionAlignment = view;
+                }
             }
         }
 
@@ -219,20 +277,31 @@ namespace velbeRia
             }
             int start = this.View.SelectionStart;
             int length = this.View.SelectionLength;
-            // Mono's box counts each line break inside the selection twice in SelectionLength.
-            string text = this.doc.Text;
-            int end = start;
-            for (int n = 0; n < length && end < text.Length; end++)
+            if (start == this.viewStart && length == this.viewLength)
             {
-                n += text[end] == '\n' ? 2 : 1;
+                return;
             }
-            length = end - start;
+            this.viewStart = start;
+            this.viewLength = length;
+            // Mono's SelectionLength also counts line breaks and wrapped line ends; the text is right.
+            length = length == 0 ? 0 : this.View.SelectedText.Length;
             if (start != this.selStart || length != this.selLength)
             {
                 this.selStart = start;
                 this.selLength = length;
                 this.selMark = false;
                 this.caret = start + length;
+            }
+        }
+
+        /// <summary>Shows the selection in the box and notes how the box reports it.</summary>
+        private void SelectInView()
+        {
+            if (!this.viewDirty)
+            {
+                this.View.Select(this.selStart, this.selLength);
+                this.viewStart = this.View.SelectionStart;
+                this.viewLength = this.View.SelectionLength;
             }
         }
 
@@ -256,17 +325,14 @@ namespace velbeRia
             this.caret = Math.Max(0, Math.Min(end, this.doc.Length));
             this.inputFont = -1;
             this.typingEnd = -1;
-            if (!this.viewDirty)
+            this.syncing++;
+            try
             {
-                this.syncing++;
-                try
-                {
-                    this.View.Select(this.selStart, this.selLength);
-                }
-                finally
-                {
-                    this.syncing--;
-                }
+                this.SelectInView();
+            }
+            finally
+            {
+                this.syncing--;
             }
             this.Post(false, true, true);
         }
@@ -285,6 +351,7 @@ namespace velbeRia
                 fontId = length > 0 ? this.doc.Fonts[start] : this.inputFont >= 0 && this.inputFontAt == start ? this.inputFont : this.doc.FontAt(start);
             }
             this.SaveUndo();
+            bool removedBreak = this.doc.Text.IndexOf('\n', start, length) >= 0;
             this.doc.Replace(start, length, text, fontId, paraId);
             this.selStart = this.caret = start + text.Length;
             this.selLength = 0;
@@ -295,20 +362,22 @@ namespace velbeRia
             }
             else
             {
-                this.syncing++;
+                this.BeginView();
                 try
                 {
                     this.View.Select(start, length);
                     this.View.SelectedText = text;
-                    this.RenderRange(start, text.Length);
-                    if (!this.viewDirty)
-                    {
-                        this.View.Select(this.selStart, 0);
-                    }
+                    this.RenderRange(start, text.Length, text.IndexOf('\n') >= 0 || removedBreak);
+                    this.SelectInView();
+                }
+                catch (NullReferenceException)
+                {
+                    // Mono's box failed laying out a step: the whole text is shown again.
+                    this.Invalidate();
                 }
                 finally
                 {
-                    this.syncing--;
+                    this.EndView();
                 }
                 if (this.View.TextLength != this.doc.Length)
                 {
@@ -327,7 +396,7 @@ namespace velbeRia
         }
 
         /// <summary>Shows a format change of [start, start + length).</summary>
-        private void Reformat(int start, int length, bool repaint)
+        private void Reformat(int start, int length, bool repaint, bool paragraphs)
         {
             if (this.viewDirty || !repaint || this.refreshOff > 0)
             {
@@ -335,18 +404,19 @@ namespace velbeRia
             }
             else
             {
-                this.syncing++;
+                this.BeginView();
                 try
                 {
-                    this.RenderRange(start, length);
-                    if (!this.viewDirty)
-                    {
-                        this.View.Select(this.selStart, this.selLength);
-                    }
+                    this.RenderRange(start, length, paragraphs);
+                    this.SelectInView();
+                }
+                catch (NullReferenceException)
+                {
+                    this.Invalidate();
                 }
                 finally
                 {
-                    this.syncing--;
+                    this.EndView();
                 }
             }
             this.Changed();
@@ -438,7 +508,7 @@ namespace velbeRia
             if (this.inputFont >= 0 && inserted.Length > 0)
             {
                 this.inputFont = -1;
-                this.Reformat(prefix, inserted.Length, true);
+                this.Reformat(prefix, inserted.Length, true, false);
             }
             this.ReadSelection();
             this.Changed();

@@ -14,6 +14,15 @@ namespace velbeRia
         /// </summary>
         public static string Write(TocDocument doc, int start, int end)
         {
+            return Write(doc, start, end, false);
+        }
+
+        /// <summary>
+        /// forView: for Mono's RichTextBox, which reads \page as a line break, a page break is
+        /// written as the character itself.
+        /// </summary>
+        public static string Write(TocDocument doc, int start, int end, bool forView)
+        {
             List<string> faces = new List<string>();
             List<uint> colors = new List<uint>();
             StringBuilder body = new StringBuilder();
@@ -63,6 +72,10 @@ namespace velbeRia
                     WritePara(body, doc.Para(doc.Paras[++line]), true);
                     font = -1;
                 }
+                else if (c == '\f' && forView)
+                {
+                    body.Append("\\'0c");
+                }
                 else
                 {
                     Escape(body, c.ToString());
@@ -107,14 +120,9 @@ namespace velbeRia
                     rtf.Append(words[i]);
                 }
             }
-            if (font.TextColor != 0)
-            {
-                rtf.Append("\\cf").Append(ColorIndex(colors, font.TextColor));
-            }
-            if (font.BkColor != TocDocument.White)
-            {
-                rtf.Append("\\highlight").Append(ColorIndex(colors, font.BkColor));
-            }
+            // Written also when automatic: Mono's RichTextBox keeps colours over \\plain.
+            rtf.Append("\\cf").Append(font.TextColor != 0 ? ColorIndex(colors, font.TextColor) : 0);
+            rtf.Append("\\highlight").Append(font.BkColor != TocDocument.White ? ColorIndex(colors, font.BkColor) : 0);
             if (font.Expand != 0)
             {
                 rtf.Append("\\expndtw").Append(font.Expand);

@@ -162,6 +162,8 @@ int FileType(const char *szDoc, int *encoding)
 				type = FILETYPE_WIF;
 			else if (has_ext(path, ".iblf"))
 				type = FILETYPE_IBLF;
+			else if (has_ext(path, ".tmp"))
+				type = FILETYPE_TMP;
 			else
 				type = FILETYPE_TXT;
 		}

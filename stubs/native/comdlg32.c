@@ -5,10 +5,12 @@
 
    The answer: the environment variable WB_FILE_DIALOG holds one answer per dialog, several
    separated by '|', used in turn; when it is not set and standard input is a terminal, the dialog
-   asks there. An answer is a file path, optionally followed by '>' and the text of the item to
-   choose in the combo box the hook adds (a template or an encoding), e.g.
-   WB_FILE_DIALOG='/home/me/a.txt>Unicode (UTF8)|/home/me/b.wbrl'. An empty answer, an answer
-   list used up, or no terminal cancels the dialog. */
+   asks there. An answer is a file path, optionally followed by '>' and the text of an item to
+   choose in a combo box the hook adds (a template or an encoding) or the caption of a button it
+   adds (pressed), more of them each after a '>', e.g.
+   WB_FILE_DIALOG='/home/me/a.txt>Unicode (UTF8)|/home/me/b.pef>Properties'. An empty answer, an
+   answer list used up, or no terminal cancels the dialog. Mono hands the filter list over only up
+   to its first NUL, so the type is picked from the answer's extension only among what arrives. */
 
 #include <stdio.h>
 #include <stdlib.h>
@@ -334,26 +336,41 @@ static int is_standard(int id)
 		|| id == ID_FILETYPE_BOX || id == 1 || id == 2;
 }
 
-/* Chooses the item named in the answer in the combo boxes the hook added, telling the hook. */
+/* Does what the answer names with a control the hook added: picks the item of that text in a
+   combo box, or presses the button of that caption; the dialog tells the hook (WM_COMMAND). */
 static void choose(const char *choice)
 {
-	int found = 0;
 	for (int child = StandInNextChild(dlg.dialog, 0); child; child = StandInNextChild(dlg.dialog, child))
 	{
-		if (child == dlg.hook || is_standard((int)StandInGetLong(child, -12)) || strcasecmp(StandInClass(child), "ComboBox") != 0)
+		int id = (int)StandInGetLong(child, -12);
+		if (child == dlg.hook || is_standard(id))
 			continue;
-		for (int i = 0; i < StandInComboCount(child); i++)
-			if (strcasecmp(StandInComboItem(child, i), choice) == 0)
+		if (strcasecmp(StandInClass(child), "ComboBox") == 0)
+		{
+			for (int i = 0; i < StandInComboCount(child); i++)
+				if (strcasecmp(StandInComboItem(child, i), choice) == 0)
+				{
+					SendMessage(child, CB_SETCURSEL, i, 0);
+					SendMessage(dlg.dialog, WM_COMMAND, (CBN_SELCHANGE << 16) | (id & 0xFFFF), child);
+					return;
+				}
+		}
+		else if (strcasecmp(StandInClass(child), "Button") == 0)
+		{
+			char caption[256], *o = caption;
+			SendMessage(child, WM_GETTEXT, sizeof caption, (intptr_t)caption);
+			for (char *c = caption; *c; c++)
+				if (*c != '&')
+					*o++ = *c;
+			*o = 0;
+			if (strcasecmp(caption, choice) == 0)
 			{
-				SendMessage(child, CB_SETCURSEL, i, 0);
-				int id = (int)StandInGetLong(child, -12);
-				SendMessage(dlg.dialog, WM_COMMAND, (CBN_SELCHANGE << 16) | (id & 0xFFFF), child);
-				found = 1;
-				break;
+				SendMessage(dlg.dialog, WM_COMMAND, id & 0xFFFF, child); /* BN_CLICKED */
+				return;
 			}
+		}
 	}
-	if (!found)
-		fprintf(stderr, "file dialog: no choice named \"%s\"\n", choice);
+	fprintf(stderr, "file dialog: no choice named \"%s\"\n", choice);
 }
 
 /* Puts the chosen path into the caller's buffers; 0 when they are too small. */
@@ -426,8 +443,13 @@ static int run_dialog(OpenFileName *ofn, int save)
 			SendMessage(StandInFindChild(dlg.dialog, ID_FILETYPE_BOX), CB_SETCURSEL, type - 1, 0);
 			notify(CDN_TYPECHANGE);
 		}
-		if (choice && *choice)
+		for (char *next; choice && *choice; choice = next)
+		{
+			next = strchr(choice, '>');
+			if (next)
+				*next++ = 0;
 			choose(choice);
+		}
 
 		/* OK: the name in the box, with the default extension when it has none. */
 		full_path(path, sizeof path);

@@ -183,19 +183,36 @@ typedef struct
 	unsigned dwDriverAttributes, dwConfigVersion, dwDriverVersion;
 } DriverInfo5;
 
-static unsigned short *put16(unsigned short **at, const char *s)
+/* UTF-8 to UTF-16 (characters of the basic plane). */
+static unsigned short *put16(unsigned short **at, const char *text)
 {
+	const unsigned char *s = (const unsigned char *)text;
 	unsigned short *start = *at;
 	while (*s)
-		*(*at)++ = (unsigned char)*s++;
+	{
+		unsigned c = *s++;
+		if (c >= 0xE0 && s[0] && s[1])
+		{
+			c = ((c & 15) << 12) | ((s[0] & 63) << 6) | (s[1] & 63);
+			s += 2;
+		}
+		else if (c >= 0xC0 && s[0])
+			c = ((c & 31) << 6) | (*s++ & 63);
+		*(*at)++ = (unsigned short)c;
+	}
 	*(*at)++ = 0;
 	return start;
 }
 
 int GetPrinterDriver(intptr_t handle, const char *environment, unsigned level, unsigned char *buffer, unsigned size, unsigned *needed)
 {
+	/* The embosser's driver file is EmbosserDriver.dll beside this library; a system printer's
+	   driver is named by this library. */
 	Dl_info self;
-	const char *path = dladdr((void *)GetPrinterDriver, &self) && self.dli_fname ? self.dli_fname : "winspool";
+	char path[4096];
+	snprintf(path, sizeof path, "%s", dladdr((void *)GetPrinterDriver, &self) && self.dli_fname ? self.dli_fname : "winspool");
+	if (handle == 1 && strrchr(path, '/'))
+		strcpy(strrchr(path, '/') + 1, "EmbosserDriver.dll");
 	if (handle <= 0 || handle > printerCount)
 	{
 		errno = 6; /* ERROR_INVALID_HANDLE */

@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using Xunit;
 using velbeRia;
 
+// Mono's Windows Forms (libgdiplus, pango) crashes or hangs when forms run on several test threads at
+// once, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace velbeRia.Tests
 {
     public class EditorControlTests

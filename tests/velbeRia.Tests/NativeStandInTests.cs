@@ -69,6 +69,9 @@ namespace velbeRia.Tests
             Assert.True(WBPrinter.FindFirstValidEmbosser(ref name));
             Assert.Equal("Braille Embosser", name);
             Assert.True(WBPrinter.PrinterExist(name));
+            Assert.True(WBPrinter.IsAnyPrintersInstalled());
+            // The About box shows the driver version read from the driver file (4.0.0).
+            Assert.Equal(0x040000u, WBPrinterDriver.getPrinterDriverVersion(name));
 
             WBPrinterObject[] embossers = WBPrinter.enumPrinterObjects(WBPrinter.PrinterObjectEnumFlags.PRINTER_ENUM_BRAILLE);
             Assert.Single(embossers);
