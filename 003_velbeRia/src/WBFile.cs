@@ -104,7 +104,7 @@ namespace velbeRia
                         break;
                     case DocumentType.xDocType.FILETYPE_TXT:
                         encoding = detected;
-                        result = readText(strDoc, ref encoding);
+                        result = readText(strDoc, encoding);
                         break;
                     case DocumentType.xDocType.FILETYPE_BRF:
                         result = readBRF(strDoc);
@@ -493,7 +493,7 @@ namespace velbeRia
             return true;
         }
 
-        private bool readText(string file, ref DocumentType.xEncodingType encoding)
+        private bool readText(string file, DocumentType.xEncodingType encoding)
         {
             string text;
             using (StreamReader reader = new StreamReader(file, textEncoding(encoding), true))
