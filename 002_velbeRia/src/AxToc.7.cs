@@ -11,9 +11,9 @@ namespace velbeRia
     {
         private EventHandler a { get { return this.ClickHandler; } }
         private EventHandler b { get { return this.DblClickEvent; } }
-        private _DTocEvents_KeyDownEventHandler c;
-        private _DTocEvents_KeyPressEventHandler d;
-        private _DTocEvents_KeyUpEventHandler f;
+        private _DTocEvents_KeyDownEventHandler c { get { return this.KeyDownEvent; } }
+        private _DTocEvents_KeyPressEventHandler d { get { return this.KeyPressEvent; } }
+        private _DTocEvents_KeyUpEventHandler f { get { return this.KeyUpEvent; } }
         private _DTocEvents_HyperTextEventHandler g;
         private _DTocEvents_HtmlEventHandler h;
         private EventHandler i;

@@ -32,9 +32,9 @@ namespace velbeRia
         /// </summary>
         private EventHandler ClickHandler;
         private EventHandler DblClickEvent;
-        private _DTocEvents_KeyDownEventHandler KeyDownEvent;
-        private _DTocEvents_KeyPressEventHandler KeyPressEvent;
-        private _DTocEvents_KeyUpEventHandler KeyUpEvent;
+        public event _DTocEvents_KeyDownEventHandler KeyDownEvent;
+        public event _DTocEvents_KeyPressEventHandler KeyPressEvent;
+        public event _DTocEvents_KeyUpEventHandler KeyUpEvent;
         private _DTocEvents_HyperTextEventHandler HyperTextEvent;
         private _DTocEvents_HtmlEventHandler HTMLEvent;
         private EventHandler EditCutEvent;

@@ -30,6 +30,8 @@ namespace velbeRia
 			if (!key.LicenseFileExist)
 			{
 				add("ABOUT_The_License_is", GetString("ABOUT_NOT_Exist"));
+				// What the licence service is told for an installation without a licence (WBLicenseManager).
+				add("ABOUT_Licence_Number", "Unlicensed");
 			}
 			else
 			{
@@ -45,7 +47,9 @@ namespace velbeRia
 			{
 				foreach (WBPrinterObject embosser in embossers)
 				{
-					string driver = embosser.PrinterName + ": " + embosser.DriverName + " " + WBPrinterDriver.getPrinterDriverVersion(embosser.PrinterName);
+					// The driver version comes packed, one byte per part (0x00020105 is 2.1.5).
+					uint version = WBPrinterDriver.getPrinterDriverVersion(embosser.PrinterName);
+					string driver = embosser.PrinterName + ": " + embosser.DriverName + " " + (version >> 16) + "." + ((version >> 8) & 0xFF) + "." + (version & 0xFF);
 					add(embosser.PrinterName.Equals(current) ? "ABOUT_Driver_Current_Embosser" : "ABOUT_Driver_Addin_Embosser", driver);
 				}
 			}
@@ -80,6 +84,7 @@ namespace velbeRia
 			AddButtons();
 			buttonCancel.Visible = false;
 			CancelButton = buttonOK;
+			ActiveControl = buttonOK;
 		}
 
 		private void add(string key, string value)

@@ -504,6 +504,9 @@ namespace velbeRia
             m_updatingToolBar = true;
             if (fontName != null && !fontName.Equals(toolStripComboBoxFont.SelectedItem))
             {
+                // A font the document names but the system lacks is listed, so the box shows it.
+                if (fontName.Length > 0 && toolStripComboBoxFont.FindStringExact(fontName) < 0)
+                    toolStripComboBoxFont.Items.Add(fontName);
                 toolStripComboBoxFont.SelectedIndex = toolStripComboBoxFont.FindStringExact(fontName);
                 fillFontSizes(fontName);
             }
@@ -845,6 +848,8 @@ namespace velbeRia
             enableItem(translateDocumentToolStripMenuItem, enableTranslateDocumentToolStripMenuItem(doc));
             enableItem(saveToolStripMenuItem, editable);
             enableItem(closeToolStripMenuItem, hasDocument);
+            // Undo, redo and find next change with every edit; their shortcuts follow them.
+            validateEditMenu(doc);
         }
 
         /// <summary>
@@ -940,7 +945,8 @@ namespace velbeRia
             enableItem(closeToolStripMenuItem, doc != null);
             enableItem(closeAllToolStripMenuItem, doc != null);
             enableItem(pageSetupToolStripMenuItem, editable);
-            enableItem(pageSetupSourceDocumentToolStripMenuItem, editable);
+            enableItem(pageSetupSourceDocumentToolStripMenuItem, editable && !doc.IsBrailleViewActive);
+            enableItem(pageSetupBrailleDocumentToolStripMenuItem, editable && doc.IsBrailleViewActive);
             enableItem(embossToolStripMenuItem, editable);
             enableItem(printToolStripMenuItem, editable);
         }

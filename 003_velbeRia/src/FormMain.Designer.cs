@@ -28,6 +28,7 @@ namespace velbeRia
             this.menuFileSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.pageSetupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pageSetupSourceDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pageSetupBrailleDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.embossToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -82,6 +83,7 @@ namespace velbeRia
             this.menuInsertSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.pageBreakToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.lineBreakToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuInsertSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.bulletListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.numberedListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -355,7 +357,8 @@ namespace velbeRia
             // pageSetupToolStripMenuItem
             // 
             this.pageSetupToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.pageSetupSourceDocumentToolStripMenuItem});
+            this.pageSetupSourceDocumentToolStripMenuItem,
+            this.pageSetupBrailleDocumentToolStripMenuItem});
             resources.ApplyResources(this.pageSetupToolStripMenuItem, "pageSetupToolStripMenuItem");
             this.pageSetupToolStripMenuItem.Name = "pageSetupToolStripMenuItem";
             this.pageSetupToolStripMenuItem.Tag = "static";
@@ -366,6 +369,13 @@ namespace velbeRia
             resources.ApplyResources(this.pageSetupSourceDocumentToolStripMenuItem, "pageSetupSourceDocumentToolStripMenuItem");
             this.pageSetupSourceDocumentToolStripMenuItem.Tag = "static";
             this.pageSetupSourceDocumentToolStripMenuItem.Click += new System.EventHandler(this.pageSetupSourceDocumentToolStripMenuItem_Click);
+            // 
+            // pageSetupBrailleDocumentToolStripMenuItem
+            // 
+            this.pageSetupBrailleDocumentToolStripMenuItem.Name = "pageSetupBrailleDocumentToolStripMenuItem";
+            resources.ApplyResources(this.pageSetupBrailleDocumentToolStripMenuItem, "pageSetupBrailleDocumentToolStripMenuItem");
+            this.pageSetupBrailleDocumentToolStripMenuItem.Tag = "static";
+            this.pageSetupBrailleDocumentToolStripMenuItem.Click += new System.EventHandler(this.pageSetupBrailleDocumentToolStripMenuItem_Click);
             // 
             // menuFileSeparator5
             // 
@@ -716,6 +726,7 @@ namespace velbeRia
             this.menuInsertSeparator2,
             this.pageBreakToolStripMenuItem1,
             this.lineBreakToolStripMenuItem,
+            this.dateToolStripMenuItem,
             this.menuInsertSeparator3,
             this.bulletListToolStripMenuItem,
             this.numberedListToolStripMenuItem,
@@ -785,6 +796,13 @@ namespace velbeRia
             resources.ApplyResources(this.lineBreakToolStripMenuItem, "lineBreakToolStripMenuItem");
             this.lineBreakToolStripMenuItem.Tag = "static";
             this.lineBreakToolStripMenuItem.Click += new System.EventHandler(this.lineBreakToolStripMenuItem_Click);
+            // 
+            // dateToolStripMenuItem
+            // 
+            this.dateToolStripMenuItem.Name = "dateToolStripMenuItem";
+            resources.ApplyResources(this.dateToolStripMenuItem, "dateToolStripMenuItem");
+            this.dateToolStripMenuItem.Tag = "static";
+            this.dateToolStripMenuItem.Click += new System.EventHandler(this.dateToolStripMenuItem_Click);
             // 
             // menuInsertSeparator3
             // 

@@ -120,6 +120,7 @@ namespace velbeRia
 		private System.Windows.Forms.ToolStripSeparator menuInsertSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem pageBreakToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem lineBreakToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem dateToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator menuInsertSeparator3;
 		private System.Windows.Forms.ToolStripMenuItem tableOfContentsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem formatToolStripMenuItem;
@@ -242,6 +243,7 @@ namespace velbeRia
 		private System.Windows.Forms.ToolStripMenuItem dotKeyEntryToolStripMenuItem;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
 		private System.Windows.Forms.ToolStripMenuItem pageSetupSourceDocumentToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem pageSetupBrailleDocumentToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem brailleDocumentToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem sourceDocumentToolStripMenuItem2;
 		private System.Windows.Forms.ToolStripButton toolStripButtonListIncreaseIndent;

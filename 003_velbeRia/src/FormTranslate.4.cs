@@ -255,6 +255,8 @@ namespace velbeRia
 			InitializeComponent();
 			initControls();
 			init = false;
+			// Filling the controls is no margin change to check against the embosser.
+			bValidateMarginsAgainstEmbosser = false;
 
 			checkBoxAdvancedTranslationProperties.Checked = WBGlobalSettings.getUserRegistryFlag("AdvancedState").Equals("True");
 			checkBoxAdvancedTranslationProperties_CheckedChanged(this, EventArgs.Empty);
@@ -436,6 +438,9 @@ namespace velbeRia
 			string embosserName = "";
 			if (comboBoxEmbosser.Items.Count > 0)
 			{
+				// The margin controls are not filled yet: selecting the embosser must not write
+				// them into the format (the designer's top margin set the flag).
+				bValidateMarginsAgainstEmbosser = false;
 				comboBoxEmbosser.SelectedIndex = selectedEmbosser;
 				embosserName = ((WBPrinterObject)comboBoxEmbosser.SelectedItem).PrinterName;
 			}

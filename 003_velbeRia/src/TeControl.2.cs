@@ -641,6 +641,12 @@ namespace velbeRia
                 }
                 applyCharacterFormat(style);
                 TerEditStyle(0, name, 0, type, 1);
+                // The editor's table of contents takes the paragraphs of styles with an outline level.
+                WBOutLineLevel level = style.getAttribute(WBAttributeType.StyleOutlinelevel).value as WBOutLineLevel;
+                if (type == TeConstants.SSTYPE_PARA && level != null)
+                {
+                    TerSetStyleParam(id, TeConstants.SSINFO_OUTLINE_LEVEL, (int)level.level, "", 0);
+                }
                 style.setAttribute(WBAttributeType.StyleTERid, id);
             }
         }

@@ -60,6 +60,7 @@ namespace velbeRia
         {
             this.UpdateStatusbar += new EventHandler(this.onUpdateStatusbar);
             this.Action += new _DTocEvents_ActionEventHandler(this.TeControl_Action);
+            initChordicEntry();
         }
 
         /// <summary>

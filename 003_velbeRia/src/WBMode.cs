@@ -58,6 +58,12 @@ namespace velbeRia
                 m_licenseKey = new LicenseKey(installed);
                 m_licensed = m_licenseKey.Validate() == LicenseKey.LicenseResult.SuccessLicenseValid;
             }
+            else
+            {
+                // Without a licence file the licence service is still told of this installation
+                // ("Unlicensed", see WBLicenseManager.Validate); nothing is licensed by its answer.
+                m_licenseKey.Validate();
+            }
             if (m_mode == VelbeRiaModes.Professional && !isProfessionalAllowed())
             {
                 showMessage(WBGlobalSettings.GetString("MODE_VelbeRia_will_be_set_to_Light_version"));

@@ -378,6 +378,7 @@ namespace velbeRia
                             doc.fileReadWrite.openWBRTFile(this.m_template, out xEnc);
                             bool bTransl = doc.ViewTranslatedDoc;
                             doc.Close();
+                            m_frm.m_numOfChildren--;
                             doc = null;
                             if (bTransl)
                             {

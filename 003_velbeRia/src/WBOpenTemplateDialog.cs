@@ -278,6 +278,7 @@ namespace velbeRia
                             doc.fileReadWrite.openWBRTFile(m_template, out encodingType);
                             bool translate = doc.ViewTranslatedDoc;
                             doc.Close();
+                            m_frm.m_numOfChildren--;
                             doc = null;
 
                             if (translate)

@@ -431,6 +431,7 @@ namespace velbeRia
                                                 this.m_template, out encType);
                                             Boolean viewTranslatedDoc = child.ViewTranslatedDoc;
                                             child.Close();
+                                            m_frm.m_numOfChildren--;
                                             child = null;
 
                                             if (viewTranslatedDoc)

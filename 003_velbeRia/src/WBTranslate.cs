@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,7 +12,7 @@ namespace velbeRia
     /// converted with the rule file of its braille format, and the results are written back. The
     /// conversion runs on a worker thread; the editor is only touched on the UI thread.
     /// </summary>
-    public class WBTranslate
+    public class WBTranslate : IMessageFilter
     {
         private FormMain m_frmMain;
         private FormDocument m_doc;
@@ -28,10 +29,16 @@ namespace velbeRia
         private bool m_keepPageBreaks;
         private bool m_keepEmptyLines;
         private int m_workerSteps;
+        private bool m_refreshOff;
+        // Tables laid out as text: the index of a table's last range -> that of its first.
+        private Dictionary<int, int> m_tableSpans = new Dictionary<int, int>();
 
         // Progress bar steps: the UI phases take one each, the range conversion the rest.
         private const int PROGRESS_STEPS = 100;
         private const int WORKER_STEPS = 80;
+        // The write-back steps the progress bar (and so reads Escape) this many times at most.
+        private const int UPDATE_STEPS = 100;
+        private const int WM_KEYDOWN = 0x100;
 
         // Paragraph mark, line break and the plain line ends.
         private static readonly char[] BREAK_CHARS = { (char)TeConstants.PARA_CHAR, (char)TeConstants.LINE_CHAR, '\r', '\n' };
@@ -76,6 +83,38 @@ namespace velbeRia
             m_doc.m_translating = false;
         }
 
+        /// <summary>
+        /// Mono's Application.DoEvents hands keys to the controls without ProcessCmdKey, so while
+        /// the run pumps messages through the progress bar Escape is read here as well.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg == WM_KEYDOWN && ((Keys)(int)m.WParam.ToInt64() & Keys.KeyCode) == Keys.Escape)
+            {
+                RequestStop();
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The braille editor is laid out once, when the run ends, instead of after every step.
+        /// </summary>
+        private void setRefresh(bool on)
+        {
+            m_refreshOff = !on;
+            m_doc.teControlTranslated.TerEnableRefresh(on ? 1 : 0);
+        }
+
+        private void endRun()
+        {
+            Application.RemoveMessageFilter(this);
+            if (m_refreshOff)
+            {
+                setRefresh(true);
+            }
+            setNotBusy();
+        }
+
         private void step(string key)
         {
             m_frmMain.updateTotalProgressBar(WBGlobalSettings.GetString(key), true);
@@ -98,7 +137,7 @@ namespace velbeRia
             }
             catch (Exception ex)
             {
-                setNotBusy();
+                endRun();
                 if (TranslateFinished != null)
                 {
                     TranslateFinished(this, new TranslateEventArgs(WBGlobalSettings.GetString("PB_error_in") + " " + ex.Message));
@@ -112,6 +151,8 @@ namespace velbeRia
             TeControl source = m_doc.teControl;
             TeControl translated = m_doc.teControlTranslated;
 
+            Application.AddMessageFilter(this);
+            setRefresh(false);
             m_frmMain.initTotalProgressBar(PROGRESS_STEPS);
             m_frmMain.updateTotalProgressBar(WBGlobalSettings.GetString("PB_Translate_to") + " " +
                 WBGlobalSettings.GetString(toBraille ? "PB_Braille" : "PB_Black_Text"), true);
@@ -373,7 +414,7 @@ namespace velbeRia
                 // The run ends either way, so the document does not stay marked as translating.
                 info = WBGlobalSettings.GetString("PB_error_in") + " " + ex.Message;
             }
-            setNotBusy();
+            endRun();
             if (TranslateFinished != null)
             {
                 TranslateFinished(this, new TranslateEventArgs(info));
@@ -425,6 +466,7 @@ namespace velbeRia
             {
                 output[i] = texts[i];
             }
+            m_tableSpans.Clear();
             if (tables != null && m_buffer != null)
             {
                 step("PB_transform_table");
@@ -437,10 +479,11 @@ namespace velbeRia
             bool progress = showProgress || m_showProgress;
             if (progress)
             {
-                m_frmMain.changeTotalProgressBar(count > 0 ? count : 1);
+                m_frmMain.changeTotalProgressBar(Math.Max(Math.Min(count, UPDATE_STEPS), 1));
             }
             bool[] written = new bool[count];
             // The editor lays the text out once at the end instead of after every range.
+            bool refreshOff = m_refreshOff;
             translated.TerEnableRefresh(0);
             try
             {
@@ -448,7 +491,10 @@ namespace velbeRia
             }
             finally
             {
-                translated.TerEnableRefresh(1);
+                if (!refreshOff)
+                {
+                    translated.TerEnableRefresh(1);
+                }
             }
 
             newPositions.Clear();
@@ -467,16 +513,28 @@ namespace velbeRia
         {
             TeControl translated = m_doc.teControlTranslated;
             string original = translated.txGetAllText();
+            int steps = Math.Min(output.Length, UPDATE_STEPS);
             for (int i = output.Length - 1; i >= 0 && !m_stopRequested; i--)
             {
                 WBRange range = ranges[i];
+                string after = output[i];
+                int first;
+                // A table laid out as text takes the place of all its rows.
+                if (!m_tableSpans.TryGetValue(i, out first))
+                {
+                    first = i;
+                }
+                else
+                {
+                    range = new WBRange(ranges[first].position, range.position + range.length - ranges[first].position);
+                    after = output[first];
+                }
                 if (range.length > 0 && range.position >= startPos && range.position + range.length - 1 <= endPos &&
                     range.position + range.length <= original.Length)
                 {
                     // Paragraph marks at the end that stay are not rewritten, so the paragraphs
                     // keep their format; an unchanged text is left alone.
                     string before = original.Substring(range.position, range.length);
-                    string after = output[i];
                     int keep = 0;
                     while (keep < before.Length && keep < after.Length &&
                         before[before.Length - 1 - keep] == after[after.Length - 1 - keep] &&
@@ -488,9 +546,13 @@ namespace velbeRia
                     {
                         translated.txReplaceText(after.Substring(0, after.Length - keep), range.position, range.position + range.length - 1 - keep);
                     }
-                    written[i] = true;
+                    for (int k = first; k <= i; k++)
+                    {
+                        written[k] = true;
+                    }
                 }
-                if (progress)
+                i = first;
+                if (progress && (output.Length - i) * steps / output.Length > (output.Length - i - 1) * steps / output.Length)
                 {
                     m_frmMain.updateTotalProgressBar(null, true);
                 }
@@ -499,8 +561,8 @@ namespace velbeRia
 
         /// <summary>
         /// Lays the table out in the document's table style; when it does not stay as in the
-        /// source, the first range of the table takes the laid-out lines and its other ranges
-        /// become empty.
+        /// source, the laid-out lines replace the whole table (its first range takes them, the
+        /// others become empty, and m_tableSpans joins them).
         /// </summary>
         private void layoutTable(WBTable table, string[] output)
         {
@@ -542,14 +604,18 @@ namespace velbeRia
                 text.Append('\n');
             }
 
-            bool first = true;
+            int first = -1;
             for (int i = 0; i < output.Length; i++)
             {
                 int id = m_buffer.terTableCellVirtualId[i];
                 if (id >= 0 && belongsToTable(table, id))
                 {
-                    output[i] = first ? text.ToString() : "";
-                    first = false;
+                    output[i] = (first < 0) ? text.ToString() : "";
+                    if (first < 0)
+                    {
+                        first = i;
+                    }
+                    m_tableSpans[i] = first;
                 }
             }
         }

@@ -67,6 +67,8 @@ namespace velbeRia
             {
                 case TeConstants.FONTINFO_AUX_ID: return font.AuxId;
                 case TeConstants.FONTINFO_IS_PICT: return (font.Styles & TeConstants.PICT) != 0 ? 1 : 0;
+                case TeConstants.FONTINFO_PICT_WIDTH: return this.PictureSize(font, false);
+                case TeConstants.FONTINFO_PICT_HEIGHT: return this.PictureSize(font, true);
                 case TeConstants.FONTINFO_FIELD_ID: return font.FieldId;
                 case TeConstants.FONTINFO_CHAR_SCALEX: return 100;
                 case TeConstants.FONTINFO_CHAR_SPACE: return font.Expand;
@@ -441,7 +443,7 @@ namespace velbeRia
                 return false;
             }
             ParaId = this.doc.Paras[LineNo];
-            CellId = 0;
+            CellId = this.doc.Cells[LineNo];
             ParaFID = 0;
             LineHeight = this.doc.Font(this.TerGetCurFont(LineNo, 0)).TwipsSize * 6 / 5;
             lflags = 0;
@@ -769,9 +771,15 @@ namespace velbeRia
                 case TeConstants.ID_PARA_KEEP: return this.ChangePara(p => p.Pflags ^= TeConstants.PARA_KEEP, true);
                 case TeConstants.ID_PARA_KEEP_NEXT: return this.ChangePara(p => p.Pflags ^= TeConstants.PARA_KEEP_NEXT, true);
                 case TeConstants.ID_PAGE_BREAK: return this.InsertTerText("\f", 1);
+                case TeConstants.ID_PRINT: return this.TerPrint2(1, 1, -1, 1, 1);
+                case TeConstants.ID_TABLE_MERGE_CELLS: return this.MergeCells();
+                case TeConstants.ID_TABLE_SPLIT_CELL: return this.SplitCell();
                 case TeConstants.ID_INSERT_NBSPACE: return this.InsertTerText("\u00A0", 1);
                 case TeConstants.ID_INSERT_NBDASH: return this.InsertTerText("\u2011", 1);
                 case TeConstants.ID_INSERT_HYPH: return this.InsertTerText("\u00AD", 1);
+                case TeConstants.ID_INSERT_TOC: return this.InsertToc();
+                case TeConstants.ID_PICT_FROM_FILE: return this.InsertPictureFromFile();
+                case TeConstants.ID_EDIT_OLE: return this.EditObject();
                 case TeConstants.ID_INSERT_DATE_TIME: return this.TerInsertDateTime("", 1);
                 case TeConstants.ID_RULER:
                 case TeConstants.ID_VRULER:
@@ -788,6 +796,7 @@ namespace velbeRia
                     {
                         this.toggles.Add(CmdId);
                     }
+                    this.ViewToggled(CmdId);
                     this.Post(false, false, true);
                     return true;
             }
@@ -796,7 +805,7 @@ namespace velbeRia
 
         private bool Copy()
         {
-            string text = this.doc.Text.Substring(this.selStart, this.selLength).Replace("\n", Environment.NewLine);
+            string text = this.doc.ViewText.Substring(this.selStart, this.selLength).Replace("\n", Environment.NewLine);
             DataObject data = new DataObject();
             data.SetData(DataFormats.UnicodeText, text);
             data.SetData(DataFormats.Rtf, TocRtf.Write(this.doc, this.selStart, this.selStart + this.selLength));
@@ -859,6 +868,8 @@ namespace velbeRia
                 case TeConstants.ID_LEFT_JUSTIFY: return align == 0 || align == TeConstants.LEFT;
                 case TeConstants.ID_BULLET: return (para.Pflags & TeConstants.BULLET) != 0 && para.ListType == TeConstants.LIST_BLT;
                 case TeConstants.ID_PARA_NBR: return (para.Pflags & TeConstants.BULLET) != 0 && para.ListType != TeConstants.LIST_BLT;
+                case TeConstants.ID_TABLE_HDR_ROW: return (this.CaretRowFlags() & TeConstants.ROWFLAG_HDR) != 0;
+                case TeConstants.ID_TABLE_ROW_KEEP: return (this.CaretRowFlags() & TeConstants.ROWFLAG_KEEP) != 0;
             }
             return this.toggles.Contains(CommandId);
         }
@@ -934,6 +945,8 @@ namespace velbeRia
             {
                 this.zoom = ZoomPercent;
                 this.View.ZoomFactor = ZoomPercent / 100f;
+                // Mono's box does not zoom: the text is drawn again at the zoom's font sizes.
+                this.Invalidate();
             }
             return this.zoom;
         }

@@ -14,7 +14,7 @@ namespace velbeRia
     internal partial class RichTextToc
     {
         /// <summary>The control's window: shows the document and takes the user's editing.</summary>
-        public readonly RichTextBox View = new RichTextBox();
+        public readonly RichTextBox View = new TocViewBox();
         /// <summary>Receives the control's events (AxToc's event multicaster).</summary>
         public TOCLib._DTocEvents Sink;
 
@@ -63,6 +63,7 @@ namespace velbeRia
             this.View.MouseMove += delegate(object s, MouseEventArgs e) { if (this.Sink != null) this.Sink.MouseMove(Button(e), Shift(Control.ModifierKeys), e.X, e.Y); };
             this.View.HandleCreated += delegate(object s, EventArgs e) { this.PostIdle(); };
             this.View.GotFocus += delegate(object s, EventArgs e) { if (this.Sink != null) this.Sink.Action(TeConstants.ACTION_SETFOCUS, 0); };
+            this.InitView();
             this.RenderAll();
         }
 
@@ -144,7 +145,7 @@ namespace velbeRia
             this.BeginView();
             try
             {
-                this.View.Rtf = TocRtf.Write(this.doc, 0, this.doc.Length, true);
+                this.View.Rtf = this.ViewRtf(TocRtf.Write(this.doc, 0, this.doc.Length, true));
             }
             finally
             {
@@ -153,9 +154,9 @@ namespace velbeRia
             this.syncing++;
             try
             {
-                if (this.View.Text != this.doc.Text)
+                if (this.View.Text != this.doc.ViewText)
                 {
-                    this.View.Text = this.doc.Text;
+                    this.View.Text = this.doc.ViewText;
                 }
                 this.viewDirty = false;
                 this.SelectInView();
@@ -252,7 +253,7 @@ namespace velbeRia
             if ((font.Styles & TeConstants.ITALIC) != 0) style |= FontStyle.Italic;
             if ((font.Styles & (TeConstants.ULINE | TeConstants.ULINED | TeConstants.HLINK)) != 0) style |= FontStyle.Underline;
             if ((font.Styles & (TeConstants.STRIKE | TeConstants.DOUBLE_STRIKE)) != 0) style |= FontStyle.Strikeout;
-            float size = Math.Max(1, font.TwipsSize) / 20f * ((font.Styles & (TeConstants.SUPSCR | TeConstants.SUBSCR)) != 0 ? 2f / 3 : 1);
+            float size = Math.Max(1, font.TwipsSize) / 20f * this.zoom / 100 * ((font.Styles & (TeConstants.SUPSCR | TeConstants.SUBSCR)) != 0 ? 2f / 3 : 1);
             string key = font.TypeFace + "|" + size + "|" + style;
             Font result;
             if (!this.viewFonts.TryGetValue(key, out result))
@@ -388,37 +389,21 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// Text from a caller: "\r\n", "\r" and PARA_CHAR (0x15) end a paragraph, held as '\n'.
+        /// Text from a caller: "\r\n", "\r" and PARA_CHAR (0x15) end a paragraph, held as '\n';
+        /// cell and row marks are the table's and are left out.
         /// </summary>
         private static string Normalize(string text)
         {
-            return (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n').Replace((char)TeConstants.PARA_CHAR, '\n');
+            return (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n').Replace((char)TeConstants.PARA_CHAR, '\n').Replace(((char)TeConstants.CELL_CHAR).ToString(), "").Replace(((char)TeConstants.ROW_CHAR).ToString(), "");
         }
 
-        /// <summary>Shows a format change of [start, start + length).</summary>
+        /// <summary>
+        /// Shows a format change of [start, start + length): the whole text is drawn again at the
+        /// next idle turn (Mono's box lays out lines whose fonts or indents change in place wrongly).
+        /// </summary>
         private void Reformat(int start, int length, bool repaint, bool paragraphs)
         {
-            if (this.viewDirty || !repaint || this.refreshOff > 0)
-            {
-                this.Invalidate();
-            }
-            else
-            {
-                this.BeginView();
-                try
-                {
-                    this.RenderRange(start, length, paragraphs);
-                    this.SelectInView();
-                }
-                catch (NullReferenceException)
-                {
-                    this.Invalidate();
-                }
-                finally
-                {
-                    this.EndView();
-                }
-            }
+            this.Invalidate();
             this.Changed();
         }
 
@@ -479,10 +464,12 @@ namespace velbeRia
                 return;
             }
             string now = this.View.Text;
-            string was = this.doc.Text;
+            string was = this.doc.ViewText;
             int max = Math.Min(now.Length, was.Length);
+            // The change ends at the caret: a tab typed next to a cell's end goes into that cell.
+            int caretMax = Math.Max(0, this.View.SelectionStart - Math.Max(0, now.Length - was.Length));
             int prefix = 0;
-            while (prefix < max && now[prefix] == was[prefix])
+            while (prefix < max && prefix < caretMax && now[prefix] == was[prefix])
             {
                 prefix++;
             }
@@ -505,6 +492,16 @@ namespace velbeRia
             }
             this.doc.Replace(prefix, removed, inserted, font, -1);
             this.typingEnd = prefix + inserted.Length;
+            if (this.doc.ViewText != now)
+            {
+                // A table's cell ends stay: the box shows the document again.
+                this.Invalidate();
+            }
+            else if (prefix > 0 && now.LastIndexOf('\t', prefix - 1) > now.LastIndexOf('\n', prefix - 1))
+            {
+                // Mono's box repaints too little of a line after a tab in it.
+                this.View.Invalidate();
+            }
             if (this.inputFont >= 0 && inserted.Length > 0)
             {
                 this.inputFont = -1;
@@ -548,6 +545,11 @@ namespace velbeRia
                     e.Handled = e.SuppressKeyPress = true;
                     return;
                 }
+            }
+            if (this.TableKey(e.KeyData))
+            {
+                e.Handled = e.SuppressKeyPress = true;
+                return;
             }
             int command = SpeedKey(e.KeyData);
             if (command != 0)
@@ -862,7 +864,7 @@ namespace velbeRia
 
         public bool SaveTerFile(string OutFile)
         {
-            string text = this.doc.Text.Replace("\n", "\r\n");
+            string text = this.doc.ViewText.Replace("\n", "\r\n");
             switch (this.saveFormat)
             {
                 case TeConstants.SAVE_TEXT:
@@ -882,7 +884,8 @@ namespace velbeRia
 
         /// <summary>
         /// The line's text ending in its paragraph mark PARA_CHAR (0x15; the last line's mark is
-        /// the one after the last character); returns its length.
+        /// the one after the last character), or CELL_CHAR at the end of a table cell; returns its
+        /// length.
         /// </summary>
         public int TerGetLine(int LineNo, ref string LineText, ref short LineFont)
         {
@@ -890,7 +893,7 @@ namespace velbeRia
             {
                 return -1;
             }
-            LineText = this.doc.LineText(LineNo) + (char)TeConstants.PARA_CHAR;
+            LineText = this.doc.LineText(LineNo) + this.doc.LineEnd(LineNo);
             LineFont = (short)this.TerGetCurFont(LineNo, 0);
             return LineText.Length;
         }
@@ -913,7 +916,7 @@ namespace velbeRia
         public int TerGetTextSel(ref int BufSize)
         {
             this.ReadSelection();
-            return this.Handle(this.doc.Text.Substring(this.selStart, this.selLength).Replace("\n", "\r\n"), ref BufSize);
+            return this.Handle(this.doc.ViewText.Substring(this.selStart, this.selLength).Replace("\n", "\r\n"), ref BufSize);
         }
 
         public int TerGetTextSelU(ref int size)
@@ -1017,7 +1020,8 @@ namespace velbeRia
 
         /// <summary>
         /// Column LineLength is a line's paragraph mark; the text length + 1 (after the last line's
-        /// mark) is the end.
+        /// mark) is the end. TerRowColToAbs takes column LineLength + 1 as the position after a
+        /// line's mark.
         /// </summary>
         public bool TerAbsToRowCol(int AbsPos, ref int LineNo, ref int ColNo)
         {
@@ -1030,8 +1034,7 @@ namespace velbeRia
         public int TerRowColToAbs(int LineNo, int ColNo)
         {
             LineNo = Math.Max(0, Math.Min(LineNo, this.doc.LineCount - 1));
-            int max = this.doc.LineLength(LineNo) + (LineNo == this.doc.LineCount - 1 ? 1 : 0);
-            return this.doc.LineStart(LineNo) + Math.Max(0, Math.Min(ColNo, max));
+            return this.doc.LineStart(LineNo) + Math.Max(0, Math.Min(ColNo, this.doc.LineLength(LineNo) + 1));
         }
 
         /// <summary>pos 0: caret to the start of the body text, 1: to its end.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the document inside the COM editor control behind TOCLib._DToc (Mono has no COM):
-// the text with a font id per character, a paragraph format id per paragraph, and the font,
-// paragraph and style tables the control numbers them by.
+// the text with a font id per character, a paragraph format id and a table cell id per paragraph,
+// and the font, paragraph, style and cell tables the control numbers them by.
 namespace velbeRia
 {
     using System;
@@ -123,6 +123,97 @@ namespace velbeRia
     }
 
     /// <summary>
+    /// A table cell. Its paragraphs are lines of the text whose cell id is its Id; widths are in
+    /// twips, colours COLORREF values.
+    /// </summary>
+    internal class TocCell
+    {
+        public int Id;
+        public TocRow Row;
+        public int Width = 1440;
+        public int BorderTop;
+        public int BorderBottom;
+        public int BorderLeft;
+        public int BorderRight;
+        public uint BorderColorTop;
+        public uint BorderColorBottom;
+        public uint BorderColorLeft;
+        public uint BorderColorRight;
+        /// <summary>Shading in percent.</summary>
+        public int Shading;
+        public uint BkColor = TocDocument.White;
+        /// <summary>TeConstants ALIGN_TOP, ALIGN_MIDDLE or ALIGN_BOT.</summary>
+        public int VertAlign = TeConstants.ALIGN_TOP;
+        /// <summary>TeConstants TEXT_HORZ, TEXT_TOP_TO_BOT or TEXT_BOT_TO_TOP.</summary>
+        public int Rotation;
+        public int RowSpan = 1;
+        public int ColSpan = 1;
+        public int Flags;
+
+        public TocCell Clone()
+        {
+            return (TocCell)this.MemberwiseClone();
+        }
+    }
+
+    /// <summary>
+    /// A table row: its cells in text order, and the table it belongs to (TableId).
+    /// </summary>
+    internal class TocRow
+    {
+        public int Id;
+        public int TableId;
+        public List<TocCell> Cells = new List<TocCell>();
+        /// <summary>Minimum height in twips; 0 is as the text needs.</summary>
+        public int Height;
+        /// <summary>TeConstants ROWFLAG_HDR, ROWFLAG_KEEP, ROWFLAG_RTL.</summary>
+        public int Flags;
+        /// <summary>TeConstants LEFT, CENTER or RIGHT_JUSTIFY.</summary>
+        public int Align = TeConstants.LEFT;
+        public int Indent;
+        /// <summary>Half the space between the texts of two cells, twips.</summary>
+        public int Gap = 108;
+
+        /// <summary>A row like this one with no cells.</summary>
+        public TocRow CloneEmpty()
+        {
+            TocRow row = (TocRow)this.MemberwiseClone();
+            row.Cells = new List<TocCell>();
+            return row;
+        }
+
+        /// <summary>The first column of a cell (a merged cell takes ColSpan columns).</summary>
+        public int Column(TocCell cell)
+        {
+            int col = 0;
+            foreach (TocCell c in this.Cells)
+            {
+                if (c == cell)
+                {
+                    break;
+                }
+                col += c.ColSpan;
+            }
+            return col;
+        }
+
+        /// <summary>The cell that covers column col, the last one for a column past the row.</summary>
+        public TocCell CellAtColumn(int col)
+        {
+            int at = 0;
+            foreach (TocCell c in this.Cells)
+            {
+                at += c.ColSpan;
+                if (col < at)
+                {
+                    return c;
+                }
+            }
+            return this.Cells[this.Cells.Count - 1];
+        }
+    }
+
+    /// <summary>
     /// The text and its formats. '\n' ends a paragraph and a line is a paragraph; '\f' is a page
     /// break.
     /// </summary>
@@ -133,6 +224,9 @@ namespace velbeRia
         private string text = "";
         public List<int> Fonts = new List<int>();
         public List<int> Paras = new List<int>();
+        /// <summary>Per line: the id of the table cell it is in, 0 outside a table.</summary>
+        public List<int> Cells = new List<int>();
+        public Dictionary<int, TocCell> CellTable = new Dictionary<int, TocCell>();
         public readonly List<TocFont> FontTable = new List<TocFont>();
         public readonly List<TocPara> ParaTable = new List<TocPara>();
         public readonly List<TocStyle> Styles = new List<TocStyle>();
@@ -140,6 +234,9 @@ namespace velbeRia
         private readonly Dictionary<string, int> paraIds = new Dictionary<string, int>();
         private List<int> lineStarts;
         private List<int> pageStarts;
+        private Dictionary<int, int[]> cellLines;
+        private string viewText;
+        private int lastId;
 
         // Page layout in twips.
         public int PaperWidth = 12240;
@@ -160,6 +257,7 @@ namespace velbeRia
             this.Styles.Add(new TocStyle { Name = "Normal", Type = TeConstants.SSTYPE_PARA, Font = font.Clone(), Para = para.Clone() });
             this.Styles.Add(new TocStyle { Name = "Default Paragraph Font", Type = TeConstants.SSTYPE_CHAR, Font = font.Clone(), Para = para.Clone(), Next = 1 });
             this.Paras.Add(0);
+            this.Cells.Add(0);
         }
 
         public string Text
@@ -305,18 +403,65 @@ namespace velbeRia
             this.Replace(start, length, s, fonts, paraId);
         }
 
+        /// <summary>
+        /// Table rows wholly in the replaced text go with it; the other cell ends in it stay, so
+        /// the text of each cell is replaced on its own and s goes where the replaced text began.
+        /// </summary>
         public void Replace(int start, int length, string s, IList<int> fonts, int paraId)
         {
             start = Math.Max(0, Math.Min(start, this.text.Length));
             length = Math.Max(0, Math.Min(length, this.text.Length - start));
+            int end = start + length;
+            if (length > 0 && this.CellTable.Count > 0)
+            {
+                List<TocRow> rows = new List<TocRow>();
+                for (int line = this.LineOf(start); line <= this.LineOf(end - 1); line++)
+                {
+                    TocCell cell = this.Cell(line);
+                    if (cell != null && !rows.Contains(cell.Row))
+                    {
+                        rows.Add(cell.Row);
+                    }
+                }
+                for (int i = rows.Count - 1; i >= 0; i--)
+                {
+                    int first;
+                    int last;
+                    this.RowLines(rows[i], out first, out last);
+                    int rowStart = this.LineStart(first);
+                    int rowEnd = this.LineStart(last) + this.LineLength(last) + 1;
+                    if (rowStart >= start && rowEnd <= end)
+                    {
+                        this.RemoveLines(first, last - first + 1);
+                        end -= rowEnd - rowStart;
+                    }
+                }
+                int startLine = this.LineOf(start);
+                for (int line = this.LineOf(Math.Max(start, end - 1)); line >= startLine; line--)
+                {
+                    int mark = this.LineStart(line) + this.LineLength(line);
+                    if (mark >= start && mark < end && line + 1 < this.LineCount && this.Cells[line] != this.Cells[line + 1])
+                    {
+                        this.ReplaceText(mark + 1, end - mark - 1, "", new int[0], -1);
+                        end = mark;
+                    }
+                }
+            }
+            this.ReplaceText(start, end - start, s, fonts, paraId);
+        }
+
+        private void ReplaceText(int start, int length, string s, IList<int> fonts, int paraId)
+        {
             int line = this.LineOf(start);
             int removed = Count(this.text, '\n', start, length);
             int added = Count(s, '\n', 0, s.Length);
             this.Paras.RemoveRange(line + 1, removed);
+            this.Cells.RemoveRange(line + 1, removed);
             int para = paraId >= 0 && paraId < this.ParaTable.Count ? paraId : this.Paras[line];
             for (int i = 0; i < added; i++)
             {
                 this.Paras.Insert(line + 1, this.Paras[line]);
+                this.Cells.Insert(line + 1, this.Cells[line]);
             }
             if (paraId >= 0)
             {
@@ -335,6 +480,8 @@ namespace velbeRia
         {
             this.lineStarts = null;
             this.pageStarts = null;
+            this.cellLines = null;
+            this.viewText = null;
         }
 
         private static int Count(string s, char c, int start, int length)
@@ -437,6 +584,14 @@ namespace velbeRia
                 paraMap[i] = this.InternPara(para);
             }
             int line = this.LineOf(pos);
+            // A table goes in between paragraphs; in a cell its text joins the cell's.
+            bool inCell = this.Cells[line] != 0;
+            if (!inCell && other.Cells[0] != 0 && pos != this.LineStart(line))
+            {
+                this.Replace(pos, 0, "\n", -1, -1);
+                pos++;
+                line++;
+            }
             List<int> fonts = new List<int>(other.Fonts.Count);
             foreach (int f in other.Fonts)
             {
@@ -444,10 +599,38 @@ namespace velbeRia
             }
             this.Replace(pos, 0, other.Text, fonts, -1);
             int last = whole ? other.Paras.Count : other.Paras.Count - 1;
+            Dictionary<int, TocCell> cells = new Dictionary<int, TocCell>();
+            Dictionary<TocRow, TocRow> rows = new Dictionary<TocRow, TocRow>();
+            Dictionary<int, int> tables = new Dictionary<int, int>();
             for (int i = 0; i < last; i++)
             {
                 this.Paras[line + i] = paraMap[other.Paras[i]];
+                TocCell from = other.Cell(i);
+                if (from == null || inCell)
+                {
+                    continue;
+                }
+                TocCell cell;
+                if (!cells.TryGetValue(from.Id, out cell))
+                {
+                    TocRow row;
+                    if (!rows.TryGetValue(from.Row, out row))
+                    {
+                        int table;
+                        if (!tables.TryGetValue(from.Row.TableId, out table))
+                        {
+                            table = tables[from.Row.TableId] = this.NewId();
+                        }
+                        row = rows[from.Row] = from.Row.CloneEmpty();
+                        row.Id = this.NewId();
+                        row.TableId = table;
+                    }
+                    cell = cells[from.Id] = from.Clone();
+                    this.AddCell(cell, row, row.Cells.Count);
+                }
+                this.Cells[line + i] = cell.Id;
             }
+            this.Changed();
             if (whole)
             {
                 this.PaperWidth = other.PaperWidth;
@@ -472,12 +655,15 @@ namespace velbeRia
             this.Fonts.Clear();
             this.Paras.Clear();
             this.Paras.Add(0);
+            this.Cells.Clear();
+            this.Cells.Add(0);
+            this.CellTable.Clear();
             this.Changed();
         }
 
         public TocState Save()
         {
-            return new TocState { Text = this.text, Fonts = this.Fonts.ToArray(), Paras = this.Paras.ToArray() };
+            return new TocState { Text = this.text, Fonts = this.Fonts.ToArray(), Paras = this.Paras.ToArray(), Cells = this.Cells.ToArray(), CellTable = CopyTables(this.CellTable) };
         }
 
         public void Restore(TocState state)
@@ -485,8 +671,234 @@ namespace velbeRia
             this.text = state.Text;
             this.Fonts = new List<int>(state.Fonts);
             this.Paras = new List<int>(state.Paras);
+            this.Cells = new List<int>(state.Cells);
+            this.CellTable = CopyTables(state.CellTable);
             this.Changed();
         }
+
+        /// <summary>A copy of the cells with copies of their rows.</summary>
+        private static Dictionary<int, TocCell> CopyTables(Dictionary<int, TocCell> cells)
+        {
+            Dictionary<TocRow, TocRow> rows = new Dictionary<TocRow, TocRow>();
+            Dictionary<int, TocCell> copy = new Dictionary<int, TocCell>();
+            foreach (TocCell cell in cells.Values)
+            {
+                TocRow row;
+                if (!rows.TryGetValue(cell.Row, out row))
+                {
+                    row = rows[cell.Row] = cell.Row.CloneEmpty();
+                    foreach (TocCell c in cell.Row.Cells)
+                    {
+                        TocCell cellCopy = c.Clone();
+                        cellCopy.Row = row;
+                        row.Cells.Add(cellCopy);
+                        copy[c.Id] = cellCopy;
+                    }
+                }
+            }
+            return copy;
+        }
+
+        #region tables
+
+        /// <summary>A new cell, row or table id.</summary>
+        public int NewId()
+        {
+            return ++this.lastId;
+        }
+
+        /// <summary>Gives cell a new id and puts it into row at index.</summary>
+        public TocCell AddCell(TocCell cell, TocRow row, int index)
+        {
+            cell.Id = this.NewId();
+            cell.Row = row;
+            row.Cells.Insert(index, cell);
+            this.CellTable[cell.Id] = cell;
+            return cell;
+        }
+
+        /// <summary>The cell of a line, null outside a table.</summary>
+        public TocCell Cell(int line)
+        {
+            TocCell cell;
+            return line >= 0 && line < this.Cells.Count && this.CellTable.TryGetValue(this.Cells[line], out cell) ? cell : null;
+        }
+
+        /// <summary>Whether the line is the last one of its cell.</summary>
+        public bool IsCellEnd(int line)
+        {
+            return line >= 0 && line < this.Cells.Count && this.Cells[line] != 0 && (line + 1 == this.Cells.Count || this.Cells[line + 1] != this.Cells[line]);
+        }
+
+        /// <summary>The mark a line ends with: CELL_CHAR at the end of a cell, else PARA_CHAR.</summary>
+        public char LineEnd(int line)
+        {
+            return (char)(this.IsCellEnd(line) ? TeConstants.CELL_CHAR : TeConstants.PARA_CHAR);
+        }
+
+        /// <summary>First and last line of a cell (both -1 for a cell not in the text).</summary>
+        public void CellLines(TocCell cell, out int first, out int last)
+        {
+            if (this.cellLines == null)
+            {
+                this.cellLines = new Dictionary<int, int[]>();
+                for (int line = 0; line < this.Cells.Count; line++)
+                {
+                    int[] lines;
+                    if (this.Cells[line] == 0)
+                    {
+                        continue;
+                    }
+                    if (this.cellLines.TryGetValue(this.Cells[line], out lines))
+                    {
+                        lines[1] = line;
+                    }
+                    else
+                    {
+                        this.cellLines[this.Cells[line]] = new int[] { line, line };
+                    }
+                }
+            }
+            int[] found;
+            this.cellLines.TryGetValue(cell.Id, out found);
+            first = found != null ? found[0] : -1;
+            last = found != null ? found[1] : -1;
+        }
+
+        public void RowLines(TocRow row, out int first, out int last)
+        {
+            int unused;
+            this.CellLines(row.Cells[0], out first, out unused);
+            this.CellLines(row.Cells[row.Cells.Count - 1], out unused, out last);
+        }
+
+        /// <summary>Text position of a cell's first character and of its end mark.</summary>
+        public void CellRange(TocCell cell, out int start, out int mark)
+        {
+            int first;
+            int last;
+            this.CellLines(cell, out first, out last);
+            start = this.LineStart(first);
+            mark = this.LineStart(last) + this.LineLength(last);
+        }
+
+        /// <summary>The tables in text order, each as its rows in text order.</summary>
+        public List<List<TocRow>> Tables()
+        {
+            List<List<TocRow>> tables = new List<List<TocRow>>();
+            TocRow previous = null;
+            for (int line = 0; line < this.Cells.Count; line++)
+            {
+                TocCell cell = this.Cell(line);
+                if (cell == null)
+                {
+                    previous = null;
+                }
+                else if (cell.Row != previous)
+                {
+                    if (previous == null || previous.TableId != cell.Row.TableId)
+                    {
+                        tables.Add(new List<TocRow>());
+                    }
+                    previous = cell.Row;
+                    tables[tables.Count - 1].Add(previous);
+                }
+            }
+            return tables;
+        }
+
+        /// <summary>The rows of the table a row is in.</summary>
+        public List<TocRow> TableOf(TocRow row)
+        {
+            foreach (List<TocRow> table in this.Tables())
+            {
+                if (table.Contains(row))
+                {
+                    return table;
+                }
+            }
+            return new List<TocRow> { row };
+        }
+
+        /// <summary>Inserts count empty lines before line, in fontId and paraId, in the cells given.</summary>
+        public void InsertLines(int line, int fontId, int paraId, IList<int> cellIds)
+        {
+            int pos = this.LineStart(line);
+            this.text = this.text.Substring(0, pos) + new string('\n', cellIds.Count) + this.text.Substring(pos);
+            for (int i = 0; i < cellIds.Count; i++)
+            {
+                this.Fonts.Insert(pos, fontId);
+            }
+            this.Paras.InsertRange(line, System.Linq.Enumerable.Repeat(paraId, cellIds.Count));
+            this.Cells.InsertRange(line, cellIds);
+            this.Changed();
+        }
+
+        /// <summary>Removes count whole lines with their marks; the last line stays.</summary>
+        public void RemoveLines(int first, int count)
+        {
+            count = Math.Min(count, this.LineCount - 1 - first);
+            if (count <= 0)
+            {
+                return;
+            }
+            int start = this.LineStart(first);
+            int end = this.LineStart(first + count);
+            for (int line = first; line < first + count; line++)
+            {
+                TocCell cell = this.Cell(line);
+                int cellFirst;
+                int cellLast;
+                if (cell != null && this.IsCellEnd(line))
+                {
+                    this.CellLines(cell, out cellFirst, out cellLast);
+                    if (cellFirst >= first)
+                    {
+                        this.CellTable.Remove(cell.Id);
+                        cell.Row.Cells.Remove(cell);
+                    }
+                }
+            }
+            this.text = this.text.Substring(0, start) + this.text.Substring(end);
+            this.Fonts.RemoveRange(start, end - start);
+            this.Paras.RemoveRange(first, count);
+            this.Cells.RemoveRange(first, count);
+            this.Changed();
+        }
+
+        /// <summary>
+        /// The text as the box shows it: a cell ends in a tab, the last one of a row in a line
+        /// break.
+        /// </summary>
+        public string ViewText
+        {
+            get
+            {
+                if (this.viewText == null && this.CellTable.Count == 0)
+                {
+                    this.viewText = this.text;
+                }
+                if (this.viewText == null)
+                {
+                    char[] chars = this.text.ToCharArray();
+                    for (int line = 0; line + 1 < this.LineCount; line++)
+                    {
+                        if (this.IsCellEnd(line))
+                        {
+                            TocCell cell = this.Cell(line);
+                            if (cell.Row.Cells[cell.Row.Cells.Count - 1] != cell)
+                            {
+                                chars[this.LineStart(line) + this.LineLength(line)] = '\t';
+                            }
+                        }
+                    }
+                    this.viewText = new string(chars);
+                }
+                return this.viewText;
+            }
+        }
+
+        #endregion
 
         /// <summary>
         /// Page starts (text positions): after every '\f', and where the wrapped lines estimated
@@ -571,6 +983,8 @@ namespace velbeRia
         public string Text;
         public int[] Fonts;
         public int[] Paras;
+        public int[] Cells;
+        public Dictionary<int, TocCell> CellTable;
         public int SelStart;
         public int SelLength;
     }

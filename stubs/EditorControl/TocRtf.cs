@@ -1,5 +1,5 @@
 // Stand-in for the RTF reader and writer of the COM editor control behind TOCLib._DToc: reads and
-// writes a TocDocument with its fonts, paragraph formats, styles and page layout.
+// writes a TocDocument with its fonts, paragraph formats, styles, tables and page layout.
 namespace velbeRia
 {
     using System;
@@ -54,8 +54,7 @@ namespace velbeRia
             }
             int line = doc.LineOf(start);
             int font = -1;
-            body.Append("\\pard\\plain");
-            WritePara(body, doc.Para(doc.Paras[line]), true);
+            StartLine(body, doc, line, true, forView, colors);
             for (int i = start; i < end; i++)
             {
                 if (doc.Fonts[i] != font)
@@ -68,9 +67,31 @@ namespace velbeRia
                 char c = doc.Text[i];
                 if (c == '\n')
                 {
-                    body.Append("\\par\r\n\\pard\\plain");
-                    WritePara(body, doc.Para(doc.Paras[++line]), true);
+                    TocCell cell = doc.IsCellEnd(line) ? doc.Cell(line) : null;
+                    bool lastInRow = cell != null && cell.Row.Cells[cell.Row.Cells.Count - 1] == cell;
+                    line++;
                     font = -1;
+                    if (cell != null && forView && !lastInRow)
+                    {
+                        // The box shows a row as one line, its cells apart by tabs.
+                        body.Append("\\tab ");
+                        continue;
+                    }
+                    if (cell != null && !forView)
+                    {
+                        body.Append("\\cell");
+                        for (int span = 1; span < cell.ColSpan; span++)
+                        {
+                            body.Append("\\cell");
+                        }
+                        body.Append(lastInRow ? "\\row" : "");
+                    }
+                    else
+                    {
+                        body.Append("\\par");
+                    }
+                    body.Append("\r\n");
+                    StartLine(body, doc, line, false, forView, colors);
                 }
                 else if (c == '\f' && forView)
                 {
@@ -100,6 +121,67 @@ namespace velbeRia
                .Append("\\deftab").Append(doc.DefTabWidth).Append(doc.Landscape ? "\\landscape" : "").Append("\r\n");
             rtf.Append(body).Append("}");
             return rtf.ToString();
+        }
+
+        /// <summary>
+        /// Starts a paragraph; in a table \intbl, and before a row's first paragraph (or the
+        /// first one written) the row's definition.
+        /// </summary>
+        private static void StartLine(StringBuilder rtf, TocDocument doc, int line, bool first, bool forView, List<uint> colors)
+        {
+            TocCell cell = forView ? null : doc.Cell(line);
+            if (cell != null && (first || doc.Cell(line - 1) == null || doc.Cell(line - 1).Row != cell.Row))
+            {
+                WriteRow(rtf, cell.Row, colors);
+            }
+            rtf.Append(cell != null ? "\\pard\\intbl\\plain" : "\\pard\\plain");
+            WritePara(rtf, doc.Para(doc.Paras[line]), true);
+        }
+
+        /// <summary>\trowd with the row's and its cells' properties; a merged cell as \clmgf and \clmrg cells.</summary>
+        private static void WriteRow(StringBuilder rtf, TocRow row, List<uint> colors)
+        {
+            rtf.Append("\\trowd\\trgaph").Append(row.Gap).Append("\\trleft").Append(row.Indent);
+            rtf.Append(row.Align == TeConstants.CENTER ? "\\trqc" : row.Align == TeConstants.RIGHT_JUSTIFY ? "\\trqr" : "\\trql");
+            if (row.Height != 0) rtf.Append("\\trrh").Append(row.Height);
+            if ((row.Flags & TeConstants.ROWFLAG_HDR) != 0) rtf.Append("\\trhdr");
+            if ((row.Flags & TeConstants.ROWFLAG_KEEP) != 0) rtf.Append("\\trkeep");
+            if ((row.Flags & TeConstants.ROWFLAG_RTL) != 0) rtf.Append("\\rtlrow");
+            int x = row.Indent;
+            foreach (TocCell cell in row.Cells)
+            {
+                for (int span = 0; span < cell.ColSpan; span++)
+                {
+                    if (cell.ColSpan > 1)
+                    {
+                        rtf.Append(span == 0 ? "\\clmgf" : "\\clmrg");
+                    }
+                    rtf.Append(cell.VertAlign == TeConstants.ALIGN_MIDDLE ? "\\clvertalc" : cell.VertAlign == TeConstants.ALIGN_BOT ? "\\clvertalb" : "\\clvertalt");
+                    WriteBorder(rtf, "\\clbrdrt", cell.BorderTop, cell.BorderColorTop, colors);
+                    WriteBorder(rtf, "\\clbrdrl", cell.BorderLeft, cell.BorderColorLeft, colors);
+                    WriteBorder(rtf, "\\clbrdrb", cell.BorderBottom, cell.BorderColorBottom, colors);
+                    WriteBorder(rtf, "\\clbrdrr", cell.BorderRight, cell.BorderColorRight, colors);
+                    if (cell.Shading != 0) rtf.Append("\\clshdng").Append(cell.Shading * 100);
+                    if (cell.BkColor != TocDocument.White) rtf.Append("\\clcbpat").Append(ColorIndex(colors, cell.BkColor));
+                    if (cell.Rotation == TeConstants.TEXT_TOP_TO_BOT) rtf.Append("\\cltxtbrl");
+                    if (cell.Rotation == TeConstants.TEXT_BOT_TO_TOP) rtf.Append("\\cltxbtlr");
+                    x += span + 1 < cell.ColSpan ? cell.Width / cell.ColSpan : cell.Width - (cell.ColSpan - 1) * (cell.Width / cell.ColSpan);
+                    rtf.Append("\\cellx").Append(x);
+                }
+            }
+            rtf.Append("\r\n");
+        }
+
+        private static void WriteBorder(StringBuilder rtf, string side, int width, uint color, List<uint> colors)
+        {
+            if (width > 0)
+            {
+                rtf.Append(side).Append("\\brdrs\\brdrw").Append(width);
+                if (color != 0)
+                {
+                    rtf.Append("\\brdrcf").Append(ColorIndex(colors, color));
+                }
+            }
         }
 
         private static void WriteFont(StringBuilder rtf, TocFont font, List<string> faces, List<uint> colors, bool withStyle)
@@ -225,6 +307,7 @@ namespace velbeRia
             public int StyleNo = -1;
             public int StyleType;
             public int Next = -1;
+            public bool InTable;
 
             public State Copy()
             {
@@ -266,6 +349,22 @@ namespace velbeRia
             private TocFont lastFont;
             private int lastFontId;
             private int lastPara = -1;
+            // Tables: the cell of each line (0 none, -(k + 1) cell k of the row being read), the
+            // row being defined (\trowd ... \cellx) and the row being read.
+            private readonly List<int> lineCells = new List<int>();
+            private int lineStart;
+            private TocRow rowDef = new TocRow();
+            private List<TocCell> cellDefs = new List<TocCell>();
+            private List<int> cellRights = new List<int>();
+            private List<bool> cellMerged = new List<bool>();
+            private TocCell cellDef = new TocCell();
+            private bool merged;
+            private int border;
+            private int rowLine = -1;
+            private int rowText;
+            private int rowCell;
+            private bool cellEnd;
+            private int table;
 
             public Reader(string rtf)
             {
@@ -319,10 +418,98 @@ namespace velbeRia
                         this.Char(c);
                     }
                 }
+                this.FinishRow();
                 this.paras.Add(this.lastPara >= 0 ? this.lastPara : this.Doc.InternPara(this.state.Para));
+                this.lineCells.Add(0);
                 this.Doc.Replace(0, 0, this.text.ToString(), this.fonts, -1);
                 this.Doc.Paras.Clear();
                 this.Doc.Paras.AddRange(this.paras);
+                this.Doc.Cells.Clear();
+                this.Doc.Cells.AddRange(this.lineCells);
+                this.Doc.Changed();
+            }
+
+            /// <summary>
+            /// Makes the row read since its first paragraph: its cells from the row definition
+            /// (widths from the \cellx edges), a \clmrg cell merged into the one before it (its
+            /// empty paragraphs dropped).
+            /// </summary>
+            private void FinishRow()
+            {
+                if (this.rowLine < 0)
+                {
+                    return;
+                }
+                int count = 0;
+                for (int i = this.rowLine; i < this.lineCells.Count; i++)
+                {
+                    count = Math.Max(count, -this.lineCells[i]);
+                }
+                TocRow row = this.rowDef.CloneEmpty();
+                row.Id = this.Doc.NewId();
+                if (this.table == 0)
+                {
+                    this.table = this.Doc.NewId();
+                }
+                row.TableId = this.table;
+                for (int k = 0; k < count; k++)
+                {
+                    TocCell cell = k < this.cellDefs.Count ? this.cellDefs[k].Clone() : new TocCell();
+                    if (k < this.cellRights.Count)
+                    {
+                        cell.Width = Math.Max(1, this.cellRights[k] - (k > 0 ? this.cellRights[k - 1] : row.Indent));
+                    }
+                    this.Doc.AddCell(cell, row, k);
+                }
+                List<int> ends = new List<int>();
+                string text = this.text.ToString();
+                for (int i = this.rowLine, at = this.rowText; i < this.lineCells.Count; i++)
+                {
+                    at = text.IndexOf('\n', at);
+                    ends.Add(at++);
+                    if (this.lineCells[i] < 0)
+                    {
+                        this.lineCells[i] = row.Cells[-this.lineCells[i] - 1].Id;
+                    }
+                }
+                int removed = 0;
+                for (int k = count - 1; k > 0; k--)
+                {
+                    if (k >= this.cellMerged.Count || !this.cellMerged[k])
+                    {
+                        continue;
+                    }
+                    TocCell cell = row.Cells[k];
+                    TocCell into = row.Cells[k - 1];
+                    into.Width += cell.Width;
+                    into.ColSpan += cell.ColSpan;
+                    row.Cells.RemoveAt(k);
+                    this.Doc.CellTable.Remove(cell.Id);
+                    for (int i = this.lineCells.Count - 1; i >= this.rowLine; i--)
+                    {
+                        int start = i > this.rowLine ? ends[i - this.rowLine - 1] + 1 : this.rowText;
+                        if (this.lineCells[i] != cell.Id)
+                        {
+                            continue;
+                        }
+                        if (ends[i - this.rowLine] == start)
+                        {
+                            this.text.Remove(start, 1);
+                            this.fonts.RemoveAt(start);
+                            this.paras.RemoveAt(i);
+                            this.lineCells.RemoveAt(i);
+                            ends.RemoveAt(i - this.rowLine);
+                            removed++;
+                        }
+                        else
+                        {
+                            this.lineCells[i] = into.Id;
+                        }
+                    }
+                }
+                this.lineStart -= removed;
+                this.rowLine = -1;
+                this.rowCell = 0;
             }
 
             private void EndGroup()
@@ -486,14 +673,82 @@ namespace velbeRia
                     case "u": this.Char((char)(value < 0 ? value + 65536 : value)); this.skipChars = s.Uc; break;
                     case "par":
                     case "line":
-                    case "row":
                     case "sect":
+                    case "nestrow":
                         this.Char('\n');
                         break;
                     case "page": this.Char('\f'); break;
                     case "tab":
-                    case "cell":
+                    case "nestcell":
                         this.Char('\t');
+                        break;
+                    case "cell":
+                        this.cellEnd = true;
+                        this.Char('\n');
+                        break;
+                    case "row": this.FinishRow(); break;
+                    case "intbl": s.InTable = on; break;
+                    case "trowd":
+                        this.rowDef = new TocRow();
+                        this.cellDefs = new List<TocCell>();
+                        this.cellRights = new List<int>();
+                        this.cellMerged = new List<bool>();
+                        this.cellDef = new TocCell();
+                        this.merged = false;
+                        this.border = 0;
+                        break;
+                    case "trgaph": this.rowDef.Gap = value; break;
+                    case "trleft": this.rowDef.Indent = value; break;
+                    case "trql": this.rowDef.Align = TeConstants.LEFT; break;
+                    case "trqc": this.rowDef.Align = TeConstants.CENTER; break;
+                    case "trqr": this.rowDef.Align = TeConstants.RIGHT_JUSTIFY; break;
+                    case "trrh": this.rowDef.Height = value; break;
+                    case "trhdr": this.rowDef.Flags |= TeConstants.ROWFLAG_HDR; break;
+                    case "trkeep": this.rowDef.Flags |= TeConstants.ROWFLAG_KEEP; break;
+                    case "rtlrow": this.rowDef.Flags |= TeConstants.ROWFLAG_RTL; break;
+                    case "ltrrow": this.rowDef.Flags &= ~TeConstants.ROWFLAG_RTL; break;
+                    case "clvertalt": this.cellDef.VertAlign = TeConstants.ALIGN_TOP; break;
+                    case "clvertalc": this.cellDef.VertAlign = TeConstants.ALIGN_MIDDLE; break;
+                    case "clvertalb": this.cellDef.VertAlign = TeConstants.ALIGN_BOT; break;
+                    case "clbrdrt": this.border = 1; break;
+                    case "clbrdrb": this.border = 2; break;
+                    case "clbrdrl": this.border = 3; break;
+                    case "clbrdrr": this.border = 4; break;
+                    case "brdrt":
+                    case "brdrb":
+                    case "brdrl":
+                    case "brdrr":
+                    case "box":
+                        this.border = 0;
+                        break;
+                    case "brdrw":
+                        if (this.border == 1) this.cellDef.BorderTop = value;
+                        if (this.border == 2) this.cellDef.BorderBottom = value;
+                        if (this.border == 3) this.cellDef.BorderLeft = value;
+                        if (this.border == 4) this.cellDef.BorderRight = value;
+                        break;
+                    case "brdrcf":
+                        if (this.border == 1) this.cellDef.BorderColorTop = this.Color(value, 0);
+                        if (this.border == 2) this.cellDef.BorderColorBottom = this.Color(value, 0);
+                        if (this.border == 3) this.cellDef.BorderColorLeft = this.Color(value, 0);
+                        if (this.border == 4) this.cellDef.BorderColorRight = this.Color(value, 0);
+                        break;
+                    case "clshdng": this.cellDef.Shading = value / 100; break;
+                    case "clcbpat": this.cellDef.BkColor = this.Color(value, TocDocument.White); break;
+                    case "cltxtbrl":
+                    case "cltxtbrlv":
+                        this.cellDef.Rotation = TeConstants.TEXT_TOP_TO_BOT;
+                        break;
+                    case "cltxbtlr": this.cellDef.Rotation = TeConstants.TEXT_BOT_TO_TOP; break;
+                    case "cltxlrtb": this.cellDef.Rotation = TeConstants.TEXT_HORZ; break;
+                    case "clmrg": this.merged = true; break;
+                    case "cellx":
+                        this.cellDefs.Add(this.cellDef);
+                        this.cellRights.Add(value);
+                        this.cellMerged.Add(this.merged);
+                        this.cellDef = new TocCell();
+                        this.merged = false;
+                        this.border = 0;
                         break;
                     case "emdash": this.Char('\u2014'); break;
                     case "endash": this.Char('\u2013'); break;
@@ -538,7 +793,10 @@ namespace velbeRia
                         else p.StyleId = value;
                         break;
                     case "snext": s.Next = value; break;
-                    case "pard": s.Para = this.Doc.ParaTable[0].Clone(); break;
+                    case "pard":
+                        s.Para = this.Doc.ParaTable[0].Clone();
+                        s.InTable = false;
+                        break;
                     case "ql": p.Pflags &= ~TocPara.Alignment; break;
                     case "qc": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.CENTER; break;
                     case "qr": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.RIGHT_JUSTIFY; break;
@@ -566,6 +824,32 @@ namespace velbeRia
                     case "deftab": this.Doc.DefTabWidth = value; break;
                     case "landscape": this.Doc.Landscape = true; break;
                 }
+            }
+
+            /// <summary>
+            /// A paragraph ended: a paragraph in a table (or a cell's end) belongs to the row's
+            /// current cell, another one ends the row and the table before it.
+            /// </summary>
+            private void EndLine()
+            {
+                bool inTable = this.cellEnd || this.state.InTable;
+                if (!inTable)
+                {
+                    this.FinishRow();
+                    this.table = 0;
+                }
+                else if (this.rowLine < 0)
+                {
+                    this.rowLine = this.lineCells.Count;
+                    this.rowText = this.lineStart;
+                }
+                this.lineCells.Add(inTable ? -(this.rowCell + 1) : 0);
+                if (this.cellEnd)
+                {
+                    this.rowCell++;
+                    this.cellEnd = false;
+                }
+                this.lineStart = this.text.Length;
             }
 
             private static void Bit(TocFont font, int bit, bool on)
@@ -603,6 +887,7 @@ namespace velbeRia
                         if (c == '\n')
                         {
                             this.paras.Add(this.Doc.InternPara(this.state.Para));
+                            this.EndLine();
                         }
                         break;
                     case FontTable:

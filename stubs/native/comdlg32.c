@@ -4,10 +4,10 @@
    CDN_TYPECHANGE, CDN_FILEOK, posted messages, WM_DESTROY) on a stand-in dialog of user32.
 
    The answer: the environment variable WB_FILE_DIALOG holds one answer per dialog, several
-   separated by '|', used in turn; when it is not set and standard input is a terminal, the dialog
-   asks there. An answer is a file path, optionally followed by '>' and the text of an item to
-   choose in a combo box the hook adds (a template or an encoding) or the caption of a button it
-   adds (pressed), more of them each after a '>', e.g.
+   separated by '|', used in turn (a new value starts again at its first); when it is not set
+   and standard input is a terminal, the dialog asks there. An answer is a file path, optionally
+   followed by '>' and the text of an item to choose in a combo box the hook adds (a template or an
+   encoding) or the caption of a button it adds (pressed), more of them each after a '>', e.g.
    WB_FILE_DIALOG='/home/me/a.txt>Unicode (UTF8)|/home/me/b.pef>Properties'. An empty answer, an
    answer list used up, or no terminal cancels the dialog. Mono hands the filter list over only up
    to its first NUL, so the type is picked from the answer's extension only among what arrives. */
@@ -217,6 +217,7 @@ static int dialog_proc_int(intptr_t hwnd, int msg, int wParam, int lParam)
 /* ---- The answer --------------------------------------------------------------------------- */
 
 static int answersUsed;
+static char *answersRead;	/* the value the answers were counted in; a new one starts again */
 
 static int next_answer(const char *title, char *out, size_t size)
 {
@@ -224,6 +225,12 @@ static int next_answer(const char *title, char *out, size_t size)
 	out[0] = 0;
 	if (list)
 	{
+		if (!answersRead || strcmp(answersRead, list) != 0)
+		{
+			free(answersRead);
+			answersRead = strdup(list);
+			answersUsed = 0;
+		}
 		const char *p = list;
 		for (int i = 0; i < answersUsed && p; i++)
 		{

@@ -1,10 +1,12 @@
 /* Stands in for shell32.dll: SHGetFolderPath gives the known folders under the user's home (the
    folders Mono gives for Environment.SpecialFolder), and ShellExecuteEx starts the named file with
-   the system: a program is run with its parameters, any other file is handed to xdg-open. */
+   the system: a program is run with its parameters (a Windows .exe with mono), any other file is
+   handed to xdg-open. */
 
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <strings.h>
 #include <unistd.h>
 #include <fcntl.h>
 #include <sys/stat.h>
@@ -139,7 +141,10 @@ int ShellExecuteEx(ShellExecuteInfo *info)
 	char *q = quoted(file);
 	const char *params = info->lpParameters ? info->lpParameters : "";
 	char *command = malloc(strlen(q) + strlen(params) + 32);
-	if (S_ISREG(st.st_mode) && access(file, X_OK) == 0)
+	size_t length = strlen(file);
+	if (S_ISREG(st.st_mode) && length > 4 && strcasecmp(file + length - 4, ".exe") == 0)
+		sprintf(command, "exec mono %s %s", q, params);
+	else if (S_ISREG(st.st_mode) && access(file, X_OK) == 0)
 		sprintf(command, "exec %s %s", q, params);
 	else
 		sprintf(command, "exec xdg-open %s", q);

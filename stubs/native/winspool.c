@@ -1,6 +1,6 @@
-/* Stands in for winspool.drv. EnumPrinters lists one stand-in braille embosser, whose driver
-   name is one of those WBPrinter accepts, followed by the system's printers (CUPS destinations,
-   when libcups is there). The embosser's port is the file that what is embossed goes to:
+/* Stands in for winspool.drv. EnumPrinters lists two stand-in braille embossers, whose driver
+   names are among those WBPrinter accepts, followed by the system's printers (CUPS destinations,
+   when libcups is there). The embossers share one port, the file that what is embossed goes to:
    $WB_EMBOSSER_OUTPUT, or embosser-output.prn in the home folder. OpenPrinter, ClosePrinter and
    GetPrinterDriver (level 5, strings in UTF-16 as the code reads them) answer for these printers. */
 
@@ -14,6 +14,9 @@
 
 #define EMBOSSER_NAME "Braille Embosser"
 #define EMBOSSER_DRIVER "Index Everest V4"
+#define EMBOSSER2_NAME "Braille Embosser Basic"
+#define EMBOSSER2_DRIVER "Index Basic-D V4"
+#define EMBOSSERS 2
 #define ERROR_INSUFFICIENT_BUFFER 122
 #define ERROR_INVALID_LEVEL 124
 #define ERROR_INVALID_PRINTER_NAME 1801
@@ -64,6 +67,7 @@ static void load_printers(void)
 	else
 		snprintf(output, sizeof output, "%s/embosser-output.prn", getenv("HOME") ? getenv("HOME") : ".");
 	add_printer(EMBOSSER_NAME, EMBOSSER_DRIVER, output, "Stand-in embosser: output goes to the port file", 0);
+	add_printer(EMBOSSER2_NAME, EMBOSSER2_DRIVER, output, "Stand-in embosser: output goes to the port file", 0);
 
 	void *cups = dlopen("libcups.so.2", RTLD_LAZY);
 	if (!cups)
@@ -206,12 +210,12 @@ static unsigned short *put16(unsigned short **at, const char *text)
 
 int GetPrinterDriver(intptr_t handle, const char *environment, unsigned level, unsigned char *buffer, unsigned size, unsigned *needed)
 {
-	/* The embosser's driver file is EmbosserDriver.dll beside this library; a system printer's
+	/* The embossers' driver file is EmbosserDriver.dll beside this library; a system printer's
 	   driver is named by this library. */
 	Dl_info self;
 	char path[4096];
 	snprintf(path, sizeof path, "%s", dladdr((void *)GetPrinterDriver, &self) && self.dli_fname ? self.dli_fname : "winspool");
-	if (handle == 1 && strrchr(path, '/'))
+	if (handle >= 1 && handle <= EMBOSSERS && strrchr(path, '/'))
 		strcpy(strrchr(path, '/') + 1, "EmbosserDriver.dll");
 	if (handle <= 0 || handle > printerCount)
 	{

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
-using NetSpell.SpellChecker;
+using System.Windows.Forms;
 using Xunit;
 using velbeRia;
 
@@ -35,22 +37,45 @@ namespace velbeRia.Tests
 			WBGlobalSettings.setUserRegistryFlag(savedMode, ModeFlag);
 		}
 
-		private void spellingEvent(string handler, SpellingEventArgs e)
-		{
-			typeof(FormDocument).GetMethod(handler, Private).Invoke(doc, new object[] { doc, e });
-		}
-
 		[Fact]
 		public void SpellingReplacementsAndDeletionsEditTheDocument()
 		{
-			doc.teControl.InsertTerText("Ths is a tset.\nOf teh text.", 1);
+			TestHost.ProvideProgramFiles();
+			main.wordDictionary.DictionaryFile = "en-US.dic";
+			doc.MdiParent = main;
+			// Load (which hands the main window's dictionary to the document) runs when the main
+			// window is shown; the test does not show it.
+			typeof(FormDocument).GetMethod("FormDocument_Load", Private).Invoke(doc, new object[] { doc, EventArgs.Empty });
+			doc.teControl.InsertTerText("Helo there,\nthis is a txet.", 1);
 
-			// The checker's indices count in its text after the edits it reported before.
-			spellingEvent("SpellChecker_ReplacedWord", new ReplaceWordEventArgs("This", "Ths", 0));
-			spellingEvent("SpellChecker_DeletedWord", new SpellingEventArgs("tset", 10));
-			spellingEvent("SpellChecker_ReplacedWord", new ReplaceWordEventArgs("the", "teh", 15));
+			// The spelling dialog is answered as a user would: a suggestion replaces the first
+			// word (one letter longer), the second is deleted; the closing message is closed.
+			List<string> asked = new List<string>();
+			Timer user = new Timer();
+			user.Interval = 100;
+			user.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					if (f.GetType().Name == "SpellingForm" && f.Visible && f.Tag == null)
+					{
+						f.Tag = f;
+						asked.Add(f.Controls.OfType<Label>().First().Text);
+						((ListBox)f.Controls["listBoxSuggestions"]).SelectedItem = "Hello";
+						((Button)f.Controls[asked.Count == 1 ? "buttonReplace" : "buttonDelete"]).PerformClick();
+					}
+					else if (f.GetType().Name == "MessageBoxForm")
+					{
+						f.Close();
+					}
+				}
+			};
+			user.Start();
+			typeof(FormDocument).GetMethod("SpellCheck", Private).Invoke(doc, null);
+			user.Stop();
 
-			Assert.Equal("This is a .\x15Of the text.\x15", doc.teControl.txGetAllText());
+			Assert.Equal(new string[] { "Not in dictionary: Helo", "Not in dictionary: txet" }, asked.ToArray());
+			Assert.Equal("Hello there,\x15this is a .\x15", doc.teControl.txGetAllText());
 		}
 
 		private static void apply(FormPageSetup dialog)

@@ -74,12 +74,12 @@ namespace velbeRia.Tests
             Assert.Equal(0x040000u, WBPrinterDriver.getPrinterDriverVersion(name));
 
             WBPrinterObject[] embossers = WBPrinter.enumPrinterObjects(WBPrinter.PrinterObjectEnumFlags.PRINTER_ENUM_BRAILLE);
-            Assert.Single(embossers);
+            Assert.Equal(2, embossers.Length);
             Assert.True(Path.IsPathRooted(embossers[0].PortName));
             // Every other listed printer is a black-ink printer of the system.
             WBPrinterObject[] all = WBPrinter.enumPrinterObjects(WBPrinter.PrinterObjectEnumFlags.PRINTER_ENUM_ALL);
             WBPrinterObject[] ink = WBPrinter.enumPrinterObjects(WBPrinter.PrinterObjectEnumFlags.PRINTER_ENUM_BLACKINK);
-            Assert.Equal(all.Length - 1, ink.Length);
+            Assert.Equal(all.Length - 2, ink.Length);
         }
 
         private string Make(string name, byte[] content)

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -82,6 +83,44 @@ namespace velbeRia.Tests
             // The factory menus come from the menu strip, not from the file.
             Assert.True(loaded.factoryMenus.findMenuItem("cutToolStripMenuItem").visible);
             Assert.True(Directory.Exists(loaded.PathUserTemplates));
+        }
+
+        // The page with a control may be off the tab control (FormOptions shows pages by mode).
+        private static T control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// File > Preferences: the units, the new document at the start and a menu item unticked
+        /// on the Menus page are saved by OK, and a later Load reads them back.
+        /// </summary>
+        [Fact]
+        public void SettingsChangedInOptionsSurviveSaveAndLoad()
+        {
+            FormMain main = new FormMain();
+            FormOptions options = new FormOptions(WBGlobalSettings.Settings, main);
+            try
+            {
+                options.Show();
+                control<ComboBox>(options, "comboBoxUnits").SelectedIndex = (int)AppSettings.UoM.unitPoints;
+                control<CheckBox>(options, "checkBoxCreateDocAtStartup").Checked = false;
+                control<TreeView>(options, "treeView1").Nodes.Find("insertImageToolStripMenuItem", true)[0].Checked = false;
+                control<Button>(options, "buttonOK").PerformClick();
+
+                AppSettings loaded = new AppSettings(main.menuStrip1).Load(null);
+                Assert.Equal(AppSettings.UoM.unitPoints, loaded.Unit);
+                Assert.False(loaded.CreateNewDocAtStartup);
+                Assert.False(loaded.menus.findMenuItem("insertImageToolStripMenuItem").visible);
+                Assert.True(loaded.menus.findMenuItem("insertMathEquationToolStripMenuItem").visible);
+                // The main window works with the saved settings.
+                Assert.Equal(AppSettings.UoM.unitPoints, WBGlobalSettings.Settings.Unit);
+            }
+            finally
+            {
+                options.Dispose();
+                main.Dispose();
+            }
         }
 
         [Fact]

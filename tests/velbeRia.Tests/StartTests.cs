@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using LicenseGenerator;
 using Xunit;
@@ -123,17 +126,20 @@ namespace velbeRia.Tests
             }
         }
 
+        // A licence file in the right form whose key is no signature of the maker's.
+        private static readonly string MadeLicense =
+            "<licenseKey version=\"1.0\"><product version=\"5.0\">VelbeRia</product><customerInfo>" +
+            "<customerName>Someone</customerName><licenseNumber>4711</licenseNumber>" +
+            "<NumberOfLicenses>1</NumberOfLicenses></customerInfo><key>" +
+            Convert.ToBase64String(new byte[64]) + "</key></licenseKey>";
+
         [Fact]
         public void MadeLicenseFileIsRefused()
         {
             string file = Path.GetTempFileName();
             try
             {
-                File.WriteAllText(file,
-                    "<licenseKey version=\"1.0\"><product version=\"5.0\">VelbeRia</product><customerInfo>" +
-                    "<customerName>Someone</customerName><licenseNumber>4711</licenseNumber>" +
-                    "<NumberOfLicenses>1</NumberOfLicenses></customerInfo><key>" +
-                    Convert.ToBase64String(new byte[64]) + "</key></licenseKey>");
+                File.WriteAllText(file, MadeLicense);
                 Assert.False(new LicenseKey(file).IsValid());
                 Assert.Equal(LicenseKey.LicenseResult.ErrorLicenseInvalid, WBMode.CheckLicenseFile(file));
 
@@ -148,6 +154,120 @@ namespace velbeRia.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// With a document the document commands are on; cut needs a selection, and in SDI mode no
+        /// second document can be made. Closing the last document turns them off again.
+        /// </summary>
+        [Fact]
+        public void MenusFollowAnOpenDocument()
+        {
+            TestHost.ProvideProgramFiles();
+            FormMain main = new FormMain();
+            AppSettings.AppMode savedMode = WBGlobalSettings.Settings.ApplicationMode;
+            try
+            {
+                ToolStripItem saveItem = find(main.menuStrip1.Items, "saveToolStripMenuItem");
+                ToolStripItem closeItem = find(main.menuStrip1.Items, "closeToolStripMenuItem");
+                ToolStripItem cutItem = find(main.menuStrip1.Items, "cutToolStripMenuItem");
+                ToolStripItem translateItem = find(main.menuStrip1.Items, "translateDocumentToolStripMenuItem");
+                ToolStripItem boldButton = find(main.toolStrip1.Items, "toolStripButtonBold");
+                FormDocument doc = main.newFile();
+                Assert.NotNull(doc);
+                main.EnableToolStripMenuItems(doc);
+                Assert.True(main.isAnyDocumentOpened());
+                Assert.True(saveItem.Enabled);
+                Assert.True(closeItem.Enabled);
+                Assert.True(translateItem.Enabled);
+                Assert.True(boldButton.Enabled);
+                Assert.False(cutItem.Enabled, "cut without a selection");
+
+                doc.teControl.InsertTerText("Some text", 1);
+                doc.teControl.SelectTerText(0, 0, 0, 4, 1);
+                main.EnableToolStripMenuItems(doc);
+                Assert.True(cutItem.Enabled);
+
+                WBGlobalSettings.Settings.ApplicationMode = AppSettings.AppMode.SDI;
+                Assert.False(main.enableNewToolStripMenuItem(), "new in SDI");
+                WBGlobalSettings.Settings.ApplicationMode = AppSettings.AppMode.MDI;
+                Assert.True(main.enableNewToolStripMenuItem());
+
+                // A closed document tells the main window so from its FormClosed, which does not
+                // come while the main window is not on the screen.
+                doc.forceCloseWithoutSaving = true;
+                doc.Dispose();
+                main.mdiChildClosed(doc, EventArgs.Empty);
+                Assert.False(main.isAnyDocumentOpened(), "a document after closing it");
+                Assert.False(saveItem.Enabled);
+                Assert.False(boldButton.Enabled);
+            }
+            finally
+            {
+                WBGlobalSettings.Settings.ApplicationMode = savedMode;
+                main.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The made licence file through the licence manager: refused as invalid while no licence
+        /// service answers; when the (always refusing) licence service stand-in answers, the
+        /// installation is reported to it as "Unlicensed", never under the file's number.
+        /// </summary>
+        [Fact]
+        public void MadeLicenseIsRefusedThroughTheLicenseManager()
+        {
+            string file = Path.Combine(folder, "made.iblf");
+            File.WriteAllText(file, MadeLicense);
+            string savedUrl = WBGlobalSettings.Settings.LicenseServiceUrl;
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            WBGlobalSettings.Settings.LicenseServiceUrl = "http://127.0.0.1:" + port + "/webservice/Service.asmx";
+            Process server = null;
+            try
+            {
+                LicenseKey key = new LicenseKey(file);
+                Assert.Equal(LicenseKey.LicenseResult.ErrorLicenseInvalid, key.Validate());
+
+                string repository = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTests).Assembly.Location), "../../../../.."));
+                ProcessStartInfo start = new ProcessStartInfo("mono",
+                    "\"" + Path.Combine(repository, "stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe") + "\" http://127.0.0.1:" + port + "/webservice/");
+                start.UseShellExecute = false;
+                start.RedirectStandardOutput = true;
+                server = Process.Start(start);
+                Assert.StartsWith("licence service stand-in listening", server.StandardOutput.ReadLine());
+
+                Assert.Equal(LicenseKey.LicenseResult.ErrorNoLicenseFileInstalled, key.Validate());
+                server.Kill();
+                string calls = server.StandardOutput.ReadToEnd();
+                Assert.Contains("queryLicenseUser(licenseNumber=Unlicensed,", calls);
+                Assert.Contains("-> ErrorLicenseKeyDoesNotExist", calls);
+                Assert.DoesNotContain("4711", calls);
+            }
+            finally
+            {
+                if (server != null && !server.HasExited)
+                    server.Kill();
+                WBGlobalSettings.Settings.LicenseServiceUrl = savedUrl;
+            }
+        }
+
+        /// <summary>
+        /// The update check offers a version only when it is newer, part by part as numbers.
+        /// </summary>
+        [Fact]
+        public void NewerVersionIsComparedPartByPart()
+        {
+            WBVersion current = new WBVersion("5.0.0.0");
+            Assert.True(current.isVersionNewer(new WBVersion("5.1.0.0")));
+            Assert.True(current.isVersionNewer(new WBVersion("5.0.0.10")));
+            Assert.False(current.isVersionNewer(new WBVersion("5.0.0.0")));
+            Assert.False(current.isVersionNewer(new WBVersion("4.9.9.9")));
+            Assert.False(new WBVersion("5.10.0.0").isVersionNewer(new WBVersion("5.9.9.9")));
+            // A version that is not four numbers is no newer one.
+            Assert.False(current.isVersionNewer(new WBVersion("6.0")));
         }
 
         [Theory]
