@@ -174,8 +174,11 @@ namespace velbeRia
 
 		private void lineBreakToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			// Shift+Enter is sent as keystrokes to whichever control has focus.
-			SendKeys.Send("+~");
+			// The editor's line break (what Shift+Enter types). Mono's SendKeys("+~") reaches only an
+			// active window, which a session without a window manager never has.
+			FormDocument childForm = getActiveMDIChild();
+			if (childForm != null)
+				childForm.ActiveTeControl.InsertTerText(((char)TeConstants.LINE_CHAR).ToString(), 1);
 		}
 
 		private void pageNumberToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -284,7 +284,7 @@ namespace velbeRia
 					if (!frmDoc.teControl.IsStyleUsedInDocument(frmDoc, (WBStyle) lstBox.SelectedItems [idx]) && lstBox.SelectedItems [idx].ToString() != ("Default Paragraph Font"))
 					{
 						styleList.Remove((WBStyle) lstBox.SelectedItems [idx]);
-						frmDoc.ActiveTeControl.DeleteStyleInTer((WBStyle) listBoxStyle.SelectedItems [idx]);
+						frmDoc.teControl.DeleteStyleInTer((WBStyle) listBoxStyle.SelectedItems [idx]);
 					}
 				}
 				reloadStyleListBoxdataSources();
@@ -488,15 +488,15 @@ namespace velbeRia
 		private void ApplyToSelectedStyles(ListBox styleListBox)
 		{
 			MarkAllSelectedStylesInStyleListAsSelected(styleListBox);
-			frmDoc.ActiveTeControl.format.copyCurrentFormatToSelectedStylesInStyleList();
-			frmDoc.ActiveTeControl.updateStyles();
+			frmDoc.teControl.format.copyCurrentFormatToSelectedStylesInStyleList();
+			frmDoc.teControl.updateStyles();
 		}
 
 		private void MarkAllSelectedStylesInStyleListAsSelected(ListBox styleListBox)
 		{
-			// The list is fetched from the active editor, so the selected flags are set on the
+			// The list is fetched from the source editor, so the selected flags are set on the
 			// objects that copyCurrentFormatToSelectedStylesInStyleList reads.
-			styleList = frmDoc.ActiveTeControl.format.getStyleList();
+			styleList = frmDoc.teControl.format.getStyleList();
 			styleList.unselectAll();
 			int selected = styleListBox.SelectedIndices.Count;
 			WBStyle styleOfStyleSelectedInListBox;
@@ -802,7 +802,7 @@ namespace velbeRia
 			{
 				int linespacing = 0;
 				linespacing = int.Parse(sLinespacing.Remove(len - 1));
-				frmDoc.ActiveTeControl.format.currentFormat.setAttribute(WBAttributeType.DocumentTranslationLinespacing, linespacing);
+				frmDoc.teControl.format.currentFormat.setAttribute(WBAttributeType.DocumentTranslationLinespacing, linespacing);
 			}
 			EnableApplyToSelectedStyles();
 		}

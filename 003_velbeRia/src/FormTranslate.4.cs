@@ -253,6 +253,9 @@ namespace velbeRia
 
 			init = true;
 			InitializeComponent();
+			// Mono closes a modal form (OnClosing empties currentFormat) as soon as a button with a
+			// DialogResult is clicked, before its Click handler runs; buttonClose_Click closes it.
+			buttonClose.DialogResult = DialogResult.None;
 			initControls();
 			init = false;
 			// Filling the controls is no margin change to check against the embosser.

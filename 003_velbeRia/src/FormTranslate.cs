@@ -175,7 +175,7 @@ namespace velbeRia
 			else
 			{
 				comboBoxTranslatedLinespacing.SelectedIndex = 1;
-				frmDoc.ActiveTeControl.format.currentFormat.setAttribute(WBAttributeType.DocumentTranslationLinespacing, 100);
+				frmDoc.teControl.format.currentFormat.setAttribute(WBAttributeType.DocumentTranslationLinespacing, 100);
 			}
 		}
 

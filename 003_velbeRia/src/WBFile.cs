@@ -479,6 +479,11 @@ namespace velbeRia
                 {
                     m_doc.teControl.Data = sourceRtf;
                 }
+                if (sourceFormat != null)
+                {
+                    // The editor's styles take what the format has beyond the RTF (outline levels).
+                    m_doc.teControl.updateStyles();
+                }
                 m_doc.teControlTranslated.txDeleteContent();
                 if (translatedRtf.Length > 0)
                 {

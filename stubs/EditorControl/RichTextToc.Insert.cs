@@ -215,6 +215,8 @@ namespace velbeRia
             }
             this.objects[id] = item;
             this.Edit(this.selStart, this.selLength, ObjectChar.ToString(), this.ObjectFont(id, item), -1, true);
+            // The box lays the taller line out only when the whole text is drawn again.
+            this.Invalidate();
             return id;
         }
 
