@@ -181,7 +181,19 @@ namespace velbeRia
             {
                 TerSetParaSpacing2(before, after, between, -1, 1);
             }
+            WBTabulator tabs = style.getAttribute(WBAttributeType.ParagraphTab).value as WBTabulator;
+            if (tabs != null)
+            {
+                ClearAllTabs(0);
+                foreach (WBTabulatorStop stop in tabs)
+                {
+                    SetTab(tabTypes[(int)stop.alignment], stop.position, 0);
+                }
+            }
         }
+
+        // TAB_ type of each WBTabulatorAlignment.
+        private static readonly int[] tabTypes = { TeConstants.TAB_LEFT, TeConstants.TAB_CENTER, TeConstants.TAB_RIGHT, TeConstants.TAB_DECIMAL };
 
         /// <summary>
         /// Typeface, size (twips), style bits and colours of the style go to the selected text (or
@@ -383,6 +395,16 @@ namespace velbeRia
             result.setAttribute(WBAttributeType.ParagraphSpaceAbove, paragraph.before);
             result.setAttribute(WBAttributeType.ParagraphSpaceBelow, paragraph.after);
             result.setAttribute(WBAttributeType.ParagraphLinespacing, paragraph.between);
+            WBTabulator tabs = new WBTabulator();
+            int line = txGetCurrentLineNumber(), position = 0, type = 0, flags = 0;
+            for (int i = 0; i < TerGetTabStop(line, i, ref position, ref type, ref flags); i++)
+            {
+                tabs.setStop(position, (WBTabulatorAlignment)Array.IndexOf(tabTypes, type), WBTabulatorLeader.NoLeader, WBGlobalSettings.Settings.Unit);
+            }
+            if (tabs.Count > 0)
+            {
+                result.setAttribute(WBAttributeType.ParagraphTab, tabs);
+            }
             return result;
         }
 

@@ -80,6 +80,9 @@ namespace velbeRia
         {
             rtf = Regex.Replace(rtf, @"(\{\\\*\\pn\\pnlvl(\d+)(?:[^{}]|\{[^{}]*\})*\}(?:\\s\d+)?\\q[lcrj])\\li(-?\d+)", m =>
                 m.Groups[1].Value + "\\li" + (int.Parse(m.Groups[3].Value) + ListIndent * int.Parse(m.Groups[2].Value)));
+            // Mono's box indents a paragraph's first line by \li and ignores \fi: a first-line indent goes into \li.
+            rtf = Regex.Replace(rtf, @"(?<!\\)\\li(-?\d+)(\\ri-?\d+\\fi)([1-9]\d*)", m =>
+                "\\li" + (int.Parse(m.Groups[1].Value) + int.Parse(m.Groups[3].Value)) + m.Groups[2].Value + m.Groups[3].Value);
             if (this.zoom == 100)
             {
                 return rtf;

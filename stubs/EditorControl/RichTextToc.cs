@@ -154,9 +154,9 @@ namespace velbeRia
             this.syncing++;
             try
             {
-                if (this.View.Text != this.doc.ViewText)
+                if (this.View.Text != this.doc.BoxText)
                 {
-                    this.View.Text = this.doc.ViewText;
+                    this.View.Text = this.doc.BoxText;
                 }
                 this.viewDirty = false;
                 this.SelectInView();
@@ -203,11 +203,12 @@ namespace velbeRia
         {
             int end = Math.Min(start + length, this.doc.Length);
             List<int> runs = new List<int>();
+            string box = this.doc.BoxText;
             // Runs of one font; the paragraph marks are left out (Mono's box can fail setting a font
             // on a selection that ends after one).
             for (int i = start; i < end; i++)
             {
-                if (this.doc.Text[i] != '\n' && (i == start || this.doc.Fonts[i] != this.doc.Fonts[i - 1] || this.doc.Text[i - 1] == '\n'))
+                if (box[i] != '\n' && (i == start || this.doc.Fonts[i] != this.doc.Fonts[i - 1] || box[i - 1] == '\n'))
                 {
                     runs.Add(i);
                 }
@@ -223,7 +224,7 @@ namespace velbeRia
             for (int i = 0; i + 1 < runs.Count; i++)
             {
                 int runEnd = runs[i] + 1;
-                while (runEnd < runs[i + 1] && this.doc.Text[runEnd] != '\n')
+                while (runEnd < runs[i + 1] && box[runEnd] != '\n')
                 {
                     runEnd++;
                 }
@@ -367,7 +368,7 @@ namespace velbeRia
                 try
                 {
                     this.View.Select(start, length);
-                    this.View.SelectedText = text;
+                    this.View.SelectedText = text.Replace('\f', '\n').Replace((char)TeConstants.LINE_CHAR, '\n');
                     this.RenderRange(start, text.Length, text.IndexOf('\n') >= 0 || removedBreak);
                     this.SelectInView();
                 }
@@ -464,7 +465,7 @@ namespace velbeRia
                 return;
             }
             string now = this.View.Text;
-            string was = this.doc.ViewText;
+            string was = this.doc.BoxText;
             int max = Math.Min(now.Length, was.Length);
             // The change ends at the caret: a tab typed next to a cell's end goes into that cell.
             int caretMax = Math.Max(0, this.View.SelectionStart - Math.Max(0, now.Length - was.Length));
@@ -492,7 +493,7 @@ namespace velbeRia
             }
             this.doc.Replace(prefix, removed, inserted, font, -1);
             this.typingEnd = prefix + inserted.Length;
-            if (this.doc.ViewText != now)
+            if (this.doc.BoxText != now)
             {
                 // A table's cell ends stay: the box shows the document again.
                 this.Invalidate();

@@ -80,6 +80,8 @@ namespace velbeRia
         public int ListStart = 1;
         public string ListBefore = "";
         public string ListAfter = "";
+        /// <summary>Tab stops: "position:TAB_ type;" for each, by position (twips).</summary>
+        public string Tabs = "";
 
         public const int Alignment = TeConstants.CENTER | TeConstants.RIGHT_JUSTIFY | TeConstants.JUSTIFY | TeConstants.LEFT;
 
@@ -90,7 +92,7 @@ namespace velbeRia
 
         public string Key
         {
-            get { return string.Join("|", this.LeftIndent, this.RightIndent, this.FirstIndent, this.TabId, this.StyleId, this.AuxId, this.Aux1Id, this.Shading, this.Pflags, this.SpaceBefore, this.SpaceAfter, this.SpaceBetween, this.LineSpacing, this.Flags, this.BkColor, this.TextFlow, this.OutlineLevel, this.ListType, this.ListLevel, this.ListStart, this.ListBefore, this.ListAfter); }
+            get { return string.Join("|", this.LeftIndent, this.RightIndent, this.FirstIndent, this.TabId, this.StyleId, this.AuxId, this.Aux1Id, this.Shading, this.Pflags, this.SpaceBefore, this.SpaceAfter, this.SpaceBetween, this.LineSpacing, this.Flags, this.BkColor, this.TextFlow, this.OutlineLevel, this.ListType, this.ListLevel, this.ListStart, this.ListBefore, this.ListAfter, this.Tabs); }
         }
 
         public void Follow(TocPara oldStyle, TocPara newStyle)
@@ -896,6 +898,15 @@ namespace velbeRia
                 }
                 return this.viewText;
             }
+        }
+
+        /// <summary>
+        /// ViewText as the box holds it: a page break and a manual line break (LINE_CHAR) start a
+        /// new line there.
+        /// </summary>
+        public string BoxText
+        {
+            get { return this.ViewText.Replace('\f', '\n').Replace((char)TeConstants.LINE_CHAR, '\n'); }
         }
 
         #endregion

@@ -18,8 +18,8 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// forView: for Mono's RichTextBox, which reads \page as a line break, a page break is
-        /// written as the character itself.
+        /// forView: for the box (TocDocument.BoxText), a page break and a manual line break are
+        /// written as \line.
         /// </summary>
         public static string Write(TocDocument doc, int start, int end, bool forView)
         {
@@ -93,9 +93,9 @@ namespace velbeRia
                     body.Append("\r\n");
                     StartLine(body, doc, line, false, forView, colors);
                 }
-                else if (c == '\f' && forView)
+                else if ((c == '\f' || c == TeConstants.LINE_CHAR) && forView)
                 {
-                    body.Append("\\'0c");
+                    body.Append("\\line ");
                 }
                 else
                 {
@@ -252,6 +252,10 @@ namespace velbeRia
             if ((para.Pflags & TeConstants.PARA_KEEP) != 0) rtf.Append("\\keep");
             if ((para.Pflags & TeConstants.PARA_KEEP_NEXT) != 0) rtf.Append("\\keepn");
             if (para.OutlineLevel != 0) rtf.Append("\\outlinelevel").Append(para.OutlineLevel - 1);
+            foreach (KeyValuePair<int, int> stop in RichTextToc.Stops(para.Tabs))
+            {
+                rtf.Append(stop.Value == TeConstants.TAB_CENTER ? "\\tqc" : stop.Value == TeConstants.TAB_RIGHT ? "\\tqr" : stop.Value == TeConstants.TAB_DECIMAL ? "\\tqdec" : "").Append("\\tx").Append(stop.Key);
+            }
             rtf.Append(' ');
         }
 
@@ -343,6 +347,7 @@ namespace velbeRia
             private int skipChars;
             private int faceNo;
             private int deff;
+            private int tabType;
             private uint red, green, blue;
             private bool colorSet;
             private Encoding encoding;
@@ -801,6 +806,10 @@ namespace velbeRia
                     case "qc": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.CENTER; break;
                     case "qr": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.RIGHT_JUSTIFY; break;
                     case "qj": p.Pflags = (p.Pflags & ~TocPara.Alignment) | TeConstants.JUSTIFY; break;
+                    case "tqc": this.tabType = TeConstants.TAB_CENTER; break;
+                    case "tqr": this.tabType = TeConstants.TAB_RIGHT; break;
+                    case "tqdec": this.tabType = TeConstants.TAB_DECIMAL; break;
+                    case "tx": p.Tabs = RichTextToc.WithTabs(RichTextToc.Stops(p.Tabs), value, this.tabType); this.tabType = TeConstants.TAB_LEFT; break;
                     case "li": p.LeftIndent = value; break;
                     case "ri": p.RightIndent = value; break;
                     case "fi": p.FirstIndent = value; break;
