@@ -866,7 +866,7 @@ namespace velbeRia
         /// </summary>
         public void validateMenuItems()
         {
-            FormDocument doc = isAnyDocumentOpened() ? getActiveMDIChild() : null;
+            FormDocument doc = activeDocument();
             EnableToolStripMenuItems(doc);
             validateFileMenu(doc);
             validateEditMenu(doc);

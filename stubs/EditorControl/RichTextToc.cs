@@ -154,9 +154,10 @@ namespace velbeRia
             this.syncing++;
             try
             {
-                if (this.View.Text != this.doc.BoxText)
+                string box = this.doc.BoxText;
+                if (this.View.Text != box)
                 {
-                    this.View.Text = this.doc.BoxText;
+                    this.View.Text = box;
                 }
                 this.viewDirty = false;
                 this.SelectInView();
@@ -368,7 +369,7 @@ namespace velbeRia
                 try
                 {
                     this.View.Select(start, length);
-                    this.View.SelectedText = text.Replace('\f', '\n').Replace((char)TeConstants.LINE_CHAR, '\n');
+                    this.View.SelectedText = TocDocument.ForBox(text);
                     this.RenderRange(start, text.Length, text.IndexOf('\n') >= 0 || removedBreak);
                     this.SelectInView();
                 }

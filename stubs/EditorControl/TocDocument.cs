@@ -906,7 +906,13 @@ namespace velbeRia
         /// </summary>
         public string BoxText
         {
-            get { return this.ViewText.Replace('\f', '\n').Replace((char)TeConstants.LINE_CHAR, '\n'); }
+            get { return ForBox(this.ViewText); }
+        }
+
+        /// <summary>The text as the box shows it: page and manual line breaks as '\n'.</summary>
+        public static string ForBox(string text)
+        {
+            return text.Replace('\f', '\n').Replace((char)TeConstants.LINE_CHAR, '\n');
         }
 
         #endregion
