@@ -216,19 +216,19 @@ namespace velbeRia
          *******************************/
         public FormDocument(FormMain mainForm, string strDoc, bool newDocumentBasedOnTemplate, string template)
         {
-            mainForm.m_numOfChildren++;
             frmMain = mainForm;
             init();
             // While this flag is set, the SplitView setter resizes the window against the main
             // form's client area.
             m_isLoadingDoc = true;
 
-            // A failed open only shows a message. The form is still built and attached to the
-            // parent.
+            // A failed open throws, so the form is neither counted nor attached to the parent; the
+            // caller shows the message.
             if (fileReadWrite.openDocument(strDoc, out encoding, newDocumentBasedOnTemplate, template) == false)
             {
-                MessageBox.Show(this.Parent ,WBGlobalSettings.GetString("DOC_Error_opening_file")+" " + strDoc, "VelbeRia");
+                throw new Exception(WBGlobalSettings.GetString("DOC_Error_opening_file")+" " + strDoc);
             }
+            mainForm.m_numOfChildren++;
 
             this.MdiParent = mainForm;
             // For a document based on a template, the opened file itself is the template.

@@ -239,6 +239,19 @@ namespace velbeRia.Tests
             Assert.False(doc.fileReadWrite.SaveAsDocument(file("y.xyz"), DocumentType.xEncodingType.NoEncoding, false, null));
         }
 
+        [Fact]
+        public void FailedOpenLeavesNoDocument()
+        {
+            File.WriteAllBytes(file("x.pdf"), new byte[] { 0x25, 0x50, 0x44, 0x46, 0x00, 0xff });
+
+            Assert.Throws<FileNotFoundException>(() => new FormDocument(main, file("none.txt"), false, template));
+            Assert.Equal(0, main.m_numOfChildren);
+            Exception e = Assert.Throws<Exception>(() => new FormDocument(main, file("x.pdf"), false, template));
+            Assert.EndsWith(file("x.pdf"), e.Message);
+            Assert.Equal(0, main.m_numOfChildren);
+            Assert.Empty(main.MdiChildren);
+        }
+
         private static Button button(Control parent, string caption)
         {
             foreach (Control c in parent.Controls)
