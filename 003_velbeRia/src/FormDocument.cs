@@ -1130,22 +1130,22 @@ namespace velbeRia
 
         private void toolStripMenuItemCut_Click(object sender, EventArgs e)
         {
-            this.teControl.TerCommand(628);
+            this.ActiveTeControl.TerCommand(628);
         }
 
         private void toolStripMenuItemCopy_Click(object sender, EventArgs e)
         {
-            this.teControl.TerCommand(629);
+            this.ActiveTeControl.TerCommand(629);
         }
 
         private void toolStripMenuItemPaste_Click(object sender, EventArgs e)
         {
-            this.teControl.TerCommand(630);
+            this.ActiveTeControl.TerCommand(630);
         }
 
         private void toolStripMenuItemSelectAll_Click(object sender, EventArgs e)
         {
-            this.teControl.TerCommand(625);  // TE_EDIT_SELECTALL
+            this.ActiveTeControl.TerCommand(625);  // TE_EDIT_SELECTALL
         }
 
         private void translateToBrailleToolStripMenuItem_Click(object sender, EventArgs e)

@@ -187,13 +187,15 @@ namespace velbeRia
                 ClearAllTabs(0);
                 foreach (WBTabulatorStop stop in tabs)
                 {
-                    SetTab(tabTypes[(int)stop.alignment], stop.position, 0);
+                    TerSetTab(tabTypes[(int)stop.alignment], stop.position, tabLeaders[(int)stop.leader], 0);
                 }
             }
         }
 
         // TAB_ type of each WBTabulatorAlignment.
         private static readonly int[] tabTypes = { TeConstants.TAB_LEFT, TeConstants.TAB_CENTER, TeConstants.TAB_RIGHT, TeConstants.TAB_DECIMAL };
+        // TAB_ leader of each WBTabulatorLeader.
+        private static readonly int[] tabLeaders = { TeConstants.TAB_NONE, TeConstants.TAB_DOT, TeConstants.TAB_HYPH, TeConstants.TAB_ULINE };
 
         /// <summary>
         /// Typeface, size (twips), style bits and colours of the style go to the selected text (or
@@ -399,7 +401,7 @@ namespace velbeRia
             int line = txGetCurrentLineNumber(), position = 0, type = 0, flags = 0;
             for (int i = 0; i < TerGetTabStop(line, i, ref position, ref type, ref flags); i++)
             {
-                tabs.setStop(position, (WBTabulatorAlignment)Array.IndexOf(tabTypes, type), WBTabulatorLeader.NoLeader, WBGlobalSettings.Settings.Unit);
+                tabs.setStop(position, (WBTabulatorAlignment)Array.IndexOf(tabTypes, type), (WBTabulatorLeader)Array.IndexOf(tabLeaders, flags), WBGlobalSettings.Settings.Unit);
             }
             if (tabs.Count > 0)
             {

@@ -1,5 +1,5 @@
 // Stand-in for the tab stops of the COM editor control behind TOCLib._DToc: each paragraph keeps
-// its own stops (position in twips and TAB_ type); they go to RTF as \tx and come back.
+// its own stops (position in twips, TAB_ type and leader); they go to RTF as \tx and come back.
 namespace velbeRia
 {
     using System;
@@ -13,9 +13,10 @@ namespace velbeRia
             return this.ChangePara(p => p.Tabs = WithTabs(Stops(p.Tabs), TabPos, TabType), Repaint != 0);
         }
 
+        /// <summary>A stop with a leader (TAB_NONE, TAB_DOT, TAB_HYPH, TAB_ULINE), kept above the type's bits.</summary>
         public int TerSetTab(int TabType, int TabPos, int TabLeader, int Repaint)
         {
-            return this.SetTab(TabType, TabPos, Repaint) ? 1 : 0;
+            return this.SetTab(TabType | TabLeader << 8, TabPos, Repaint) ? 1 : 0;
         }
 
         public bool ClearTab(int TabPos, int Repaint)
@@ -42,8 +43,8 @@ namespace velbeRia
                 if (n++ == TabNo)
                 {
                     TabPos = stop.Key;
-                    TabType = stop.Value;
-                    TabFlags = 0;
+                    TabType = stop.Value & 0xFF;
+                    TabFlags = stop.Value >> 8;
                 }
             }
             return stops.Count;

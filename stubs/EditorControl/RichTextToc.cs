@@ -504,7 +504,8 @@ namespace velbeRia
                 // Mono's box repaints too little of a line after a tab in it.
                 this.View.Invalidate();
             }
-            if (this.inputFont >= 0 && inserted.Length > 0)
+            // The box shows typed text in its own font there, which need not be the document's.
+            if (inserted.Length > 0 && (this.inputFont >= 0 || !this.ViewFont(this.doc.Font(font)).Equals(this.View.SelectionFont)))
             {
                 this.inputFont = -1;
                 this.Reformat(prefix, inserted.Length, true, false);

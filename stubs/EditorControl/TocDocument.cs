@@ -80,7 +80,7 @@ namespace velbeRia
         public int ListStart = 1;
         public string ListBefore = "";
         public string ListAfter = "";
-        /// <summary>Tab stops: "position:TAB_ type;" for each, by position (twips).</summary>
+        /// <summary>Tab stops: "position:TAB_ type | leader << 8;" for each, by position (twips).</summary>
         public string Tabs = "";
 
         public const int Alignment = TeConstants.CENTER | TeConstants.RIGHT_JUSTIFY | TeConstants.JUSTIFY | TeConstants.LEFT;

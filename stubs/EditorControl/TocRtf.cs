@@ -254,7 +254,9 @@ namespace velbeRia
             if (para.OutlineLevel != 0) rtf.Append("\\outlinelevel").Append(para.OutlineLevel - 1);
             foreach (KeyValuePair<int, int> stop in RichTextToc.Stops(para.Tabs))
             {
-                rtf.Append(stop.Value == TeConstants.TAB_CENTER ? "\\tqc" : stop.Value == TeConstants.TAB_RIGHT ? "\\tqr" : stop.Value == TeConstants.TAB_DECIMAL ? "\\tqdec" : "").Append("\\tx").Append(stop.Key);
+                int type = stop.Value & 0xFF, leader = stop.Value >> 8;
+                rtf.Append(leader == TeConstants.TAB_DOT ? "\\tldot" : leader == TeConstants.TAB_HYPH ? "\\tlhyph" : leader == TeConstants.TAB_ULINE ? "\\tlul" : "");
+                rtf.Append(type == TeConstants.TAB_CENTER ? "\\tqc" : type == TeConstants.TAB_RIGHT ? "\\tqr" : type == TeConstants.TAB_DECIMAL ? "\\tqdec" : "").Append("\\tx").Append(stop.Key);
             }
             rtf.Append(' ');
         }
@@ -348,6 +350,7 @@ namespace velbeRia
             private int faceNo;
             private int deff;
             private int tabType;
+            private int tabLeader;
             private uint red, green, blue;
             private bool colorSet;
             private Encoding encoding;
@@ -809,7 +812,14 @@ namespace velbeRia
                     case "tqc": this.tabType = TeConstants.TAB_CENTER; break;
                     case "tqr": this.tabType = TeConstants.TAB_RIGHT; break;
                     case "tqdec": this.tabType = TeConstants.TAB_DECIMAL; break;
-                    case "tx": p.Tabs = RichTextToc.WithTabs(RichTextToc.Stops(p.Tabs), value, this.tabType); this.tabType = TeConstants.TAB_LEFT; break;
+                    case "tldot": this.tabLeader = TeConstants.TAB_DOT; break;
+                    case "tlhyph": this.tabLeader = TeConstants.TAB_HYPH; break;
+                    case "tlul":
+                    case "tlth":
+                    case "tleq":
+                        this.tabLeader = TeConstants.TAB_ULINE;
+                        break;
+                    case "tx": p.Tabs = RichTextToc.WithTabs(RichTextToc.Stops(p.Tabs), value, this.tabType | this.tabLeader << 8); this.tabType = TeConstants.TAB_LEFT; this.tabLeader = TeConstants.TAB_NONE; break;
                     case "li": p.LeftIndent = value; break;
                     case "ri": p.RightIndent = value; break;
                     case "fi": p.FirstIndent = value; break;

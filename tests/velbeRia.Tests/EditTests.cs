@@ -281,7 +281,7 @@ namespace velbeRia.Tests
 			FormFormat dialog = new FormFormat(doc);
 			// What Add tab stop (FormAddTab) leaves in the dialog's format.
 			WBTabulator tabs = new WBTabulator();
-			tabs.setStop(4320, WBTabulatorAlignment.Right, WBTabulatorLeader.NoLeader, AppSettings.UoM.unitMM);
+			tabs.setStop(4320, WBTabulatorAlignment.Right, WBTabulatorLeader.DotLeader, AppSettings.UoM.unitMM);
 			field<WBStyle>(dialog, "currentFormat").setAttribute(WBAttributeType.ParagraphTab, tabs);
 			Assert.True((bool)typeof(FormFormat).GetMethod("Apply", Private).Invoke(dialog, null));
 
@@ -291,6 +291,7 @@ namespace velbeRia.Tests
 			WBTabulatorStop stop = Assert.Single((WBTabulator)editor.getParagraphAttributes().getAttribute(WBAttributeType.ParagraphTab).value);
 			Assert.Equal(4320, stop.position);
 			Assert.Equal(WBTabulatorAlignment.Right, stop.alignment);
+			Assert.Equal(WBTabulatorLeader.DotLeader, stop.leader);
 			select(13, 0);
 			Assert.Null(editor.getParagraphAttributes().getAttribute(WBAttributeType.ParagraphTab).value);
 		}
@@ -333,6 +334,42 @@ namespace velbeRia.Tests
 			select(18, 0);
 			menu("applyHeading3ToolStripMenuItem");
 			Assert.Equal("Heading 2", paragraphStyle(2, out level));
+		}
+
+		[Fact]
+		public void TableOfContentsGivesThePageAHeadingAfterAPageBreakIsOn()
+		{
+			editor.InsertTerText("Title\nSome text\n\fPart\nMore text", 1);
+			select(18, 0);
+			menu("applyHeading1ToolStripMenuItem");
+			select(0, 0);
+			editor.TerCommand(771);  // Insert > Table of contents in the source view
+			Assert.StartsWith("Part\t2\x15", editor.txGetAllText());
+		}
+
+		[Fact]
+		public void ContextMenuActsOnTheBrailleShown()
+		{
+			editor.InsertTerText("source", 1);
+			doc.teControlTranslated.InsertTerText("braille", 1);
+			doc.SetBrailleView(true);
+			field<ToolStripMenuItem>(doc, "toolStripMenuItemSelectAll").PerformClick();
+			Assert.True(doc.teControlTranslated.txGetSelectionRange(true).length > 0);
+			Assert.Equal(0, editor.txGetSelectionRange(true).length);
+		}
+
+		[Fact]
+		public void TypedTextIsShownInTheDocumentsFont()
+		{
+			object standIn = field<object>(editor, "standIn");
+			RichTextBox box = (RichTextBox)standIn.GetType().GetField("View").GetValue(standIn);
+			box.SelectedText = "typed";
+			Application.DoEvents();
+			string typeface = "";
+			int points = 0, styles = 0;
+			editor.GetFontInfo(editor.TerGetCurFont(0, 0), ref typeface, ref points, ref styles);
+			box.Select(0, 5);
+			Assert.Equal(points, box.SelectionFont.SizeInPoints);
 		}
 	}
 }
