@@ -860,7 +860,7 @@ namespace velbeRia
 		{
 			// The help file is expected next to the executable; if it is missing, the path is
 			// shown in the error message.
-			string helpFilePath = Path.GetDirectoryName(Application.ExecutablePath) + "\\VelbeRia5.chm";
+			string helpFilePath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "VelbeRia5.chm");
 			if (File.Exists(helpFilePath)) 
 			{
 				Help.ShowHelp(this, helpFilePath);
