@@ -885,7 +885,7 @@ namespace velbeRia
 			{
 				// A Yes result from the upgrade dialog closes the main window. Exceptions from the
 				// dialog are swallowed, so the window simply stays open.
-				if (frmUpgrade.ShowDialog() == DialogResult.Yes)
+				if (!frmUpgrade.IsDisposed && frmUpgrade.ShowDialog() == DialogResult.Yes)
 				{
 					Close();
 				}

@@ -1137,7 +1137,7 @@ namespace velbeRia
                 if (buttonId == DialogResult.OK)
                 {
                     KeysConverter converter = new KeysConverter();
-                    item.SubItems[1].Text = (string)converter.ConvertToString(null, form.hotkeyControl1.Text);
+                    item.SubItems[1].Text = (string)converter.ConvertToString(converter.ConvertFromString(form.hotkeyControl1.Text));
                 }
             }
         }

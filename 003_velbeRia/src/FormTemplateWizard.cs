@@ -8,7 +8,8 @@ namespace velbeRia
     /// <summary>
     /// Creates a braille template: language, rule file, embosser, paper size, page layout and
     /// name. Finish writes the template through WBFile into the user template folder, based on
-    /// the default template; cancelling writes nothing. At first start (firstStart) the new
+    /// the shipped default template (English style names, which localizeStyles renames to the
+    /// chosen language); cancelling writes nothing. At first start (firstStart) the new
     /// template becomes the default template.
     /// </summary>
     public class FormTemplateWizard : Wizard.UI.WizardSheet
@@ -56,16 +57,12 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// Opens the default template into a document that is never shown, sets the choices into
-        /// both editors' formats and saves it as the new template.
+        /// Opens the shipped default template into a document that is never shown, sets the
+        /// choices into both editors' formats and saves it as the new template.
         /// </summary>
         internal bool createTemplate()
         {
-            string baseTemplate = WBGlobalSettings.Settings.template.defaultTemplate;
-            if (baseTemplate == null || !File.Exists(baseTemplate))
-            {
-                baseTemplate = Path.Combine(WBGlobalSettings.Settings.PathCommonTemplates, AppSettings.DefaultTemplateFileName);
-            }
+            string baseTemplate = Path.Combine(WBGlobalSettings.Settings.PathCommonTemplates, AppSettings.DefaultTemplateFileName);
             string file = TemplateFileName;
             FormDocument doc = new FormDocument(m_frmMain);
             try

@@ -67,9 +67,13 @@ namespace velbeRia
             get { return settings.WebPageAdress; }
         }
 
+        /// <summary>
+        /// As the settings file holds it now: the licence check at start comes before the main
+        /// window loads the settings.
+        /// </summary>
         public static string LicenseServiceUrl
         {
-            get { return settings.LicenseServiceUrl; }
+            get { return settings.Load(null).LicenseServiceUrl; }
         }
 
         public static string GetString(string key)

@@ -312,6 +312,42 @@ namespace velbeRia.Tests
             Assert.Equal(ruleFile.NameWithExtension, ((WBRuleFile)normal.getAttribute(WBAttributeType.CharacterTranslationFile).value).NameWithExtension);
         }
 
+        /// <summary>
+        /// A template has the style names of the language chosen in the wizard, also when the
+        /// default template is a German one the wizard made.
+        /// </summary>
+        [Fact]
+        public void WizardTemplateHasTheStyleNamesOfItsLanguage()
+        {
+            string shipped = WBGlobalSettings.Settings.template.defaultTemplate;
+            FormTemplateWizard wizard = null;
+            try
+            {
+                foreach (string language in new string[] { "German", "English" })
+                {
+                    wizard = new FormTemplateWizard(main, false);
+                    wizard.Show();
+                    button(wizard, "Next").PerformClick();
+                    ((ComboBox)wizard.ActivePage.Controls["comboBoxLanguage"]).SelectedItem = language;
+                    for (int page = 1; page < 6; page++)
+                    {
+                        button(wizard, "Next").PerformClick();
+                    }
+                    visibleTextBox(wizard.ActivePage).Text = language;
+                    button(wizard, "Next").PerformClick();
+                    button(wizard, "Finish").PerformClick();
+                    WBGlobalSettings.Settings.template.defaultTemplate = wizard.TemplateFileName;
+                }
+            }
+            finally
+            {
+                WBGlobalSettings.Settings.template.defaultTemplate = shipped;
+            }
+            FormDocument doc = new FormDocument(main, wizard.TemplateFileName, true, null);
+            Assert.Equal(new string[] { "Normal", "Heading 1", "Heading 2", "Heading 3" },
+                doc.teControl.format.getStyleList().Select(style => style.getName()).Where(name => name == "Normal" || name.StartsWith("Heading")).ToArray());
+        }
+
         [Fact]
         public void WizardCancelledMidwayWritesNothing()
         {

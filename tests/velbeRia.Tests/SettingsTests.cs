@@ -123,6 +123,48 @@ namespace velbeRia.Tests
             }
         }
 
+        /// <summary>
+        /// Options > Shortcuts: a key given to a menu item in the shortcut dialog shows in the list.
+        /// </summary>
+        [Fact]
+        public void ShortcutFromTheShortcutDialogIsListed()
+        {
+            FormMain main = new FormMain();
+            FormOptions options = new FormOptions(WBGlobalSettings.Settings, main);
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
+            try
+            {
+                options.Show();
+                ListView list = options.listViewShortCuts;
+                // Mono's list keeps a selection once it has a handle (its page shows in PRO mode).
+                IntPtr handle = list.Handle;
+                list.Items["templateWizardToolStripMenuItem"].Selected = true;
+                user.Interval = 100;
+                user.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f is FormShortcuts && f.Visible)
+                        {
+                            user.Stop();
+                            ((FormShortcuts)f).hotkeyControl1.Text = "Ctrl+Shift+J";
+                            f.AcceptButton.PerformClick();
+                            break;
+                        }
+                    }
+                };
+                user.Start();
+                typeof(FormOptions).GetMethod("listViewShortCuts_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(options, new object[] { list, EventArgs.Empty });
+                Assert.Equal("Ctrl+Shift+J", list.Items["templateWizardToolStripMenuItem"].SubItems[1].Text);
+            }
+            finally
+            {
+                user.Dispose();
+                options.Dispose();
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void AnUnreadableSettingsFileLeavesTheSettingsInForce()
         {

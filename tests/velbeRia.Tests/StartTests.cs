@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using LicenseGenerator;
 using Xunit;
@@ -211,20 +212,22 @@ namespace velbeRia.Tests
 
         /// <summary>
         /// The made licence file through the licence manager: refused as invalid while no licence
-        /// service answers; when the (always refusing) licence service stand-in answers, the
-        /// installation is reported to it as "Unlicensed", never under the file's number.
+        /// service answers; when the (always refusing) licence service stand-in that the settings
+        /// file names answers, the installation is reported to it as "Unlicensed", never under the
+        /// file's number.
         /// </summary>
         [Fact]
         public void MadeLicenseIsRefusedThroughTheLicenseManager()
         {
             string file = Path.Combine(folder, "made.iblf");
             File.WriteAllText(file, MadeLicense);
-            string savedUrl = WBGlobalSettings.Settings.LicenseServiceUrl;
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            WBGlobalSettings.Settings.LicenseServiceUrl = "http://127.0.0.1:" + port + "/webservice/Service.asmx";
+            AppSettings inFile = new AppSettings();
+            inFile.LicenseServiceUrl = "http://127.0.0.1:" + port + "/webservice/Service.asmx";
+            inFile.Save();
             Process server = null;
             try
             {
@@ -250,7 +253,42 @@ namespace velbeRia.Tests
             {
                 if (server != null && !server.HasExited)
                     server.Kill();
-                WBGlobalSettings.Settings.LicenseServiceUrl = savedUrl;
+            }
+        }
+
+        /// <summary>
+        /// Help > Check for upgrades with no update site: after the message the program's windows
+        /// take input again. (A modal dialog disables the shown windows; the main window is not
+        /// shown here, a plain window stands for it.)
+        /// </summary>
+        [Fact]
+        public void UpgradeCheckWithoutASiteLeavesTheWindowsEnabled()
+        {
+            FormMain main = new FormMain();
+            Form shown = new Form();
+            string site = WBGlobalSettings.Settings.WebPageAdress;
+            WBGlobalSettings.Settings.WebPageAdress = "http://127.0.0.1:1/velbeRia";
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
+            user.Interval = 100;
+            user.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
+                        Application.OpenForms[i].Close();
+            };
+            try
+            {
+                shown.Show();
+                user.Start();
+                typeof(FormMain).GetMethod("checkForUpgradesToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                Assert.True(shown.Enabled);
+            }
+            finally
+            {
+                user.Dispose();
+                shown.Dispose();
+                WBGlobalSettings.Settings.WebPageAdress = site;
+                main.Dispose();
             }
         }
 
