@@ -92,8 +92,8 @@ namespace velbeRia
 
         /// <summary>
         /// Prints pages FirstPage to LastPage, counted from 1 (LastPage below 1: to the end), each
-        /// followed by a form feed, as the view shows them (paragraphs as lines, cells of a row
-        /// between tabs). With colate the whole range is repeated
+        /// followed by a form feed, each laid-out line as a line (cells of a row between tabs).
+        /// With colate the whole range is repeated
         /// copies times, else each page. False when no page is in the range or the port is no file.
         /// </summary>
         public bool TerPrint2(int dialog, int FirstPage, int LastPage, int copies, int colate)
@@ -116,10 +116,12 @@ namespace velbeRia
             {
                 for (int page = first; page <= last; page++)
                 {
-                    int start = this.doc.PageStart(page - 1);
-                    int end = page < this.doc.PageCount ? this.doc.PageStart(page) : this.doc.Length;
-                    string text = this.doc.ViewText.Substring(start, end - start).Replace("\f", "").Replace("\n", "\r\n");
-                    text += text.Length == 0 || text.EndsWith("\n") ? "\f" : "\r\n\f";
+                    string text = "";
+                    foreach (string line in this.doc.PageLines(page - 1))
+                    {
+                        text += line + "\r\n";
+                    }
+                    text += "\f";
                     for (int copy = 0; copy < (colate != 0 ? 1 : copies); copy++)
                     {
                         output.Append(text);

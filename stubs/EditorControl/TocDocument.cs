@@ -29,6 +29,24 @@ namespace velbeRia
             return (TocFont)this.MemberwiseClone();
         }
 
+        /// <summary>
+        /// Width of a character in twips: in a braille font (typeface "… 6 Dot" or "… 8 Dot") a
+        /// cell of 6 mm, as unitConverter.chToTwips counts; else 3/5 of the size.
+        /// </summary>
+        public double CharWidth
+        {
+            get { return this.TypeFace.EndsWith(" Dot") ? 1440 * 6 / 25.4 : this.TwipsSize * 0.6; }
+        }
+
+        /// <summary>
+        /// Height of a line in twips: in a braille font 10 mm (12.5 mm with 8 dots), as
+        /// unitConverter.linesToTwips counts; else 6/5 of the size.
+        /// </summary>
+        public double LineHeight
+        {
+            get { return this.TypeFace.EndsWith(" Dot") ? 1440 * (this.TypeFace.EndsWith("8 Dot") ? 12.5 : 10) / 25.4 : this.TwipsSize * 1.2; }
+        }
+
         public string Key
         {
             get { return string.Join("|", this.TypeFace, this.TwipsSize, this.Styles, this.TextColor, this.BkColor, this.CharStyleId, this.AuxId, this.Aux1Id, this.FieldId, this.Expand); }
@@ -236,6 +254,7 @@ namespace velbeRia
         private readonly Dictionary<string, int> paraIds = new Dictionary<string, int>();
         private List<int> lineStarts;
         private List<int> pageStarts;
+        private List<int> layoutLines;
         private Dictionary<int, int[]> cellLines;
         private string viewText;
         private int lastId;
@@ -918,62 +937,117 @@ namespace velbeRia
         #endregion
 
         /// <summary>
-        /// Page starts (text positions): after every '\f', and where the wrapped lines estimated
-        /// from the paper, margins, indents and font sizes fill the page body.
+        /// Page starts (text positions), each at the start of a laid-out line: after every '\f', and
+        /// where a line does not fit the page body any more.
         /// </summary>
         private List<int> PageStarts
         {
             get
             {
-                if (this.pageStarts != null)
+                if (this.pageStarts == null)
                 {
-                    return this.pageStarts;
+                    this.Layout();
                 }
-                List<int> starts = new List<int> { 0 };
-                int width = (this.Landscape ? this.PaperHeight : this.PaperWidth) - this.MarginLeft - this.MarginRight;
-                int height = (this.Landscape ? this.PaperWidth : this.PaperHeight) - this.MarginTop - this.MarginBottom;
-                int y = 0;
-                for (int line = 0; line < this.LineCount; line++)
+                return this.pageStarts;
+            }
+        }
+
+        /// <summary>
+        /// Lays the text out in lines (layoutLines: where each starts) and pages by the paper,
+        /// margins, indents, spacing and fonts, in twips. A paragraph, a manual line break and a
+        /// page break end a line; else a line breaks after the last blank that still fits the text
+        /// width, and a word longer than the line is cut.
+        /// </summary>
+        private void Layout()
+        {
+            List<int> lines = new List<int>();
+            List<int> starts = new List<int> { 0 };
+            string view = this.ViewText;
+            int width = (this.Landscape ? this.PaperHeight : this.PaperWidth) - this.MarginLeft - this.MarginRight;
+            int height = (this.Landscape ? this.PaperWidth : this.PaperHeight) - this.MarginTop - this.MarginBottom;
+            double y = 0;
+            for (int segment = 0; segment <= view.Length;)
+            {
+                int end = view.IndexOfAny(new char[] { '\n', '\f', (char)TeConstants.LINE_CHAR }, segment);
+                end = end < 0 ? view.Length : end;
+                int line = this.LineOf(segment);
+                TocPara para = this.Para(this.Paras[line]);
+                bool first = segment == this.LineStart(line);
+                y += first ? para.SpaceBefore : 0;
+                double room = width - para.LeftIndent - para.RightIndent - (first ? para.FirstIndent : 0) + 0.5;
+                for (int start = segment; end > segment || end == view.Length || view[end] != '\f';)
                 {
-                    TocPara para = this.Para(this.Paras[line]);
-                    int start = this.LineStart(line);
-                    int end = start + this.LineLength(line);
-                    y += para.SpaceBefore;
-                    for (int segment = start; segment <= end;)
+                    int next = end;
+                    int blank = -1;
+                    double x = 0;
+                    for (int i = start; i < end; i++)
                     {
-                        int brk = this.text.IndexOf('\f', segment, end - segment);
-                        int segmentEnd = brk < 0 ? end : brk;
-                        int size = this.Font(this.FontAt(segment)).TwipsSize;
-                        for (int i = segment; i < segmentEnd; i++)
+                        double w = this.Font(this.Fonts[i]).CharWidth;
+                        if (view[i] == ' ')
                         {
-                            size = Math.Max(size, this.Font(this.Fonts[i]).TwipsSize);
+                            blank = i;
                         }
-                        int lineHeight = size * 6 / 5;
-                        lineHeight = (para.Pflags & TeConstants.DOUBLE_SPACE) != 0 ? lineHeight * 2 : para.LineSpacing > 0 ? lineHeight * para.LineSpacing / 100 : lineHeight + Math.Max(0, para.SpaceBetween);
-                        int perLine = Math.Max(1, (width - para.LeftIndent - para.RightIndent) * 5 / (size * 3));
-                        int lines = Math.Max(1, (segmentEnd - segment + perLine - 1) / perLine);
-                        for (int i = 0; i < lines; i++)
+                        else if (i > start && x + w > room)
                         {
-                            if (y > 0 && y + lineHeight > height)
-                            {
-                                starts.Add(segment + i * perLine);
-                                y = 0;
-                            }
-                            y += lineHeight;
-                        }
-                        if (brk < 0)
-                        {
+                            next = blank > start ? blank + 1 : i;
                             break;
                         }
-                        starts.Add(brk + 1);
-                        y = 0;
-                        segment = brk + 1;
+                        x += w;
                     }
+                    double size = this.Font(this.FontAt(start)).LineHeight;
+                    for (int i = start; i < next; i++)
+                    {
+                        size = Math.Max(size, this.Font(this.Fonts[i]).LineHeight);
+                    }
+                    size = (para.Pflags & TeConstants.DOUBLE_SPACE) != 0 ? size * 2 : para.LineSpacing > 0 ? size * para.LineSpacing / 100 : size + Math.Max(0, para.SpaceBetween);
+                    if (y > 0 && y + size > height + 0.5)
+                    {
+                        starts.Add(start);
+                        y = 0;
+                    }
+                    lines.Add(start);
+                    y += size;
+                    if (next == end)
+                    {
+                        break;
+                    }
+                    start = next;
+                    room = width - para.LeftIndent - para.RightIndent + 0.5;
+                }
+                if (end < view.Length && view[end] == '\f')
+                {
+                    starts.Add(end + 1);
+                    y = 0;
+                }
+                else if (end == view.Length || view[end] == '\n')
+                {
                     y += para.SpaceAfter;
                 }
-                this.pageStarts = starts;
-                return starts;
+                segment = end + 1;
             }
+            this.layoutLines = lines;
+            this.pageStarts = starts;
+        }
+
+        /// <summary>
+        /// The laid-out lines of a page (0-based) as the view shows them, without their line ends
+        /// and the blanks they break at.
+        /// </summary>
+        public List<string> PageLines(int page)
+        {
+            int from = this.PageStart(page);
+            int to = page + 1 < this.PageCount ? this.PageStart(page + 1) : this.Length + 1;
+            List<string> lines = new List<string>();
+            for (int i = 0; i < this.layoutLines.Count; i++)
+            {
+                int start = this.layoutLines[i];
+                if (start >= from && start < to)
+                {
+                    int end = i + 1 < this.layoutLines.Count ? this.layoutLines[i + 1] : this.Length;
+                    lines.Add(this.ViewText.Substring(start, end - start).TrimEnd(' ', '\n', '\f', (char)TeConstants.LINE_CHAR));
+                }
+            }
+            return lines;
         }
 
         public int PageCount

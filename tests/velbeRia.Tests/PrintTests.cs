@@ -109,6 +109,20 @@ namespace velbeRia.Tests
         }
 
         [Fact]
+        public void EmbossWritesTheLaidOutLinesBrokenBetweenWords()
+        {
+            doc.teControl.InsertTerText(string.Concat(System.Linq.Enumerable.Repeat(" A long paragraph on the third page.", 12)), 1);
+            translate(true);
+            File.Delete(port);
+
+            main.Emboss(doc, Embosser, 3, 3, 1, 1, false);
+
+            string[] lines = embossed()[0].Split(new string[] { "\r\n" }, StringSplitOptions.None);
+            Assert.True(lines.Length > 1);
+            Assert.Equal(pages()[2], string.Join(" ", lines));
+        }
+
+        [Fact]
         public void EmbossFromTheBlackTextViewEmbossesBrailleToTheEnd()
         {
             translate(false);
