@@ -545,6 +545,7 @@ namespace velbeRia
             this.helpProvider1.SetShowHelp(this.groupBoxPreview, ((bool)(resources.GetObject("groupBoxPreview.ShowHelp"))));
             this.groupBoxPreview.TabStop = false;
             this.groupBoxPreview.Enter += new System.EventHandler(this.groupBoxPreview_Enter);
+            this.groupBoxPreview.Paint += new System.Windows.Forms.PaintEventHandler(this.groupBoxPreview_Paint);
             // 
             // label8
             // 
@@ -1628,6 +1629,7 @@ namespace velbeRia
             this.checkBoxUseOH.Name = "checkBoxUseOH";
             this.helpProvider1.SetShowHelp(this.checkBoxUseOH, ((bool)(resources.GetObject("checkBoxUseOH.ShowHelp"))));
             this.checkBoxUseOH.UseVisualStyleBackColor = true;
+            this.checkBoxUseOH.CheckedChanged += new System.EventHandler(this.checkBoxUseOH_CheckedChanged);
             // 
             // buttonEditHeaderOdd
             // 
@@ -1670,6 +1672,7 @@ namespace velbeRia
             this.checkBoxUseEH.Name = "checkBoxUseEH";
             this.helpProvider1.SetShowHelp(this.checkBoxUseEH, ((bool)(resources.GetObject("checkBoxUseEH.ShowHelp"))));
             this.checkBoxUseEH.UseVisualStyleBackColor = true;
+            this.checkBoxUseEH.CheckedChanged += new System.EventHandler(this.checkBoxUseEH_CheckedChanged);
             // 
             // buttonEditHeaderEven
             // 
@@ -1713,6 +1716,7 @@ namespace velbeRia
             this.checkBoxUseFH.Name = "checkBoxUseFH";
             this.helpProvider1.SetShowHelp(this.checkBoxUseFH, ((bool)(resources.GetObject("checkBoxUseFH.ShowHelp"))));
             this.checkBoxUseFH.UseVisualStyleBackColor = true;
+            this.checkBoxUseFH.CheckedChanged += new System.EventHandler(this.checkBoxUseFH_CheckedChanged);
             // 
             // buttonEditHeaderFirst
             // 
@@ -1782,6 +1786,7 @@ namespace velbeRia
             this.checkBoxUseOF.Name = "checkBoxUseOF";
             this.helpProvider1.SetShowHelp(this.checkBoxUseOF, ((bool)(resources.GetObject("checkBoxUseOF.ShowHelp"))));
             this.checkBoxUseOF.UseVisualStyleBackColor = true;
+            this.checkBoxUseOF.CheckedChanged += new System.EventHandler(this.checkBoxUseOF_CheckedChanged);
             // 
             // buttonEditFooterOdd
             // 
@@ -1825,6 +1830,7 @@ namespace velbeRia
             this.checkBoxUseEF.Name = "checkBoxUseEF";
             this.helpProvider1.SetShowHelp(this.checkBoxUseEF, ((bool)(resources.GetObject("checkBoxUseEF.ShowHelp"))));
             this.checkBoxUseEF.UseVisualStyleBackColor = true;
+            this.checkBoxUseEF.CheckedChanged += new System.EventHandler(this.checkBoxUseEF_CheckedChanged);
             // 
             // buttonEditFooterEven
             // 
@@ -1861,6 +1867,7 @@ namespace velbeRia
             this.checkBoxUseFF.Name = "checkBoxUseFF";
             this.helpProvider1.SetShowHelp(this.checkBoxUseFF, ((bool)(resources.GetObject("checkBoxUseFF.ShowHelp"))));
             this.checkBoxUseFF.UseVisualStyleBackColor = true;
+            this.checkBoxUseFF.CheckedChanged += new System.EventHandler(this.checkBoxUseFF_CheckedChanged);
             // 
             // buttonEditFooterFirst
             // 

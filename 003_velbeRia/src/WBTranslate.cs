@@ -438,6 +438,7 @@ namespace velbeRia
                 return WBGlobalSettings.GetString("PB_translation_aborted");
             }
 
+            writeHeadersFooters(translated);
             step("PB_move_to_beginning_of_text");
             translated.txSetSelectionRange(new WBRange(0, translated.txGetTextLength()), false);
             translated.txSetIndexFont(m_toBraille, false);
@@ -448,6 +449,66 @@ namespace velbeRia
             m_doc.ViewTranslatedDoc = true;
             step("PB_translate_end");
             return WBGlobalSettings.GetString("PB_Success");
+        }
+
+        /// <summary>
+        /// Each ticked header and footer of the document format becomes that kind of header or
+        /// footer of the braille editor, in its style, translated with the body's rule file. The
+        /// braille page number and page count are the editor's fields; the total source pages,
+        /// the date and the file name take their values now.
+        /// </summary>
+        private void writeHeadersFooters(TeControl translated)
+        {
+            WBStyle documentFormat = translated.format.getDocumentFormat();
+            WBAttributeType[] uses = { WBAttributeType.PageHeaderFirstUse, WBAttributeType.PageHeaderOddUse, WBAttributeType.PageHeaderEvenUse,
+                WBAttributeType.PageFooterFirstUse, WBAttributeType.PageFooterOddUse, WBAttributeType.PageFooterEvenUse };
+            WBAttributeType[] texts = { WBAttributeType.PageHeaderFirstText, WBAttributeType.PageHeaderOddText, WBAttributeType.PageHeaderEvenText,
+                WBAttributeType.PageFooterFirstText, WBAttributeType.PageFooterOddText, WBAttributeType.PageFooterEvenText };
+            WBAttributeType[] styles = { WBAttributeType.PageHeaderFirstStyle, WBAttributeType.PageHeaderOddStyle, WBAttributeType.PageHeaderEvenStyle,
+                WBAttributeType.PageFooterFirstStyle, WBAttributeType.PageFooterOddStyle, WBAttributeType.PageFooterEvenStyle };
+            int[] create = { TeConstants.ID_CREATE_FIRST_HDR, TeConstants.ID_CREATE_RIGHT_HDR, TeConstants.ID_CREATE_LEFT_HDR,
+                TeConstants.ID_CREATE_FIRST_FTR, TeConstants.ID_CREATE_RIGHT_FTR, TeConstants.ID_CREATE_LEFT_FTR };
+            int sourcePages = 0, sourcePage = 0;
+            m_doc.teControl.TerGetPageCount(ref sourcePages, ref sourcePage);
+            for (int i = 0; i < uses.Length; i++)
+            {
+                WBAttribute text = documentFormat.getAttribute(texts[i]);
+                if (!documentFlag(documentFormat, uses[i]) || text == null || !(text.value is string) || ((string)text.value).Length == 0)
+                {
+                    continue;
+                }
+                translated.TerCommand(create[i]);
+                string value = ((string)text.value).Replace("<tsp>", sourcePages.ToString()).Replace("<date>", DateTime.Now.ToShortDateString())
+                    .Replace("<file>", m_doc.FilenameWithoutPath);
+                foreach (string part in System.Text.RegularExpressions.Regex.Split(value, "(<bp>|<tbp>)"))
+                {
+                    if (part == "<bp>" || part == "<tbp>")
+                    {
+                        translated.TerCommand(part == "<bp>" ? TeConstants.ID_INSERT_PAGE_NUMBER : TeConstants.ID_INSERT_PAGE_COUNT);
+                    }
+                    else if (part.Length > 0)
+                    {
+                        translated.InsertTerText(part, 0);
+                    }
+                }
+                WBAttribute style = documentFormat.getAttribute(styles[i]);
+                translated.setParagraphStyleWhenClosingDialog(style == null ? null : style.value as string);
+            }
+            translated.TerPosBodyText(0, 0, 0);
+            int bodyStart = translated.txGetCursorPos();
+            int rule = Array.FindIndex(m_ruleFiles, file => file != null);
+            if (bodyStart > 0 && rule >= 0)
+            {
+                WBList<WBRange> ranges = null;
+                WBList<int> fonts = null;
+                WBList<string> output = null;
+                translated.getCharacterRanges(new WBRange(0, bodyStart), ref ranges, ref fonts, ref output, true, true, true);
+                for (int i = 0; i < output.Count; i++)
+                {
+                    output[i] = translateRangeText(output[i], rule);
+                }
+                translateText_UpdateText(ranges, fonts, output, new WBList<int>(), null, 0, bodyStart - 1, null, false);
+            }
         }
 
         /// <summary>

@@ -771,6 +771,15 @@ namespace velbeRia
                 case TeConstants.ID_PARA_KEEP: return this.ChangePara(p => p.Pflags ^= TeConstants.PARA_KEEP, true);
                 case TeConstants.ID_PARA_KEEP_NEXT: return this.ChangePara(p => p.Pflags ^= TeConstants.PARA_KEEP_NEXT, true);
                 case TeConstants.ID_PAGE_BREAK: return this.InsertTerText("\f", 1);
+                case TeConstants.ID_CREATE_FIRST_HDR:
+                case TeConstants.ID_CREATE_FIRST_FTR:
+                case TeConstants.ID_CREATE_RIGHT_HDR:
+                case TeConstants.ID_CREATE_RIGHT_FTR:
+                case TeConstants.ID_CREATE_LEFT_HDR:
+                case TeConstants.ID_CREATE_LEFT_FTR:
+                    return this.CreateHdrFtr(CmdId);
+                case TeConstants.ID_INSERT_PAGE_NUMBER: return this.InsertField(TeConstants.FIELD_PAGE_NUMBER);
+                case TeConstants.ID_INSERT_PAGE_COUNT: return this.InsertField(TeConstants.FIELD_PAGE_COUNT);
                 case TeConstants.ID_PRINT: return this.TerPrint2(1, 1, -1, 1, 1);
                 case TeConstants.ID_TABLE_MERGE_CELLS: return this.MergeCells();
                 case TeConstants.ID_TABLE_SPLIT_CELL: return this.SplitCell();

@@ -92,9 +92,10 @@ namespace velbeRia
 
         /// <summary>
         /// Prints pages FirstPage to LastPage, counted from 1 (LastPage below 1: to the end), each
-        /// followed by a form feed, each laid-out line as a line (cells of a row between tabs).
-        /// With colate the whole range is repeated
-        /// copies times, else each page. False when no page is in the range or the port is no file.
+        /// followed by a form feed, each laid-out line as a line (cells of a row between tabs), the
+        /// page's header on the first line and its footer on the last. With colate the whole range
+        /// is repeated copies times, else each page. False when no page is in the range or the port
+        /// is no file.
         /// </summary>
         public bool TerPrint2(int dialog, int FirstPage, int LastPage, int copies, int colate)
         {
@@ -116,12 +117,14 @@ namespace velbeRia
             {
                 for (int page = first; page <= last; page++)
                 {
-                    string text = "";
+                    string header = this.doc.HdrFtrText(page, false);
+                    string footer = this.doc.HdrFtrText(page, true);
+                    string text = header != null ? header.Replace("\n", "\r\n") + "\r\n" : "";
                     foreach (string line in this.doc.PageLines(page - 1))
                     {
                         text += line + "\r\n";
                     }
-                    text += "\f";
+                    text += (footer != null ? footer.Replace("\n", "\r\n") + "\r\n" : "") + "\f";
                     for (int copy = 0; copy < (colate != 0 ? 1 : copies); copy++)
                     {
                         output.Append(text);

@@ -1043,7 +1043,7 @@ namespace velbeRia
         /// <summary>pos 0: caret to the start of the body text, 1: to its end.</summary>
         public bool TerPosBodyText(int sect, int pos, int Repaint)
         {
-            int at = pos == 0 ? 0 : this.doc.Length;
+            int at = pos == 0 ? this.doc.BodyStart : this.doc.Length;
             this.SetSelection(at, at, Repaint != 0);
             return true;
         }

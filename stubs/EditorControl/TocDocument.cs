@@ -5,6 +5,7 @@ namespace velbeRia
 {
     using System;
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// One character format of the font table. Every distinct format has one id.
@@ -937,6 +938,96 @@ namespace velbeRia
         #endregion
 
         /// <summary>
+        /// The kinds of header and footer (TeConstants RHDR_CHAR ... LFTR_CHAR), in the order of
+        /// the bits TerHdrFtrExists answers (bit i: kind i), and their RTF groups. A header or
+        /// footer is a paragraph at the start of the text that ends in its kind's character; the
+        /// body follows them.
+        /// </summary>
+        public static readonly int[] HdrFtrKinds = { TeConstants.RHDR_CHAR, TeConstants.RFTR_CHAR, TeConstants.HDR_CHAR, TeConstants.FHDR_CHAR, TeConstants.FTR_CHAR, TeConstants.FFTR_CHAR, TeConstants.LHDR_CHAR, TeConstants.LFTR_CHAR };
+        public static readonly string[] HdrFtrWords = { "headerr", "footerr", "header", "headerf", "footer", "footerf", "headerl", "footerl" };
+
+        /// <summary>The kind of header or footer a line is, 0 for a line of the body.</summary>
+        public int HdrFtrKind(int line)
+        {
+            int length = this.LineLength(line);
+            int kind = length > 0 && line + 1 < this.LineCount ? this.text[this.LineStart(line) + length - 1] : 0;
+            return Array.IndexOf(HdrFtrKinds, kind) >= 0 && (line == 0 || this.HdrFtrKind(line - 1) != 0) ? kind : 0;
+        }
+
+        /// <summary>Start of the text and position of the closing character of a header or footer.</summary>
+        public bool HdrFtr(int kind, out int start, out int mark)
+        {
+            for (int line = 0; this.HdrFtrKind(line) != 0; line++)
+            {
+                if (this.HdrFtrKind(line) == kind)
+                {
+                    start = this.LineStart(line);
+                    mark = start + this.LineLength(line) - 1;
+                    return true;
+                }
+            }
+            start = mark = -1;
+            return false;
+        }
+
+        public int BodyStart
+        {
+            get
+            {
+                int line = 0;
+                while (this.HdrFtrKind(line) != 0)
+                {
+                    line++;
+                }
+                return this.LineStart(line);
+            }
+        }
+
+        /// <summary>
+        /// The header (or footer) of a page (1-based) as Print writes it, null when it has none:
+        /// the first page's own, else that of odd (right) or even (left) pages, else that of all
+        /// pages. A page number or page count field (FieldId) holds the digits 0 to 9 as the view
+        /// shows them (translated, after a number sign), and shows the number in those digits.
+        /// </summary>
+        public string HdrFtrText(int page, bool footer)
+        {
+            int[] kinds = footer ? new int[] { TeConstants.FFTR_CHAR, TeConstants.RFTR_CHAR, TeConstants.LFTR_CHAR, TeConstants.FTR_CHAR } : new int[] { TeConstants.FHDR_CHAR, TeConstants.RHDR_CHAR, TeConstants.LHDR_CHAR, TeConstants.HDR_CHAR };
+            int start;
+            int mark;
+            if (!(page == 1 && this.HdrFtr(kinds[0], out start, out mark)) && !this.HdrFtr(kinds[page % 2 == 1 ? 1 : 2], out start, out mark) && !this.HdrFtr(kinds[3], out start, out mark))
+            {
+                return null;
+            }
+            StringBuilder result = new StringBuilder();
+            for (int i = start; i < mark;)
+            {
+                TocFont font = this.Font(this.Fonts[i]);
+                int end = i + 1;
+                while (end < mark && this.Fonts[end] == this.Fonts[i])
+                {
+                    end++;
+                }
+                string digits = this.ViewText.Substring(i, end - i);
+                bool field = (font.FieldId == TeConstants.FIELD_PAGE_NUMBER || font.FieldId == TeConstants.FIELD_PAGE_COUNT) && (font.Styles & TeConstants.PICT) == 0;
+                string number = (font.FieldId == TeConstants.FIELD_PAGE_NUMBER ? page : this.PageCount).ToString();
+                if (!field || digits.Length < 10)
+                {
+                    result.Append(field ? number : digits);
+                }
+                else
+                {
+                    result.Append(digits, 0, digits.Length - 10);
+                    foreach (char c in number)
+                    {
+                        result.Append(digits[digits.Length - 10 + c - '0']);
+                    }
+                }
+                i = end;
+            }
+            return ForBox(result.ToString());
+        }
+
+        /// <summary>
         /// Page starts (text positions), each at the start of a laid-out line: after every '\f', and
         /// where a line does not fit the page body any more.
         /// </summary>
@@ -966,7 +1057,7 @@ namespace velbeRia
             int width = (this.Landscape ? this.PaperHeight : this.PaperWidth) - this.MarginLeft - this.MarginRight;
             int height = (this.Landscape ? this.PaperWidth : this.PaperHeight) - this.MarginTop - this.MarginBottom;
             double y = 0;
-            for (int segment = 0; segment <= view.Length;)
+            for (int segment = this.BodyStart; segment <= view.Length;)
             {
                 int end = view.IndexOfAny(new char[] { '\n', '\f', (char)TeConstants.LINE_CHAR }, segment);
                 end = end < 0 ? view.Length : end;

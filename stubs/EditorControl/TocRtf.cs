@@ -54,19 +54,27 @@ namespace velbeRia
             }
             int line = doc.LineOf(start);
             int font = -1;
+            string field = "";
             StartLine(body, doc, line, true, forView, colors);
             for (int i = start; i < end; i++)
             {
                 if (doc.Fonts[i] != font)
                 {
                     font = doc.Fonts[i];
-                    body.Append("\\plain");
+                    body.Append(field).Append("\\plain");
                     WriteFont(body, doc.Font(font), faces, colors, true);
                     body.Append(' ');
+                    field = forView ? "" : Field(body, doc.Font(font));
                 }
                 char c = doc.Text[i];
+                if (c < ' ' && !forView && c == doc.HdrFtrKind(line))
+                {
+                    continue;
+                }
                 if (c == '\n')
                 {
+                    body.Append(field);
+                    field = "";
                     TocCell cell = doc.IsCellEnd(line) ? doc.Cell(line) : null;
                     bool lastInRow = cell != null && cell.Row.Cells[cell.Row.Cells.Count - 1] == cell;
                     line++;
@@ -88,7 +96,7 @@ namespace velbeRia
                     }
                     else
                     {
-                        body.Append("\\par");
+                        body.Append(!forView && doc.HdrFtrKind(line - 1) != 0 ? "\\par}" : "\\par");
                     }
                     body.Append("\r\n");
                     StartLine(body, doc, line, false, forView, colors);
@@ -102,6 +110,7 @@ namespace velbeRia
                     Escape(body, c.ToString());
                 }
             }
+            body.Append(field).Append(!forView && doc.HdrFtrKind(line) != 0 ? "}" : "");
             StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg1252\\deff0\\uc1\r\n{\\fonttbl");
             for (int i = 0; i < faces.Count; i++)
             {
@@ -129,6 +138,11 @@ namespace velbeRia
         /// </summary>
         private static void StartLine(StringBuilder rtf, TocDocument doc, int line, bool first, bool forView, List<uint> colors)
         {
+            int kind = forView ? 0 : doc.HdrFtrKind(line);
+            if (kind != 0)
+            {
+                rtf.Append("{\\").Append(TocDocument.HdrFtrWords[Array.IndexOf(TocDocument.HdrFtrKinds, kind)]).Append(' ');
+            }
             TocCell cell = forView ? null : doc.Cell(line);
             if (cell != null && (first || doc.Cell(line - 1) == null || doc.Cell(line - 1).Row != cell.Row))
             {
@@ -137,6 +151,24 @@ namespace velbeRia
             rtf.Append(cell != null ? "\\pard\\intbl\\plain" : "\\pard\\plain");
             WritePara(rtf, doc.Para(doc.Paras[line]), true);
         }
+
+        /// <summary>
+        /// Opens the field group of a page number or page count font (FieldId); answers what
+        /// closes it.
+        /// </summary>
+        private static string Field(StringBuilder rtf, TocFont font)
+        {
+            int i = Array.IndexOf(FieldIds, font.FieldId);
+            if (i < 0 || (font.Styles & TeConstants.PICT) != 0)
+            {
+                return "";
+            }
+            rtf.Append("{\\field{\\*\\fldinst ").Append(FieldWords[i]).Append("}{\\fldrslt ");
+            return "}}";
+        }
+
+        private static readonly int[] FieldIds = { TeConstants.FIELD_PAGE_NUMBER, TeConstants.FIELD_PAGE_COUNT };
+        private static readonly string[] FieldWords = { "PAGE", "NUMPAGES" };
 
         /// <summary>\trowd with the row's and its cells' properties; a merged cell as \clmgf and \clmrg cells.</summary>
         private static void WriteRow(StringBuilder rtf, TocRow row, List<uint> colors)
@@ -294,8 +326,9 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// Reads RTF into a new document. Groups it does not show (pictures, headers, fields'
-        /// instructions, document info) are skipped; a field shows its result.
+        /// Reads RTF into a new document. Groups it does not show (pictures, fields' instructions,
+        /// document info) are skipped; a field shows its result, a page number or page count
+        /// field as that field. Headers and footers go before the body (TocDocument.HdrFtrKinds).
         /// </summary>
         public static TocDocument Read(string rtf)
         {
@@ -314,6 +347,8 @@ namespace velbeRia
             public int StyleType;
             public int Next = -1;
             public bool InTable;
+            /// <summary>In a header or footer group: its kind (TocDocument.HdrFtrKinds).</summary>
+            public int HdrFtr;
 
             public State Copy()
             {
@@ -326,7 +361,7 @@ namespace velbeRia
 
         private class Reader
         {
-            private const int Text = 0, Skip = 1, FontTable = 2, ColorTable = 3, StyleSheet = 4, List = 5, ListBefore = 6, ListAfter = 7, Sheet = -2;
+            private const int Text = 0, Skip = 1, FontTable = 2, ColorTable = 3, StyleSheet = 4, List = 5, ListBefore = 6, ListAfter = 7, Sheet = -2, FieldInst = -1;
             private static readonly HashSet<string> skipped = new HashSet<string>
             {
                 "info", "pict", "header", "headerl", "headerr", "headerf", "footer", "footerl", "footerr", "footerf",
@@ -520,8 +555,28 @@ namespace velbeRia
                 this.rowCell = 0;
             }
 
+            /// <summary>
+            /// A field's instruction sets its field id (page number, page count) for the result;
+            /// a header or footer ends in its kind's character in place of its last paragraph
+            /// break.
+            /// </summary>
             private void EndGroup()
             {
+                if (this.state.Dest == FieldInst)
+                {
+                    int field = Array.IndexOf(FieldWords, this.name.ToString().Trim().Split(' ')[0]);
+                    this.stack.Peek().Font.FieldId = field >= 0 ? FieldIds[field] : 0;
+                }
+                if (this.state.HdrFtr != 0 && this.stack.Peek().HdrFtr == 0)
+                {
+                    if (this.text.Length > this.lineStart && this.text[this.text.Length - 1] == TeConstants.LINE_CHAR)
+                    {
+                        this.text.Length--;
+                        this.fonts.RemoveAt(this.fonts.Count - 1);
+                    }
+                    this.Char((char)this.state.HdrFtr);
+                    this.Char('\n');
+                }
                 if (this.state.Dest == StyleSheet && this.state.StyleNo >= 0 && this.stack.Count > 0 && this.stack.Peek().StyleNo == Sheet)
                 {
                     this.AddStyle();
@@ -640,6 +695,14 @@ namespace velbeRia
                 TocFont f = s.Font;
                 TocPara p = s.Para;
                 bool on = !hasValue || value != 0;
+                int hdrFtr = Array.IndexOf(TocDocument.HdrFtrWords, word);
+                if ((hdrFtr >= 0 || word == "fldinst") && this.stack.Count > 0 && this.stack.Peek().Dest == Text)
+                {
+                    s.HdrFtr = hdrFtr >= 0 ? TocDocument.HdrFtrKinds[hdrFtr] : s.HdrFtr;
+                    s.Dest = hdrFtr >= 0 ? Text : FieldInst;
+                    this.name.Length = 0;
+                    return;
+                }
                 if (skipped.Contains(word) || word == "fonttbl" || word == "colortbl" || word == "stylesheet")
                 {
                     s.Dest = word == "fonttbl" ? FontTable : word == "colortbl" ? ColorTable : word == "stylesheet" ? StyleSheet : Skip;
@@ -683,7 +746,7 @@ namespace velbeRia
                     case "line":
                     case "sect":
                     case "nestrow":
-                        this.Char('\n');
+                        this.Char(s.HdrFtr != 0 ? (char)TeConstants.LINE_CHAR : '\n');
                         break;
                     case "page": this.Char('\f'); break;
                     case "tab":
@@ -929,6 +992,7 @@ namespace velbeRia
                         }
                         break;
                     case StyleSheet:
+                    case FieldInst:
                         this.name.Append(c);
                         break;
                     case ListBefore:

@@ -123,6 +123,23 @@ namespace velbeRia.Tests
         }
 
         [Fact]
+        public void EmbossPutsTheOddPagesHeaderWithItsPageNumberFirst()
+        {
+            WBStyle header = new WBStyle();
+            header.setAttribute(WBAttributeType.PageHeaderOddUse, true);
+            header.setAttribute(WBAttributeType.PageHeaderOddText, "<bp>");
+            doc.teControl.setDocumentAttributes(header);
+            translate(true);
+            File.Delete(port);
+
+            main.Emboss(doc, Embosser, 1, 3, 1, 1, false);
+
+            string[] firstLines = Array.ConvertAll(embossed(), page => page.Split('\r')[0]);
+            Assert.Equal(new string[] { "\u283C\u2801", "\u283C\u2809" }, new string[] { firstLines[0], firstLines[2] });
+            Assert.DoesNotContain('\u283C', firstLines[1]);
+        }
+
+        [Fact]
         public void EmbossFromTheBlackTextViewEmbossesBrailleToTheEnd()
         {
             translate(false);
