@@ -424,10 +424,10 @@ namespace velbeRia
         private string writeResults()
         {
             TeControl translated = m_doc.teControlTranslated;
+            WBList<int> positions = new WBList<int>();
             if (!m_stopRequested)
             {
                 step("PB_update_text");
-                WBList<int> positions = new WBList<int>();
                 translateText_UpdateText(m_buffer.Ranges, m_buffer.Fonts, m_translatedTexts, positions, m_buffer.ParaIds,
                     0, translated.txGetTextLength(), m_buffer.Tables, false);
             }
@@ -438,7 +438,7 @@ namespace velbeRia
                 return WBGlobalSettings.GetString("PB_translation_aborted");
             }
 
-            writeHeadersFooters(translated);
+            writeHeadersFooters(translated, positions);
             step("PB_move_to_beginning_of_text");
             translated.txSetSelectionRange(new WBRange(0, translated.txGetTextLength()), false);
             translated.txSetIndexFont(m_toBraille, false);
@@ -454,10 +454,12 @@ namespace velbeRia
         /// <summary>
         /// Each ticked header and footer of the document format becomes that kind of header or
         /// footer of the braille editor, in its style, translated with the body's rule file. The
-        /// braille page number and page count are the editor's fields; the total source pages,
-        /// the date and the file name take their values now.
+        /// braille page number and page count are the editor's fields, the source page number a data
+        /// field with the source page of each braille page; the total source pages, the date and
+        /// the file name take their values now. As in source leaves the source's own header or
+        /// footer, which the braille document holds as a copy, after the text.
         /// </summary>
-        private void writeHeadersFooters(TeControl translated)
+        private void writeHeadersFooters(TeControl translated, WBList<int> positions)
         {
             WBStyle documentFormat = translated.format.getDocumentFormat();
             WBAttributeType[] uses = { WBAttributeType.PageHeaderFirstUse, WBAttributeType.PageHeaderOddUse, WBAttributeType.PageHeaderEvenUse,
@@ -470,6 +472,7 @@ namespace velbeRia
                 TeConstants.ID_CREATE_FIRST_FTR, TeConstants.ID_CREATE_RIGHT_FTR, TeConstants.ID_CREATE_LEFT_FTR };
             int sourcePages = 0, sourcePage = 0;
             m_doc.teControl.TerGetPageCount(ref sourcePages, ref sourcePage);
+            string sourcePageOfPages = null;
             for (int i = 0; i < uses.Length; i++)
             {
                 WBAttribute text = documentFormat.getAttribute(texts[i]);
@@ -477,12 +480,20 @@ namespace velbeRia
                 {
                     continue;
                 }
+                if (sourcePageOfPages == null && ((string)text.value).Contains("<sp>"))
+                {
+                    sourcePageOfPages = sourcePagesOfBraillePages(translated, positions);
+                }
                 translated.TerCommand(create[i]);
                 string value = ((string)text.value).Replace("<tsp>", sourcePages.ToString()).Replace("<date>", DateTime.Now.ToShortDateString())
-                    .Replace("<file>", m_doc.FilenameWithoutPath);
-                foreach (string part in System.Text.RegularExpressions.Regex.Split(value, "(<bp>|<tbp>)"))
+                    .Replace("<file>", m_doc.FilenameWithoutPath).Replace("<src>", "");
+                foreach (string part in System.Text.RegularExpressions.Regex.Split(value, "(<bp>|<tbp>|<sp>)"))
                 {
-                    if (part == "<bp>" || part == "<tbp>")
+                    if (part == "<sp>")
+                    {
+                        translated.TerInsertField("", sourcePageOfPages, 0);
+                    }
+                    else if (part == "<bp>" || part == "<tbp>")
                     {
                         translated.TerCommand(part == "<bp>" ? TeConstants.ID_INSERT_PAGE_NUMBER : TeConstants.ID_INSERT_PAGE_COUNT);
                     }
@@ -509,6 +520,33 @@ namespace velbeRia
                 }
                 translateText_UpdateText(ranges, fonts, output, new WBList<int>(), null, 0, bodyStart - 1, null, false);
             }
+        }
+
+        /// <summary>
+        /// The source page (from 1) of each braille page, comma separated: that of the first range
+        /// written on it, else that of the page before. The body gets its braille font first, so
+        /// its pages are those that are printed.
+        /// </summary>
+        private string sourcePagesOfBraillePages(TeControl translated, WBList<int> positions)
+        {
+            translated.TerPosBodyText(0, 0, 0);
+            int bodyStart = translated.txGetCursorPos();
+            translated.txSetSelectionRange(new WBRange(bodyStart, translated.txGetTextLength() - bodyStart), false);
+            translated.txSetIndexFont(m_toBraille, false);
+            int pages = 0, page = 0;
+            translated.TerGetPageCount(ref pages, ref page);
+            int[] sourcePages = new int[Math.Max(pages, 1)];
+            for (int i = positions.Count - 1; i >= 0; i--)
+            {
+                int row = 0, col = 0;
+                translated.TerAbsToRowCol(positions[i] + bodyStart, ref row, ref col);
+                sourcePages[Math.Min(translated.TerPageFromLine(row), sourcePages.Length - 1)] = m_buffer.SourcePage(i) + 1;
+            }
+            for (int p = 1; p < sourcePages.Length; p++)
+            {
+                sourcePages[p] = sourcePages[p] == 0 ? sourcePages[p - 1] : sourcePages[p];
+            }
+            return string.Join(",", sourcePages);
         }
 
         /// <summary>

@@ -1036,10 +1036,15 @@ namespace velbeRia
 
         #region pages and layout
 
-        /// <summary>0-based page of a line (of its first character).</summary>
+        /// <summary>0-based page of a line (of its first character after the page breaks that start it).</summary>
         public int TerPageFromLine(int LineNo)
         {
-            return this.doc.PageOf(this.doc.LineStart(LineNo));
+            int at = this.doc.LineStart(LineNo);
+            while (at < this.doc.Length && this.doc.Text[at] == '\f')
+            {
+                at++;
+            }
+            return this.doc.PageOf(at);
         }
 
         public bool TerGetPageCount(ref int pTotalPages, ref int pCurPage)

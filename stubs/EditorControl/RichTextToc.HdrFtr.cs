@@ -50,15 +50,22 @@ namespace velbeRia
             return true;
         }
 
+        /// <summary>A data field at the caret, showing on page n the n-th of FldData's comma-separated values.</summary>
+        public bool TerInsertField(string FldName, string FldData, int Repaint)
+        {
+            return this.InsertField(TeConstants.FIELD_DATA, FldData);
+        }
+
         /// <summary>
-        /// A page number or page count field at the caret: the digits 0 to 9 (see
+        /// A page number, page count or data field at the caret: the digits 0 to 9 (see
         /// TocDocument.HdrFtrText); text typed after it is no part of it.
         /// </summary>
-        private bool InsertField(int fieldId)
+        private bool InsertField(int fieldId, string data = null)
         {
             int plain = this.doc.FontAt(this.selStart);
             TocFont font = this.doc.Font(plain).Clone();
             font.FieldId = fieldId;
+            font.FieldData = data;
             this.Edit(this.selStart, this.selLength, "0123456789", this.doc.InternFont(font), -1, true);
             this.inputFont = plain;
             this.inputFontAt = this.caret;

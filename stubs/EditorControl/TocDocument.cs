@@ -23,6 +23,8 @@ namespace velbeRia
         public int AuxId;
         public int Aux1Id;
         public int FieldId;
+        /// <summary>A data field's (FIELD_DATA) values, one for each page, comma separated.</summary>
+        public string FieldData;
         public int Expand;
 
         public TocFont Clone()
@@ -50,7 +52,7 @@ namespace velbeRia
 
         public string Key
         {
-            get { return string.Join("|", this.TypeFace, this.TwipsSize, this.Styles, this.TextColor, this.BkColor, this.CharStyleId, this.AuxId, this.Aux1Id, this.FieldId, this.Expand); }
+            get { return string.Join("|", this.TypeFace, this.TwipsSize, this.Styles, this.TextColor, this.BkColor, this.CharStyleId, this.AuxId, this.Aux1Id, this.FieldId, this.FieldData, this.Expand); }
         }
 
         /// <summary>
@@ -986,8 +988,9 @@ namespace velbeRia
         /// <summary>
         /// The header (or footer) of a page (1-based) as Print writes it, null when it has none:
         /// the first page's own, else that of odd (right) or even (left) pages, else that of all
-        /// pages. A page number or page count field (FieldId) holds the digits 0 to 9 as the view
-        /// shows them (translated, after a number sign), and shows the number in those digits.
+        /// pages. A page number, page count or data field (FieldId) holds the digits 0 to 9 as the
+        /// view shows them (translated, after a number sign), and shows the number in those digits;
+        /// a data field the page's value of FieldData.
         /// </summary>
         public string HdrFtrText(int page, bool footer)
         {
@@ -1008,8 +1011,9 @@ namespace velbeRia
                     end++;
                 }
                 string digits = this.ViewText.Substring(i, end - i);
-                bool field = (font.FieldId == TeConstants.FIELD_PAGE_NUMBER || font.FieldId == TeConstants.FIELD_PAGE_COUNT) && (font.Styles & TeConstants.PICT) == 0;
-                string number = (font.FieldId == TeConstants.FIELD_PAGE_NUMBER ? page : this.PageCount).ToString();
+                bool field = (font.FieldId == TeConstants.FIELD_PAGE_NUMBER || font.FieldId == TeConstants.FIELD_PAGE_COUNT || font.FieldId == TeConstants.FIELD_DATA) && (font.Styles & TeConstants.PICT) == 0;
+                string[] values = (font.FieldData ?? "").Split(',');
+                string number = font.FieldId == TeConstants.FIELD_DATA ? values[Math.Min(page, values.Length) - 1] : (font.FieldId == TeConstants.FIELD_PAGE_NUMBER ? page : this.PageCount).ToString();
                 if (!field || digits.Length < 10)
                 {
                     result.Append(field ? number : digits);

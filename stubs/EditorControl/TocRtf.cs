@@ -153,8 +153,8 @@ namespace velbeRia
         }
 
         /// <summary>
-        /// Opens the field group of a page number or page count font (FieldId); answers what
-        /// closes it.
+        /// Opens the field group of a page number, page count or data font (FieldId, a data field
+        /// with its values); answers what closes it.
         /// </summary>
         private static string Field(StringBuilder rtf, TocFont font)
         {
@@ -163,12 +163,12 @@ namespace velbeRia
             {
                 return "";
             }
-            rtf.Append("{\\field{\\*\\fldinst ").Append(FieldWords[i]).Append("}{\\fldrslt ");
+            rtf.Append("{\\field{\\*\\fldinst ").Append(FieldWords[i]).Append(font.FieldData == null ? "" : " " + font.FieldData).Append("}{\\fldrslt ");
             return "}}";
         }
 
-        private static readonly int[] FieldIds = { TeConstants.FIELD_PAGE_NUMBER, TeConstants.FIELD_PAGE_COUNT };
-        private static readonly string[] FieldWords = { "PAGE", "NUMPAGES" };
+        private static readonly int[] FieldIds = { TeConstants.FIELD_PAGE_NUMBER, TeConstants.FIELD_PAGE_COUNT, TeConstants.FIELD_DATA };
+        private static readonly string[] FieldWords = { "PAGE", "NUMPAGES", "DATA" };
 
         /// <summary>\trowd with the row's and its cells' properties; a merged cell as \clmgf and \clmrg cells.</summary>
         private static void WriteRow(StringBuilder rtf, TocRow row, List<uint> colors)
@@ -564,8 +564,10 @@ namespace velbeRia
             {
                 if (this.state.Dest == FieldInst)
                 {
-                    int field = Array.IndexOf(FieldWords, this.name.ToString().Trim().Split(' ')[0]);
+                    string[] words = this.name.ToString().Trim().Split(' ');
+                    int field = Array.IndexOf(FieldWords, words[0]);
                     this.stack.Peek().Font.FieldId = field >= 0 ? FieldIds[field] : 0;
+                    this.stack.Peek().Font.FieldData = words[0] == "DATA" && words.Length > 1 ? words[1] : null;
                 }
                 if (this.state.HdrFtr != 0 && this.stack.Peek().HdrFtr == 0)
                 {

@@ -123,11 +123,13 @@ namespace velbeRia.Tests
         }
 
         [Fact]
-        public void EmbossPutsTheOddPagesHeaderWithItsPageNumberFirst()
+        public void EmbossPutsTheOddPagesHeaderFirstAndTheEvenPagesFooterLast()
         {
             WBStyle header = new WBStyle();
             header.setAttribute(WBAttributeType.PageHeaderOddUse, true);
             header.setAttribute(WBAttributeType.PageHeaderOddText, "<bp>");
+            header.setAttribute(WBAttributeType.PageFooterEvenUse, true);
+            header.setAttribute(WBAttributeType.PageFooterEvenText, "<sp>");
             doc.teControl.setDocumentAttributes(header);
             translate(true);
             File.Delete(port);
@@ -137,6 +139,7 @@ namespace velbeRia.Tests
             string[] firstLines = Array.ConvertAll(embossed(), page => page.Split('\r')[0]);
             Assert.Equal(new string[] { "\u283C\u2801", "\u283C\u2809" }, new string[] { firstLines[0], firstLines[2] });
             Assert.DoesNotContain('\u283C', firstLines[1]);
+            Assert.EndsWith("\u283C\u2803", embossed()[1]);
         }
 
         [Fact]
