@@ -1036,15 +1036,14 @@ namespace velbeRia
 
         #region pages and layout
 
-        /// <summary>0-based page of a line (of its first character after the page breaks that start it).</summary>
+        /// <summary>
+        /// 0-based page of a line: that of its text, after the page breaks, blanks, line breaks and
+        /// objects that start it.
+        /// </summary>
         public int TerPageFromLine(int LineNo)
         {
-            int at = this.doc.LineStart(LineNo);
-            while (at < this.doc.Length && this.doc.Text[at] == '\f')
-            {
-                at++;
-            }
-            return this.doc.PageOf(at);
+            string text = this.doc.LineText(LineNo);
+            return this.doc.PageOf(this.doc.LineStart(LineNo) + text.Length - text.TrimStart('\f', ' ', '\t', (char)TeConstants.LINE_CHAR, ObjectChar).Length);
         }
 
         public bool TerGetPageCount(ref int pTotalPages, ref int pCurPage)

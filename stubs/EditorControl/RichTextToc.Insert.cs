@@ -56,15 +56,12 @@ namespace velbeRia
                 TocPara para = this.doc.Para(this.doc.Paras[line]);
                 TocStyle style = this.doc.Style(para.StyleId);
                 int level = para.OutlineLevel != 0 ? para.OutlineLevel : style != null && style.Para != null ? style.Para.OutlineLevel : 0;
-                string text = this.doc.LineText(line);
-                string heading = text.Replace('\f', ' ').Replace((char)TeConstants.LINE_CHAR, ' ').Replace(ObjectChar.ToString(), "").Trim();
+                string heading = this.doc.LineText(line).Replace('\f', ' ').Replace((char)TeConstants.LINE_CHAR, ' ').Replace(ObjectChar.ToString(), "").Trim();
                 if (level <= 0 || heading.Length == 0)
                 {
                     continue;
                 }
-                // The page of the heading's first character, after any page break that starts its line.
-                int textAt = this.doc.LineStart(line) + text.Length - text.TrimStart('\f', ' ', '\t', (char)TeConstants.LINE_CHAR, ObjectChar).Length;
-                toc.Append(heading).Append('\t').Append(this.doc.PageOf(textAt) + 1).Append('\n');
+                toc.Append(heading).Append('\t').Append(this.TerPageFromLine(line) + 1).Append('\n');
                 levels.Add(level);
             }
             if (levels.Count == 0)
