@@ -233,7 +233,7 @@ namespace velbeRia
 					return arr[i].strExtension.Remove(0,1);
 			}
 
-			return arr[arr.Length-1].strExtension.Remove(0,1);
+			return arr[arr.Length-1].strExtension;
 		}
 
 		public static string GetExtensionWithoutDotFromSaveFilters(xDocType aDocType)
@@ -280,7 +280,7 @@ namespace velbeRia
 			for (int i=0; i<documentOpenTypes.Length; ++i)
 			{
 				if (documentOpenTypes[i].strExtension.ToLower().Equals(extension.ToLower()))
-					return documentOpenTypes[i].defaultEncodingType;
+					return documentOpenTypes[i].encoding;
 			}
 
 			return xEncodingType.NoEncoding;		//no matched extension, return the unknow type
@@ -307,7 +307,7 @@ namespace velbeRia
 
 		public static string GetExtensionFromOpenFilters(xDocType aDocType)
 		{
-			return GetExtension(documentSaveTypes, aDocType);
+			return GetExtension(documentOpenTypes, aDocType);
 		}
 
 
@@ -560,7 +560,7 @@ namespace velbeRia
 
 		public static int OpenDocTypeToFilterIndex(xDocType type)
 		{
-			return DocTypeToFilterIndex(documentSaveTypes, type);
+			return DocTypeToFilterIndex(documentOpenTypes, type);
 		}
 
 		/// <summary>
