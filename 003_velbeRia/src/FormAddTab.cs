@@ -102,6 +102,8 @@ namespace velbeRia
 
 				// Whole characters only: no decimals and a step of 1.
 				numericUpDownTabStop.setUnit(AppSettings.UoM.unitCharacters,0,new decimal(1));
+				// The upper bound in whole characters across the paper width.
+				maxVal=(int)(unitConverter.inch100ToTwips(FormPageSetup.PaperWidth(docFrm.ActiveTeControl))/unitConverter.chToTwips(1));
 			}//end else - daca e braille
 			
 			numericUpDownTabStop.Minimum=new decimal(0);
