@@ -824,8 +824,8 @@ namespace velbeRia
  
             if (myForm.ShowDialog(this) == DialogResult.OK)
             {
-                // Culture is taken from the settings before they are replaced by the dialog's
-                // copy, so the menu language applied here is the one in effect before this dialog.
+                // The dialog's OK saved its copy and reloadAppSettings read it back, so the menu
+                // language applied here is the one chosen in this dialog.
                 culture = this.getCultureInfoFromLanguageString(WBGlobalSettings.Settings.MenuLanguage.ToString());
                 uiCultureChangerFormMain.ApplyCulture(culture);
 
