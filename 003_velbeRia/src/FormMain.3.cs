@@ -281,7 +281,7 @@ namespace velbeRia
 		{
 			// Don't let the ctrl+tab be processed by the form to go
 			// to another MDI child.
-			if (((keyData & Keys.KeyCode) ==  Keys.Control) && ((keyData & Keys.KeyCode) ==  Keys.Tab))
+			if (((keyData & Keys.Control) ==  Keys.Control) && ((keyData & Keys.KeyCode) ==  Keys.Tab))
 				return true;
 
 			if (keyData == Keys.Escape)
