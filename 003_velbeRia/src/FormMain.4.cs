@@ -43,7 +43,7 @@ namespace velbeRia
             FormDocument f = getActiveMDIChild();
             // The format dialog opens only while the Braille view is active. Otherwise this item
             // does nothing.
-            if (f.IsBrailleViewActive)
+            if (f != null && f.IsBrailleViewActive)
             {
                 formatDialog();
             }
@@ -53,7 +53,7 @@ namespace velbeRia
             FormDocument f = getActiveMDIChild();
             // This mirrors the Braille item: the dialog opens only while the source view is
             // active.
-            if (!f.IsBrailleViewActive)
+            if (f != null && !f.IsBrailleViewActive)
             {
                 formatDialog();
             }
