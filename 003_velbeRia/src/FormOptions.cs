@@ -571,7 +571,6 @@ namespace velbeRia
             // buttonRestoreFactorySettings
             // 
             resources.ApplyResources(this.buttonRestoreFactorySettings, "buttonRestoreFactorySettings");
-            this.buttonRestoreFactorySettings.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.buttonRestoreFactorySettings.Name = "buttonRestoreFactorySettings";
             this.helpProvider1.SetShowHelp(this.buttonRestoreFactorySettings, ((bool)(resources.GetObject("buttonRestoreFactorySettings.ShowHelp"))));
             this.buttonRestoreFactorySettings.UseVisualStyleBackColor = true;
@@ -819,7 +818,8 @@ namespace velbeRia
                 comboBoxZoomFactorBrlDoc.SelectedItem.ToString().Trim("%".ToCharArray())
             );
             myAppSettings.Unit = (AppSettings.UoM)this.comboBoxUnits.SelectedIndex;
-            myAppSettings.MenuLanguage = this.comboBoxMenuLanguage.SelectedItem.ToString();
+            if (this.comboBoxMenuLanguage.SelectedItem != null)
+                myAppSettings.MenuLanguage = this.comboBoxMenuLanguage.SelectedItem.ToString();
             myAppSettings.MaximizeDocuments = this.checkBoxMaximize.Checked;
 
             //SDI or MPI?, SDI in FREE mode, set by mode

@@ -124,6 +124,57 @@ namespace velbeRia.Tests
         }
 
         /// <summary>
+        /// Options > Restore factory settings, answered No: the dialog stays open.
+        /// </summary>
+        [Fact]
+        public void RestoringFactorySettingsAnsweredNoKeepsTheDialogOpen()
+        {
+            FormMain main = new FormMain();
+            FormOptions options = new FormOptions(WBGlobalSettings.Settings, main);
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
+            int step = 0;
+            bool openAfterNo = false;
+            try
+            {
+                user.Interval = 100;
+                user.Tick += delegate
+                {
+                    if (step == 0 && options.Visible)
+                    {
+                        step = 1;
+                        options.BeginInvoke((MethodInvoker)control<Button>(options, "buttonRestoreFactorySettings").PerformClick);
+                        return;
+                    }
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (step == 1 && f is FormMessage && f.Visible)
+                        {
+                            step = 2;
+                            control<Button>(f, "buttonNo").PerformClick();
+                            return;
+                        }
+                    }
+                    if (step == 2)
+                    {
+                        step = 3;
+                        openAfterNo = options.Visible;
+                        options.Close();
+                    }
+                };
+                user.Start();
+                options.ShowDialog();
+                Assert.Equal(3, step);
+                Assert.True(openAfterNo);
+            }
+            finally
+            {
+                user.Dispose();
+                options.Dispose();
+                main.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Options > Shortcuts: a key given to a menu item in the shortcut dialog shows in the list.
         /// </summary>
         [Fact]
