@@ -104,7 +104,7 @@ namespace velbeRia
 			// Load runs after the constructor, so these selections replace the ones made there;
 			// each assignment fires SelectedIndexChanged, which rewrites sr.search or sr.replace.
 			FindListBox.SelectedIndex = FindListBoxItems.FindIndexFromSearchString(sr.search);
-			ReplaceListBox.SelectedIndex = 0;
+			ReplaceListBox.SelectedIndex = ReplaceListBoxItems.FindIndexFromSearchString(sr.replace);
 			this.helpProvider1.HelpNamespace = "VelbeRia5.chm";
 			this.helpProvider1.SetHelpKeyword(this, "1490");
 			this.helpProvider1.SetHelpNavigator(this, HelpNavigator.TopicId);

@@ -274,6 +274,26 @@ namespace velbeRia.Tests
 		}
 
 		[Fact]
+		public void ASpecialReplacementIsKeptWhenTheReplaceDialogOpensAgain()
+		{
+			editor.InsertTerText("one\ttwo\tthree", 1);
+			select(0, 0);
+			FormReplace dialog = new FormReplace(doc, main.searchAndReplace);
+			dialog.Show();
+			// Tab character replaced by the paragraph character, chosen from the lists.
+			field<ComboBox>(dialog, "FindListBox").SelectedIndex = 2;
+			field<ComboBox>(dialog, "ReplaceListBox").SelectedIndex = 1;
+			dialog.Close();
+
+			FormReplace again = new FormReplace(doc, main.searchAndReplace);
+			again.Show();
+			answeringMessages(delegate { click(again, "buttonReplaceAll"); });
+			again.Close();
+
+			Assert.Equal("one\x15two\x15three\x15", editor.txGetAllText());
+		}
+
+		[Fact]
 		public void TabStopsOfTheFormatDialogStayWithTheirParagraph()
 		{
 			editor.InsertTerText("Name\tValue\nApples\tthree", 1);
