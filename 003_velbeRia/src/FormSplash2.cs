@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -19,6 +20,7 @@ namespace velbeRia
 		/// </summary>
 		private static FormSplash2 my_Splash = null;
 		private static Thread my_Thread = null;
+		private static ManualResetEvent my_Ready = new ManualResetEvent(false);
 		private static string [] m_SplashLines;
 
 		private System.Windows.Forms.TextBox textBox1;
@@ -45,12 +47,17 @@ namespace velbeRia
 			// STA thread.
 			my_Thread.IsBackground = true; 
 			my_Thread.SetApartmentState(ApartmentState.STA);
+			my_Ready.Reset();
 			my_Thread.Start();
+			// Wait until the splash exists and has a window handle.
+			my_Ready.WaitOne();
 		}
 		private static void ShowForm() 
 		{
 			my_Splash = new FormSplash2();
 			my_Splash.textBox1.Lines=m_SplashLines;
+			IntPtr handle = my_Splash.Handle;
+			my_Ready.Set();
 			// Runs this thread's message loop until the splash closes.
 			Application.Run(my_Splash); 
 		} 
@@ -62,7 +69,8 @@ namespace velbeRia
 	
 		protected override void OnClosing(CancelEventArgs e) 
 		{
-			CloseForm();
+			if (my_Splash != this)
+				CloseForm();
 			base.OnClosing(e);
 		} 
 
@@ -71,7 +79,7 @@ namespace velbeRia
 			if (my_Splash == null)
 				return; 
 			// Close the form  
-			my_Splash.Dispose();
+			my_Splash.Invoke(new MethodInvoker(my_Splash.Close));
 			// Cleared so a later ShowSplashScreen can start a new splash.
 			my_Splash = null; 
 		}
