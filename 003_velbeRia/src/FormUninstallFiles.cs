@@ -455,10 +455,10 @@ namespace velbeRia
 				checkBoxCommonDictionary.Hide();
 				checkBoxCommon.Hide();
 				checkBoxLicense.Hide();
-				// Directory.GetFiles throws if the folder does not exist. An empty folder hides
+				// A missing folder counts as empty. An empty folder hides
 				// the user dictionary box, but its Checked value and bUserDictionary are
 				// unchanged.
-				string[] dirs=System.IO.Directory.GetFiles(WBGlobalSettings.Settings.PathUserDictionary, "*.*");
+				string[] dirs=System.IO.Directory.Exists(WBGlobalSettings.Settings.PathUserDictionary) ? System.IO.Directory.GetFiles(WBGlobalSettings.Settings.PathUserDictionary, "*.*") : new string[0];
 				if (dirs.Length==0) {
 					checkBoxUserDictionary.Hide();
 				}
