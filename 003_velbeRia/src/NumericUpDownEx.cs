@@ -132,7 +132,7 @@ namespace velbeRia
   private void numericUpDownExChanged(WBAttributeType type)
   {
       // Stores whole twips, dropping any fraction; UNDEFINED clears the attribute to null.
-      if (Value != UNDEFINED)
+      if (!_undefined)
       {
           currentFormat.setAttribute(type,
               (object)(int)unitConverter.unitsToTwips(this.Value, _selectedUnit.m_id, _selectedUnit.m_decimalPlaces));
@@ -268,6 +268,8 @@ namespace velbeRia
             {
                 _undefined = true;
                 UpdateEditText();
+                if (autoUpdateCurrentFormat)
+                    numericUpDownExChanged(type);
             }
         }
     }
@@ -478,7 +480,11 @@ namespace velbeRia
     {
         // Empty text means no value, so the field stays blank instead of being re-read.
         if (Text.Equals(""))
+        {
             _undefined = true;
+            if (autoUpdateCurrentFormat)
+                numericUpDownExChanged(type);
+        }
         else
             SetValueWithRespectToUnit(Value, Value, GetUnitFromText());
         base.OnLostFocus(e);
@@ -513,7 +519,6 @@ namespace velbeRia
 
         // Normal processing of non-integer values:
         UpdateTextField();
-        base.OnValueChanged(e);
 
     // special case:
     if (autoUpdateCurrentFormat)
