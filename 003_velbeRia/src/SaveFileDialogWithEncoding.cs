@@ -89,7 +89,8 @@ namespace velbeRia {
 					if (ofnNotify.Code == CDN_TYPECHANGE)
 					{
 						extension = DocumentType.GetExtensionFromSaveFilters(DocumentType.FilterIndexToDocTypeSave(m_Filter,ofn.nFilterIndex)).ToLower();
-						ofn.lpstrDefExt = extension.Substring(1);
+						ofn.lpstrDefExt = extension.TrimStart('.');
+						WBFileDialog.SendMessage(WBFileDialog.GetParent(hdlg),CDM_SETDEFEXT,0,ofn.lpstrDefExt);
 						fileName = this.GetFileName(hdlg);
 						currentExtension = System.IO.Path.GetExtension(fileName).ToLower();
 						if(!currentExtension.Equals(extension))
@@ -259,9 +260,9 @@ namespace velbeRia {
 			ofn.lStructSize = (int)Marshal.SizeOf(ofn);
 
 			ofn.lpstrFilter = m_Filter.Replace('|','\0')+'\0'; 
-			ofn.lpstrFile = m_FileName + new string(' ', 512);
+			ofn.lpstrFile = m_FileName + new string('\0', 512);
 			ofn.nMaxFile = ofn.lpstrFile.Length; 
-			ofn.lpstrFileTitle = Path.GetFileName(m_FileName) + new string(' ', 512);
+			ofn.lpstrFileTitle = Path.GetFileName(m_FileName) + new string('\0', 512);
 			ofn.nMaxFileTitle = ofn.lpstrFileTitle.Length; 
 			ofn.lpstrTitle = m_Title;
 			ofn.lpstrDefExt = m_DefaultExt;

@@ -91,6 +91,7 @@ namespace velbeRia
         protected const int CDM_GETSPEC = (CDM_FIRST + 0);
         protected const int CDM_GETFILEPATH = (CDM_FIRST + 1);
         protected const int CDM_GETFOLDERPATH = (CDM_FIRST + 2);
+        protected const int CDM_SETDEFEXT = (CDM_FIRST + 6);
         /// <summary>
         /// The notification codes are negative numbers, so the hex literals need an unchecked cast
         /// to int.
