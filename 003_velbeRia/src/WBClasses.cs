@@ -25,6 +25,8 @@ namespace velbeRia
 
 		public int GenerateId()
 		{
+			lock (this)
+			{
 			// A server restored by deserialization can come back with this list unset, so it is
 			// recreated before use.
 			if (listOfReturnedIds == null)
@@ -40,6 +42,7 @@ namespace velbeRia
 			
 			id++;
 			return id;
+			}
 		}
 
 		/// <summary>
@@ -48,7 +51,10 @@ namespace velbeRia
 		/// </summary>
 		public void ReturnId(int id)
 		{
-			listOfReturnedIds.Add(id);
+			lock (this)
+			{
+				listOfReturnedIds.Add(id);
+			}
 		}
 
 		private int ReuseId()
