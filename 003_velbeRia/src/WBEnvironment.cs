@@ -320,7 +320,7 @@ namespace velbeRia
                         return " Professional";
                     }
                 }
-                else if (osVersionInfo.wProductType == VER_NT_SERVER)
+                else if (os.Version.Minor == 0)
                 {//servers have far more consistent naming
                     if (os.Version.Minor == 0)
                     {//2000 server
