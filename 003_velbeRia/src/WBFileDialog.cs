@@ -322,12 +322,12 @@ namespace velbeRia
 
 
 		/// <summary>
-		/// The reply is read into MAX_PATH bytes and decoded as UTF-16, so it holds at most 130
-		/// characters. The text is cut at the first NUL, and the method always returns 1.
+		/// The reply is read into MAX_PATH UTF-16 characters. The text is cut at the first NUL,
+		/// if any, and the method always returns 1.
 		/// </summary>
 		public int SendMessage(int hWnd, int Msg, int wParam, ref string FilePath)
 		{
-			byte[] path = new byte[MAX_PATH];
+			byte[] path = new byte[MAX_PATH * 2];
 
 			SendMessage(hWnd, Msg, wParam, path);
 
@@ -335,7 +335,8 @@ namespace velbeRia
 			FilePath = System.Text.Encoding.Unicode.GetString(path);
 			int ret = FilePath.IndexOf('\0');
 
-			FilePath = FilePath.Remove(ret);
+			if (ret >= 0)
+				FilePath = FilePath.Remove(ret);
 
 			return(1);
 		}
@@ -403,7 +404,7 @@ namespace velbeRia
                 {
                     object a = Places[i];
                     bool display = true;
-                    if (a.GetType().Equals(typeof(string)))
+                    if (a != null && a.GetType().Equals(typeof(string)))
                     {
                         // A string entry is a folder path. A missing folder is created, and if
                         // creation fails the entry is skipped.
