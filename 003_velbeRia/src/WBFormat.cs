@@ -347,7 +347,7 @@ namespace velbeRia
                             if (currentFormat[i].type == theStyle[j].type)
                             {
                                 //support "changeStatus" if src (CurrentFormat[i].value) != null and dst (theStyle[j].value) == null
-                                if ((currentFormat[i].value == null) || (theStyle[j].value == null))
+                                if (currentFormat[i].value != null)
                                 {
                                     if ((currentFormat[i].value != null) && (theStyle[j].value != null))
                                     {
