@@ -1205,8 +1205,8 @@ namespace velbeRia
 			if (IbcReference(tempRuleFile, 10011, tempBuffer, 63, true)) // 10011 = braille printwidth in number of Braille cells (without page nr)
 			{
 				int pos = 0;
-				for (; tempBuffer[pos] < 48 
-					&& (tempBuffer[pos] > 57 )
+				for (; (tempBuffer[pos] < 48 
+					|| (tempBuffer[pos] > 57 ))
 					&& tempBuffer[pos] != 0; pos++); 
 				
 				// Only one digit is used, so the result is 0 to 9; 2 is returned when no digit is
