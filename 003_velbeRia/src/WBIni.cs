@@ -109,7 +109,7 @@ namespace velbeRia
             // count excludes that final \0. For "A\0B\0\0" the count is 4, Substring drops the
             // trailing \0, and Split gives "A", "B".
             uint MAX_BUFFER = 32767;
-            IntPtr pReturnedString = Marshal.AllocCoTaskMem((int)MAX_BUFFER);
+            IntPtr pReturnedString = Marshal.AllocCoTaskMem((int)MAX_BUFFER * Marshal.SystemDefaultCharSize);
             uint bytesReturned = GetPrivateProfileSectionNames(pReturnedString, MAX_BUFFER, this.path);
             // A count of 0 covers no sections, a missing file and a buffer that is too small;
             // callers get null, not an empty array.
@@ -132,7 +132,7 @@ namespace velbeRia
         {
             uint MAX_BUFFER = 32767;
 
-            IntPtr pReturnedString = Marshal.AllocCoTaskMem((int)MAX_BUFFER);
+            IntPtr pReturnedString = Marshal.AllocCoTaskMem((int)MAX_BUFFER * Marshal.SystemDefaultCharSize);
             // Entries come back as "key=value" strings separated by \0, in the same layout as
             // SectionNames.
             long bytesReturned = GetPrivateProfileSection(section, pReturnedString, MAX_BUFFER, this.path);
