@@ -33,7 +33,7 @@ namespace velbeRia {
             // fa sì che la lettera sia maiuscola per definire meglio
             szAlpha = szAlpha.ToUpper();
 
-            iRitorno = szAlpha[1] - 65;
+            iRitorno = szAlpha[0] - 65;
 
             if( iRitorno > 25 || iRitorno < 0)
                 return -2;
