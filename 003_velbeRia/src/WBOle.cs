@@ -90,14 +90,19 @@ namespace velbeRia
             /// Members follow the native IStorage vtable order. Adding, removing or reordering any
             /// of them shifts every later call.
             /// </summary>
+            [PreserveSig]
             uint CreateStream(string pwcsName, uint grfMode, uint reserved1, uint reserved2, out ComTypes.IStream ppstm);
+            [PreserveSig]
             uint OpenStream(string pwcsName, IntPtr reserved1, uint grfMode, uint reserved2, out ComTypes.IStream ppstm);
+            [PreserveSig]
             uint CreateStorage(string pwcsName, uint grfMode, uint reserved1, uint reserved2, out IStorage ppstg);
+            [PreserveSig]
             uint OpenStorage(string pwcsName, IStorage pstgPriority, uint grfMode, IntPtr snbExclude, uint reserved, out IStorage ppstg);
             void CopyTo(UInt32 ciidExclude, Guid rgiidExclude, IntPtr snbExclude, IStorage pstgDest);
             void MoveElementTo(String pwcsName, IStorage pstgDest, String pwcsNewName, UInt32 grfFlags);
             void Commit(UInt32 grfCommitFlags);
             void Revert();
+            [PreserveSig]
             uint EnumElements(uint reserved1, IntPtr reserved2, uint reserved3, out IEnumSTATSTG ppenum);
             void DestroyElement(String pwcsName);
             void RenameElement(String pwcsOldName, String pwcsNewName);
@@ -117,7 +122,8 @@ namespace velbeRia
             byte[] data;
             data = ExtractEqData(src_stg);
             // Released even when nothing was found.
-            Marshal.ReleaseComObject(src_stg);
+            if (src_stg != null)
+                Marshal.ReleaseComObject(src_stg);
             return data;
         }
         // handle the extraction of eqution editor data and saving it into a file
@@ -355,6 +361,9 @@ namespace velbeRia
                     return hResult;
                 }
                 hResult = ReadAndDuplicate(srcStg, destStg);
+                // S_FALSE means the sub-storage's elements simply ran out.
+                if (hResult == 1)
+                    hResult = S_OK;
                 Marshal.ReleaseComObject(destStg);
                 Marshal.ReleaseComObject(srcStg);
                 if (hResult != S_OK)

@@ -3,9 +3,8 @@
    hand out are COM objects (vtables) over libgsf, which reads and writes the file format. A storage
    is either read (opened) or written (created), which is what WBOle does with them.
 
-   The code declares most IStorage methods with a uint result and without PreserveSig, so the
-   runtime passes a pointer for that result after the declared arguments: those methods take it
-   and store S_OK there. Names travel as UTF-16 (BSTR/LPWStr). */
+   The methods that the code declares with a uint result keep their signature (PreserveSig), so
+   they hand back the HRESULT itself. Names travel as UTF-16 (BSTR/LPWStr). */
 
 #include <stdio.h>
 #include <stdlib.h>
@@ -172,17 +171,10 @@ static HRESULT Done(void)
 	return S_OK;
 }
 
-static void result(uint32_t *value)
-{
-	if (value)
-		*value = S_OK;
-}
-
 /* ---- IStorage ----------------------------------------------------------------------------- */
 
-static HRESULT CreateStream(Object *self, const wchar16 *name, uint32_t mode, uint32_t r1, uint32_t r2, Object **stream, uint32_t *value)
+static HRESULT CreateStream(Object *self, const wchar16 *name, uint32_t mode, uint32_t r1, uint32_t r2, Object **stream)
 {
-	result(value);
 	if (!stream)
 		return E_POINTER;
 	*stream = NULL;
@@ -203,9 +195,8 @@ static HRESULT CreateStream(Object *self, const wchar16 *name, uint32_t mode, ui
 	return S_OK;
 }
 
-static HRESULT CreateStorage(Object *self, const wchar16 *name, uint32_t mode, uint32_t r1, uint32_t r2, Object **storage, uint32_t *value)
+static HRESULT CreateStorage(Object *self, const wchar16 *name, uint32_t mode, uint32_t r1, uint32_t r2, Object **storage)
 {
-	result(value);
 	if (!storage)
 		return E_POINTER;
 	*storage = NULL;
@@ -239,9 +230,8 @@ static GsfInput *child_named(Object *self, const wchar16 *name, int directory)
 	return child;
 }
 
-static HRESULT OpenStream(Object *self, const wchar16 *name, void *r1, uint32_t mode, uint32_t r2, Object **stream, uint32_t *value)
+static HRESULT OpenStream(Object *self, const wchar16 *name, void *r1, uint32_t mode, uint32_t r2, Object **stream)
 {
-	result(value);
 	if (!stream)
 		return E_POINTER;
 	*stream = NULL;
@@ -257,9 +247,8 @@ static HRESULT OpenStream(Object *self, const wchar16 *name, void *r1, uint32_t 
 	return S_OK;
 }
 
-static HRESULT OpenStorage(Object *self, const wchar16 *name, Object *priority, uint32_t mode, void *exclude, uint32_t reserved, Object **storage, uint32_t *value)
+static HRESULT OpenStorage(Object *self, const wchar16 *name, Object *priority, uint32_t mode, void *exclude, uint32_t reserved, Object **storage)
 {
-	result(value);
 	if (!storage)
 		return E_POINTER;
 	*storage = NULL;
@@ -280,9 +269,8 @@ static HRESULT Commit(Object *self, uint32_t flags)
 	return S_OK;
 }
 
-static HRESULT EnumElements(Object *self, uint32_t r1, void *r2, uint32_t r3, Object **enumerator, uint32_t *value)
+static HRESULT EnumElements(Object *self, uint32_t r1, void *r2, uint32_t r3, Object **enumerator)
 {
-	result(value);
 	if (!enumerator)
 		return E_POINTER;
 	*enumerator = NULL;
