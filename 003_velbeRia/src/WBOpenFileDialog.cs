@@ -75,7 +75,7 @@ namespace velbeRia
                 // User templates take priority. The common folder is read only when the user
                 // folder holds no .wbrt files. Errors are reported in a message box instead of
                 // being thrown.
-                this.files = Directory.GetFiles(WBGlobalSettings.Settings.PathUserTemplates, "*.wbrt");
+                this.files = Directory.Exists(WBGlobalSettings.Settings.PathUserTemplates) ? Directory.GetFiles(WBGlobalSettings.Settings.PathUserTemplates, "*.wbrt") : new string[0];
                 if (files.Length == 0)
                 {
                     this.files = Directory.GetFiles(WBGlobalSettings.Settings.PathCommonTemplates, "*.wbrt");
@@ -243,7 +243,7 @@ namespace velbeRia
                     int selIndex = 0;
                     for (int i = 0; i < this.files.Length; i++)
                     {
-                        if (defTemplate.Equals(Path.GetFileNameWithoutExtension(files[i])))
+                        if (string.Equals(defTemplate, Path.GetFileNameWithoutExtension(files[i])))
                         {
                             selIndex = i;
                         }
