@@ -318,7 +318,7 @@ namespace velbeRia
 
             // Covers local printers plus connections. Level 2 data is needed because the driver
             // name decides the classification.
-            prnArray = enumPrinters(PrinterEnumFlags.PRINTER_ENUM_LOCAL | PrinterEnumFlags.PRINTER_ENUM_CONNECTIONS|PrinterEnumFlags.PRINTER_ENUM_NETWORK);
+            prnArray = enumPrinters(PrinterEnumFlags.PRINTER_ENUM_LOCAL | PrinterEnumFlags.PRINTER_ENUM_CONNECTIONS);
             
             // Null means the sizing call succeeded without a buffer, which enumPrinters treats as
             // nothing to list.
