@@ -62,18 +62,30 @@ namespace velbeRia
                 paraPrinter.DesiredAccess = 8; // PRINTER_ACCESS_USE
 
                 PlatformInvokeWin32.OpenPrinter(printerName, out hPrinter, ref paraPrinter);
+                if (hPrinter == IntPtr.Zero)
+                    return 0;
 
-                uint cbNeeded;
+                uint cbNeeded = 0;
                 {
 
                     // This first call passes no buffer, only to learn how many bytes level 5
                     // needs.
                     GetPrinterDriver(hPrinter, null, 5, null, 0, &cbNeeded);
+                    if (cbNeeded == 0)
+                    {
+                        PlatformInvokeWin32.ClosePrinter(hPrinter);
+                        return 0;
+                    }
 
                     DRIVER_INFO_5 *di5;
 
                     di5 = (DRIVER_INFO_5*) WBIbc.IbcMalloc((int) cbNeeded);
-                    GetPrinterDriver(hPrinter, null, 5, di5, cbNeeded, &cbNeeded);
+                    if (GetPrinterDriver(hPrinter, null, 5, di5, cbNeeded, &cbNeeded) == 0 || di5->pDriverPath == null)
+                    {
+                        WBIbc.IbcFree(di5);
+                        PlatformInvokeWin32.ClosePrinter(hPrinter);
+                        return 0;
+                    }
 
                     // pDriverPath points into the allocated buffer, so the path is copied into a
                     // managed string before the buffer is freed.
