@@ -114,8 +114,12 @@ namespace velbeRia
             }
             catch (System.Exception e)
             {
-                // On an exception, files keeps whatever value it had, and the dialog is still
+                // On an exception, files is left empty, and the dialog is still
                 // constructed.
+                if (files == null)
+                {
+                    files = new string[0];
+                }
                 System.Windows.Forms.MessageBox.Show("Error in: " + System.Reflection.MethodBase.GetCurrentMethod().ToString() + e.Message, "VelbeRia");
             }
         } // WBSelectFileDialog
@@ -293,7 +297,7 @@ namespace velbeRia
                     int index = 0;
                     for (int i = 0; i < files.Length; i++)
                     {
-                        if (template.Equals(System.IO.Path.GetFileNameWithoutExtension(files[i])))
+                        if (template != null && template.Equals(System.IO.Path.GetFileNameWithoutExtension(files[i])))
                             index = i;
 
                         String file = System.IO.Path.GetFileNameWithoutExtension(files[i]);
@@ -413,7 +417,9 @@ namespace velbeRia
                                         // The combo was filled in the same order as files, so its
                                         // selected index is also the index into files; the full
                                         // template path is stored.
-                                        this.m_template = this.files[WBFileDialog.SendMessage(this.m_ComboHandle, CB_GETCURSEL, 0, 0)];
+                                        int selIndex = WBFileDialog.SendMessage(this.m_ComboHandle, CB_GETCURSEL, 0, 0);
+                                        if (selIndex >= 0 && selIndex < this.files.Length)
+                                            this.m_template = this.files[selIndex];
 
                                         //------------------------- check tranlation setting ---------------------------
                                         String ext = System.IO.Path.GetExtension(ofn.lpstrFile).ToLower();
