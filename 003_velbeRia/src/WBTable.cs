@@ -849,12 +849,12 @@ namespace velbeRia
                             allPadcolCellsInCol = false;
                             break;
                         }
-                        if (!allPadcolCellsInCol)
-                        {
-                            break;
-                        }
-                        additionalCols++;
                     }
+                    if (!allPadcolCellsInCol)
+                    {
+                        break;
+                    }
+                    additionalCols++;
                 }//Bug 3 7 end
                 // Rows to insert = nested rows − 1 − reusable filler rows, never below 0. For
                 // example, a 4-row nested table with 1 reusable row inserts 2 rows.
@@ -1261,6 +1261,7 @@ namespace velbeRia
             outputRow.AddCell(tmpCell);
             translatedTableRows.Add(outputRow);
             tmpCell.leftIndent = -1;
+            tmpCell.padcol = false;
         }
 
         /// <summary>
@@ -1274,6 +1275,10 @@ namespace velbeRia
 
             int col_index;
             int row_index;
+            if (rows.Count == 0)
+            {
+                return true;
+            }
             int numberOfCols = rows[0].cells.Count;
             int numberOfRows = rows.Count;
             for (col_index = 0; col_index < numberOfCols; col_index++)

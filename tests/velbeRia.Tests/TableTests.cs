@@ -161,8 +161,8 @@ namespace velbeRia.Tests
 			Assert.Empty(buffer.Tables);
 		}
 
-		[Fact]
-		public void TranslatedDocumentHoldsTheTableText()
+		/// <summary>Braille > Translate with English grade 2 for the Normal style; returns what the translation reported.</summary>
+		private string translate()
 		{
 			WBStyle normal = new WBStyle();
 			normal.setAttribute(WBAttributeType.StyleName, "Normal");
@@ -172,7 +172,6 @@ namespace velbeRia.Tests
 			braille.id = normal.id;
 			braille.setAttribute(WBAttributeType.CharacterTranslationFile, new WBRuleFile("English grade 2.ibk"));
 			te.format.documentBrailleFormatList.addStyle(braille);
-			insertTable();
 
 			WBTranslate translator = new WBTranslate(main, doc);
 			string info = null;
@@ -183,11 +182,42 @@ namespace velbeRia.Tests
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
+			return info;
+		}
 
-			Assert.Equal(WBGlobalSettings.GetString("PB_Success"), info);
+		[Fact]
+		public void TranslatedDocumentHoldsTheTableText()
+		{
+			insertTable();
+
+			Assert.Equal(WBGlobalSettings.GetString("PB_Success"), translate());
 			Assert.Equal("⠠⠆⠋" + Para + "⠠⠐⠝" + Cell + "⠠⠁⠛⠑" + Cell + "⠠⠁⠝⠝" + Cell + "⠼⠉⠁" + Cell + "⠠⠃⠕⠃" + Cell + "⠼⠙⠃" + Cell + "⠠⠁⠋" + Para,
 				doc.teControlTranslated.txGetAllText());
 			Assert.True(doc.teControlTranslated.TerPosTable(0, 2, 1, TeConstants.POS_BEG, 0));
+		}
+
+		[Fact]
+		public void StairStepsTooWideForTheLineStartEachLapAfterAnEmptyLine()
+		{
+			te.InsertTerText("Before\nAfter", 1);
+			te.SetTerCursorPos(1, 0, 1);
+			FormTable dialog = new FormTable(doc);
+			field<NumericUpDown>(dialog, "numericUpDownRows").Value = 1;
+			field<NumericUpDown>(dialog, "numericUpDownColumns").Value = 3;
+			apply(dialog);
+			string[] words = { "1", "2", "3333333333333333333333333333333333" };
+			for (int i = 0; i < words.Length; i++)
+			{
+				Assert.True(te.TerPosTable(0, 0, i, TeConstants.POS_BEG, 1));
+				te.InsertTerText(words[i], 1);
+			}
+			te.format.getDocumentFormat().setAttribute(WBAttributeType.TranslationTableStyle, new WBTableStyleName(WBTableStyle.STAIR_STEP));
+
+			Assert.Equal(WBGlobalSettings.GetString("PB_Success"), translate());
+			// The last column is too wide for a step of its own, so each column starts a lap of
+			// its own, at indent 2, after an empty line.
+			Assert.Equal("⠠⠆⠋" + Para + "  ⠼⠁" + Para + Para + "  ⠼⠃" + Para + Para + "  ⠼" + new string('⠉', 34) + Para + "⠠⠁⠋" + Para,
+				doc.teControlTranslated.txGetAllText());
 		}
 	}
 }
