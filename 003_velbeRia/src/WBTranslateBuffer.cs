@@ -385,6 +385,8 @@ namespace velbeRia {
             // Removing in reverse keeps the indexes that have not been removed yet valid.
             for (int i = j - 1; i >= 0; i--) {
                 int k = toRemove[i];
+                if (k < this.bodyRangeStart)
+                    this.bodyRangeStart--;
                 ranges.RemoveAt(k);
                 fonts.RemoveAt(k);
                 texts.RemoveAt(k);
