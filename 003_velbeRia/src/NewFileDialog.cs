@@ -138,9 +138,9 @@ namespace velbeRia
             ofn.lpstrFilter = m_Filter.Replace('|', '\0') + '\0';
             // Padding gives the native call room to write back the chosen path. nMaxFile must
             // match this buffer length.
-            ofn.lpstrFile = m_FileName + new string(' ', 512);
+            ofn.lpstrFile = m_FileName + new string('\0', 512);
             ofn.nMaxFile = ofn.lpstrFile.Length;
-            ofn.lpstrFileTitle = System.IO.Path.GetFileName(m_FileName) + new string(' ', 512);
+            ofn.lpstrFileTitle = System.IO.Path.GetFileName(m_FileName) + new string('\0', 512);
             ofn.nMaxFileTitle = ofn.lpstrFileTitle.Length;
             ofn.lpstrTitle = m_Title;
             ofn.lpstrDefExt = m_DefaultExt;

@@ -107,11 +107,11 @@ namespace velbeRia
 
             // The padding gives the dialog room to write the chosen path, and nMaxFile is taken
             // from the padded length. A 20-character name gives a 532-character buffer.
-            ofn.lpstrFile = this.m_FileName + new string(' ', 512);
+            ofn.lpstrFile = this.m_FileName + new string('\0', 512);
 
             ofn.nMaxFile = ofn.lpstrFile.Length;
 
-            ofn.lpstrFileTitle = Path.GetFileName(this.m_FileName) + new string(' ', 512);
+            ofn.lpstrFileTitle = Path.GetFileName(this.m_FileName) + new string('\0', 512);
 
             ofn.nMaxFileTitle = ofn.lpstrFileTitle.Length;
 

@@ -100,9 +100,9 @@ namespace velbeRia
             ofn.lpstrFilter = m_Filter.Replace('|', '\0') + '\0';
             // The 512 padding spaces give the native dialog room to write back a path longer than
             // the initial name. nMaxFile takes its length from this padded string.
-            ofn.lpstrFile = m_FileName + new string(' ', 512);
+            ofn.lpstrFile = m_FileName + new string('\0', 512);
             ofn.nMaxFile = ofn.lpstrFile.Length;
-            ofn.lpstrFileTitle = Path.GetFileName(m_FileName) + new string(' ', 512);
+            ofn.lpstrFileTitle = Path.GetFileName(m_FileName) + new string('\0', 512);
             ofn.nMaxFileTitle = ofn.lpstrFileTitle.Length;
             ofn.lpstrTitle = m_Title;
             ofn.lpstrDefExt = m_DefaultExt;
