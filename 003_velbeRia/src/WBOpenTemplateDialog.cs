@@ -74,7 +74,7 @@ namespace velbeRia
 
                 // User templates are searched first. Common templates are searched only when the
                 // user folder holds no .wbrt file.
-                files = Directory.GetFiles(WBGlobalSettings.Settings.PathUserTemplates, "*.wbrt");
+                files = Directory.Exists(WBGlobalSettings.Settings.PathUserTemplates) ? Directory.GetFiles(WBGlobalSettings.Settings.PathUserTemplates, "*.wbrt") : new string[0];
                 if (files.Length == 0)
                 {
                     files = Directory.GetFiles(WBGlobalSettings.Settings.PathCommonTemplates, "*.wbrt");

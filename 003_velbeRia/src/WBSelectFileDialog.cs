@@ -102,7 +102,7 @@ namespace velbeRia
 
                 // User templates take precedence; common templates are only used when the user
                 // folder has none.
-                files = System.IO.Directory.GetFiles(WBGlobalSettings.Settings.PathUserTemplates, "*.wbrt");
+                files = System.IO.Directory.Exists(WBGlobalSettings.Settings.PathUserTemplates) ? System.IO.Directory.GetFiles(WBGlobalSettings.Settings.PathUserTemplates, "*.wbrt") : new string[0];
                 if (files.Length == 0)
                 {
                     files = System.IO.Directory.GetFiles(WBGlobalSettings.Settings.PathCommonTemplates, "*.wbrt");
