@@ -604,17 +604,17 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnClickEvent(object sender, System.EventArgs e)
         {
-            if ((this.a != null))
+            if ((this.ClickHandler != null))
             {
-                this.a(sender, e);
+                this.ClickHandler(sender, e);
             }
         }
 
         internal void RaiseOnDblClick(object sender, System.EventArgs e)
         {
-            if ((this.b != null))
+            if ((this.DblClickEvent != null))
             {
-                this.b(sender, e);
+                this.DblClickEvent(sender, e);
             }
         }
 
@@ -624,9 +624,9 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnKeyDownEvent(object sender, _DTocEvents_KeyDownEvent e)
         {
-            if ((this.c != null))
+            if ((this.KeyDownEvent != null))
             {
-                this.c(sender, e);
+                this.KeyDownEvent(sender, e);
             }
         }
 
@@ -636,17 +636,17 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnKeyPressEvent(object sender, _DTocEvents_KeyPressEvent e)
         {
-            if ((this.d != null))
+            if ((this.KeyPressEvent != null))
             {
-                this.d(sender, e);
+                this.KeyPressEvent(sender, e);
             }
         }
 
         internal void RaiseOnKeyUpEvent(object sender, _DTocEvents_KeyUpEvent e)
         {
-            if ((this.f != null))
+            if ((this.KeyUpEvent != null))
             {
-                this.f(sender, e);
+                this.KeyUpEvent(sender, e);
             }
         }
 
@@ -656,41 +656,41 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnHyperText(object sender, _DTocEvents_HyperTextEvent e)
         {
-            if ((this.g != null))
+            if ((this.HyperTextEvent != null))
             {
-                this.g(sender, e);
+                this.HyperTextEvent(sender, e);
             }
         }
 
         internal void RaiseOnHtml(object sender, _DTocEvents_HtmlEvent e)
         {
-            if ((this.h != null))
+            if ((this.HTMLEvent != null))
             {
-                this.h(sender, e);
+                this.HTMLEvent(sender, e);
             }
         }
 
         internal void RaiseOnModified(object sender, System.EventArgs e)
         {
-            if ((this.i != null))
+            if ((this.ModifiedEvent != null))
             {
-                this.i(sender, e);
+                this.ModifiedEvent(sender, e);
             }
         }
 
         internal void RaiseOnUpdateToolbar(object sender, System.EventArgs e)
         {
-            if ((this.j != null))
+            if ((this.UpdateToolbarEvent != null))
             {
-                this.j(sender, e);
+                this.UpdateToolbarEvent(sender, e);
             }
         }
 
         internal void RaiseOnUpdateStatusbar(object sender, System.EventArgs e)
         {
-            if ((this.k != null))
+            if ((this.UpdateStatusbarEvent != null))
             {
-                this.k(sender, e);
+                this.UpdateStatusbarEvent(sender, e);
             }
         }
 
@@ -700,33 +700,33 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnMouseUpEvent(object sender, _DTocEvents_MouseUpEvent e)
         {
-            if ((this.l != null))
+            if ((this.MouseUpEvent != null))
             {
-                this.l(sender, e);
+                this.MouseUpEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseDownEvent(object sender, _DTocEvents_MouseDownEvent e)
         {
-            if ((this.m != null))
+            if ((this.MouseDownEvent != null))
             {
-                this.m(sender, e);
+                this.MouseDownEvent(sender, e);
             }
         }
 
         internal void RaiseOnAction(object sender, _DTocEvents_ActionEvent e)
         {
-            if ((this.n != null))
+            if ((this.ActionEvent != null))
             {
-                this.n(sender, e);
+                this.ActionEvent(sender, e);
             }
         }
 
         internal void RaiseOnMouseMoveEvent(object sender, _DTocEvents_MouseMoveEvent e)
         {
-            if ((this.o != null))
+            if ((this.MouseMoveEvent != null))
             {
-                this.o(sender, e);
+                this.MouseMoveEvent(sender, e);
             }
         }
 
@@ -735,33 +735,33 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnPreprocess(object sender, _DTocEvents_PreprocessEvent e)
         {
-            if ((this.p != null))
+            if ((this.PreprocessEvent != null))
             {
-                this.p(sender, e);
+                this.PreprocessEvent(sender, e);
             }
         }
 
         internal void RaiseOnTextDrop(object sender, System.EventArgs e)
         {
-            if ((this.q != null))
+            if ((this.TextDropEvent != null))
             {
-                this.q(sender, e);
+                this.TextDropEvent(sender, e);
             }
         }
 
         internal void RaiseOnTextDrag(object sender, System.EventArgs e)
         {
-            if ((this.r != null))
+            if ((this.TextDragEvent != null))
             {
-                this.r(sender, e);
+                this.TextDragEvent(sender, e);
             }
         }
 
         internal void RaiseOnTextBeforeDrop(object sender, System.EventArgs e)
         {
-            if ((this.s != null))
+            if ((this.TextBeforeDropEvent != null))
             {
-                this.s(sender, e);
+                this.TextBeforeDropEvent(sender, e);
             }
         }
 
@@ -771,25 +771,25 @@ namespace velbeRia
         /// </summary>
         internal void RaiseOnPageSizeChanging(object sender, _DTocEvents_PageSizeChangingEvent e)
         {
-            if ((this.t != null))
+            if ((this.PageSizeChangingEvent != null))
             {
-                this.t(sender, e);
+                this.PageSizeChangingEvent(sender, e);
             }
         }
 
         internal void RaiseOnControlCreated(object sender, System.EventArgs e)
         {
-            if ((this.u != null))
+            if ((this.ControlCreatedEvent != null))
             {
-                this.u(sender, e);
+                this.ControlCreatedEvent(sender, e);
             }
         }
 
         internal void RaiseOnSetUserField(object sender, _DTocEvents_SetUserFieldEvent e)
         {
-            if ((this.v != null))
+            if ((this.SetUserFieldEvent != null))
             {
-                this.v(sender, e);
+                this.SetUserFieldEvent(sender, e);
             }
         }
     }

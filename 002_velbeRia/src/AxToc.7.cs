@@ -4,38 +4,16 @@ namespace velbeRia
     using System.Windows.Forms;
 
     /// <summary>
-    /// The handler fields that the RaiseOn* methods call, the public events the application
-    /// subscribes, and the wrappers of the control's members that the other parts leave out.
+    /// The public events the application subscribes, over the handler fields that the RaiseOn*
+    /// methods call, and the wrappers of the control's members that the other parts leave out.
     /// </summary>
     public partial class AxToc
     {
-        private EventHandler a { get { return this.ClickHandler; } }
-        private EventHandler b { get { return this.DblClickEvent; } }
-        private _DTocEvents_KeyDownEventHandler c { get { return this.KeyDownEvent; } }
-        private _DTocEvents_KeyPressEventHandler d { get { return this.KeyPressEvent; } }
-        private _DTocEvents_KeyUpEventHandler f { get { return this.KeyUpEvent; } }
-        private _DTocEvents_HyperTextEventHandler g;
-        private _DTocEvents_HtmlEventHandler h;
-        private EventHandler i;
-        private EventHandler j;
-        private EventHandler k;
-        private _DTocEvents_MouseUpEventHandler l;
-        private _DTocEvents_MouseDownEventHandler m;
-        private _DTocEvents_ActionEventHandler n;
-        private _DTocEvents_MouseMoveEventHandler o;
-        private _DTocEvents_PreprocessEventHandler p;
-        private EventHandler q;
-        private EventHandler r;
-        private EventHandler s;
-        private _DTocEvents_PageSizeChangingEventHandler t;
-        private EventHandler u;
-        private _DTocEvents_SetUserFieldEventHandler v;
-
-        public event _DTocEvents_HyperTextEventHandler HyperText { add { this.g += value; } remove { this.g -= value; } }
-        public event EventHandler Modified { add { this.i += value; } remove { this.i -= value; } }
-        public event EventHandler UpdateToolbar { add { this.j += value; } remove { this.j -= value; } }
-        public event EventHandler UpdateStatusbar { add { this.k += value; } remove { this.k -= value; } }
-        public event _DTocEvents_ActionEventHandler Action { add { this.n += value; } remove { this.n -= value; } }
+        public event _DTocEvents_HyperTextEventHandler HyperText { add { this.HyperTextEvent += value; } remove { this.HyperTextEvent -= value; } }
+        public event EventHandler Modified { add { this.ModifiedEvent += value; } remove { this.ModifiedEvent -= value; } }
+        public event EventHandler UpdateToolbar { add { this.UpdateToolbarEvent += value; } remove { this.UpdateToolbarEvent -= value; } }
+        public event EventHandler UpdateStatusbar { add { this.UpdateStatusbarEvent += value; } remove { this.UpdateStatusbarEvent -= value; } }
+        public event _DTocEvents_ActionEventHandler Action { add { this.ActionEvent += value; } remove { this.ActionEvent -= value; } }
 
         public virtual void AboutBox()
         {

@@ -37,19 +37,19 @@ namespace velbeRia
         public event _DTocEvents_KeyUpEventHandler KeyUpEvent;
         private _DTocEvents_HyperTextEventHandler HyperTextEvent;
         private _DTocEvents_HtmlEventHandler HTMLEvent;
-        private EventHandler EditCutEvent;
-        private EventHandler EditCopyEvent;
-        private EventHandler EditPasteEvent;
+        private EventHandler ModifiedEvent;
+        private EventHandler UpdateToolbarEvent;
+        private EventHandler UpdateStatusbarEvent;
         private _DTocEvents_MouseUpEventHandler MouseUpEvent;
         private _DTocEvents_MouseDownEventHandler MouseDownEvent;
         private _DTocEvents_ActionEventHandler ActionEvent;
         private _DTocEvents_MouseMoveEventHandler MouseMoveEvent;
         private _DTocEvents_PreprocessEventHandler PreprocessEvent;
-        private EventHandler FileImportEvent;
-        private EventHandler FileExportEvent;
-        private EventHandler FilePrintEvent;
+        private EventHandler TextDropEvent;
+        private EventHandler TextDragEvent;
+        private EventHandler TextBeforeDropEvent;
         private _DTocEvents_PageSizeChangingEventHandler PageSizeChangingEvent;
-        private EventHandler TraceImportEvent;
+        private EventHandler ControlCreatedEvent;
         private _DTocEvents_SetUserFieldEventHandler SetUserFieldEvent;
 
         /// <summary>
