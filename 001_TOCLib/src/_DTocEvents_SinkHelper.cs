@@ -101,10 +101,10 @@ namespace TOCLib
         /// The key code arrives by ref, so a handler may overwrite it and the new value goes back
         /// to the control; the second argument is passed by value only.
         /// </summary>
-        public void KeyDown(ref short a, short b)
+        public void KeyDown(ref short KeyCode, short Shift)
         {
             if (m_KeyDownDelegate != null)
-                m_KeyDownDelegate (ref a, b);
+                m_KeyDownDelegate (ref KeyCode, Shift);
 
             return;
 
@@ -114,19 +114,19 @@ namespace TOCLib
         /// By-ref key value: whatever the handler leaves in it is what the control sees after the
         /// call.
         /// </summary>
-        public void KeyPress(ref short a)
+        public void KeyPress(ref short KeyAscii)
         {
             if (m_KeyPressDelegate != null)
-                m_KeyPressDelegate (ref a);
+                m_KeyPressDelegate (ref KeyAscii);
 
             return;
 
         }
 
-        public void KeyUp(ref short a, short b)
+        public void KeyUp(ref short KeyCode, short Shift)
         {
             if (m_KeyUpDelegate != null)
-                m_KeyUpDelegate (ref a, b);
+                m_KeyUpDelegate (ref KeyCode, Shift);
 
             return;
 
@@ -136,19 +136,19 @@ namespace TOCLib
         /// Both strings are by ref; a handler may replace either one, and the replacement is
         /// marshaled back to the control.
         /// </summary>
-        public void HyperText(ref string a, ref string b)
+        public void HyperText(ref string HText, ref string HCode)
         {
             if (m_HyperTextDelegate != null)
-                m_HyperTextDelegate (ref a, ref b);
+                m_HyperTextDelegate (ref HText, ref HCode);
 
             return;
 
         }
 
-        public void Html(int a, int b, int c)
+        public void Html(int message, int wParam, int lParam)
         {
             if (m_HtmlDelegate != null)
-                m_HtmlDelegate (a, b, c);
+                m_HtmlDelegate (message, wParam, lParam);
 
             return;
 
@@ -185,46 +185,46 @@ namespace TOCLib
         /// The two short and two int arguments are passed through unchanged and in the same order
         /// to the handler.
         /// </summary>
-        public void MouseUp(short a, short b, int c, int d)
+        public void MouseUp(short Button, short Shift, int x, int y)
         {
             if (m_MouseUpDelegate != null)
-                m_MouseUpDelegate (a, b, c, d);
+                m_MouseUpDelegate (Button, Shift, x, y);
 
             return;
 
         }
 
-        public void MouseDown(short a, short b, int c, int d)
+        public void MouseDown(short Button, short Shift, int x, int y)
         {
             if (m_MouseDownDelegate != null)
-                m_MouseDownDelegate (a, b, c, d);
+                m_MouseDownDelegate (Button, Shift, x, y);
 
             return;
 
         }
 
-        public void Action(int a, int b)
+        public void Action(int ActionType, int ActionId)
         {
             if (m_ActionDelegate != null)
-                m_ActionDelegate (a, b);
+                m_ActionDelegate (ActionType, ActionId);
 
             return;
 
         }
 
-        public void MouseMove(short a, short b, int c, int d)
+        public void MouseMove(short Button, short Shift, int x, int y)
         {
             if (m_MouseMoveDelegate != null)
-                m_MouseMoveDelegate (a, b, c, d);
+                m_MouseMoveDelegate (Button, Shift, x, y);
 
             return;
 
         }
 
-        public void Preprocess(int a, int b)
+        public void Preprocess(int ActionType, int ActionId)
         {
             if (m_PreprocessDelegate != null)
-                m_PreprocessDelegate (a, b);
+                m_PreprocessDelegate (ActionType, ActionId);
 
             return;
 
@@ -261,10 +261,10 @@ namespace TOCLib
         /// The page size is by ref so a handler can change it while the change is pending; with no
         /// handler the control keeps its own value.
         /// </summary>
-        public void PageSizeChanging(ref int a)
+        public void PageSizeChanging(ref int NewPageSize)
         {
             if (m_PageSizeChangingDelegate != null)
-                m_PageSizeChangingDelegate (ref a);
+                m_PageSizeChangingDelegate (ref NewPageSize);
 
             return;
 
@@ -282,10 +282,10 @@ namespace TOCLib
         /// <summary>
         /// Forwarded only when a handler is set; otherwise the call returns without effect.
         /// </summary>
-        public void SetUserField(int a, int b)
+        public void SetUserField(int PageNo, int TextPos)
         {
             if (m_SetUserFieldDelegate != null)
-                m_SetUserFieldDelegate (a, b);
+                m_SetUserFieldDelegate (PageNo, TextPos);
 
             return;
 
