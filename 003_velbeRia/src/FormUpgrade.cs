@@ -62,6 +62,7 @@ namespace velbeRia
 		private WBIni versionINIFile;
 		
 		private Thread thrDownload;
+		private volatile bool downloadCancelled;
 		Stream strResponse;
 		Stream strLocal;
 		
@@ -376,11 +377,30 @@ namespace velbeRia
 						 	this.Invoke( new UpdateProgessCallback(UpdateCurrentProgress), new Object[] { strLocal.Length,totalSize});
 						 }
 						}
+						catch (Exception ex)
+						{
+							// Cancel closes the streams under this thread, which then ends here
+							// without a message.
+							if (!downloadCancelled)
+							{
+								this.Invoke(new DownloadFailedCallBack(DownloadFailed), new Object[] { ex.Message });
+							}
+							return;
+						}
 						finally
 						{
-							strResponse.Close();
-							strLocal.Close();
-							webResponse.Close();
+							if (strResponse != null)
+							{
+								strResponse.Close();
+							}
+							if (strLocal != null)
+							{
+								strLocal.Close();
+							}
+							if (webResponse != null)
+							{
+								webResponse.Close();
+							}
 						}
 						
 						
@@ -390,8 +410,17 @@ namespace velbeRia
 			}
 
 		}
+		delegate void DownloadFailedCallBack(string message);
+
+		void DownloadFailed(string message)
+		{
+			MessageBox.Show(WBGlobalSettings.GetString("updateText45") + "\n" + message, "VelbeRia");
+			buttonUpgrade.Enabled = true;
+		}
+
 		void buttonCancel_Click(object sender, System.EventArgs e)
 		{
+			downloadCancelled = true;
 			if(webResponse !=null)
 			{
 				webResponse.Close();

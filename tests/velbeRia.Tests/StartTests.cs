@@ -293,6 +293,116 @@ namespace velbeRia.Tests
         }
 
         /// <summary>
+        /// Help > Check for upgrades > Upgrade against a local update site: an installer the site
+        /// lacks is reported and Upgrade is offered again; Cancel during a slow download stops it.
+        /// Neither ends the program.
+        /// </summary>
+        [Fact]
+        public void FailedOrCancelledDownloadLeavesTheUpgradeDialogWorking()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            bool installer = false;
+            HttpListener site = new HttpListener();
+            site.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            site.Start();
+            new System.Threading.Thread(delegate()
+            {
+                while (site.IsListening)
+                {
+                    HttpListenerContext c;
+                    try { c = site.GetContext(); } catch (Exception) { return; }
+                    System.Threading.ThreadPool.QueueUserWorkItem(delegate
+                    {
+                        try
+                        {
+                            string path = c.Request.Url.AbsolutePath;
+                            byte[] body = new byte[2048];
+                            if (path.EndsWith("software.ini"))
+                                body = System.Text.Encoding.ASCII.GetBytes("[VELBERIA]\nlocation=download/\nversion=version.ini\n");
+                            else if (path.EndsWith("version.ini"))
+                                body = System.Text.Encoding.ASCII.GetBytes("[Application]\nversion=5.1.0.0\n[FilesToDownload]\nfile0=velberia5_1_0_0.exe\nrun=velberia5_1_0_0.exe\n[info5.1.0.0]\nNew.\n[end5.1.0.0]\n");
+                            else if (!installer)
+                                c.Response.StatusCode = 404;
+                            // The installer comes slowly: 100 blocks, one each 100 ms.
+                            c.Response.ContentLength64 = path.EndsWith(".exe") && installer ? body.Length * 100 : body.Length;
+                            for (int i = 0; i < c.Response.ContentLength64 / body.Length; i++)
+                            {
+                                c.Response.OutputStream.Write(body, 0, body.Length);
+                                c.Response.OutputStream.Flush();
+                                if (c.Response.ContentLength64 > body.Length)
+                                    System.Threading.Thread.Sleep(100);
+                            }
+                            c.Response.Close();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    });
+                }
+            }).Start();
+            string address = WBGlobalSettings.Settings.WebPageAdress;
+            WBGlobalSettings.Settings.WebPageAdress = "http://127.0.0.1:" + port + "/velbeRia";
+            string said = null;
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
+            user.Interval = 100;
+            user.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
+                    {
+                        said = (string)Application.OpenForms[i].GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Application.OpenForms[i]);
+                        Application.OpenForms[i].Close();
+                    }
+            };
+            // An exception the download thread does not catch ends the program.
+            object lost = null;
+            UnhandledExceptionEventHandler crash = (sender, e) => lost = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += crash;
+            // The program makes its user folder when it loads the settings.
+            Directory.CreateDirectory(WBGlobalSettings.Settings.PathUser);
+            user.Start();
+            FormUpgrade upgrade = new FormUpgrade();
+            Func<string, Control> control = name => (Control)typeof(FormUpgrade).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(upgrade);
+            Action<string> click = name => typeof(FormUpgrade).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(upgrade, new object[] { upgrade, EventArgs.Empty });
+            Action<Func<bool>, int> waitFor = (done, seconds) =>
+            {
+                for (DateTime until = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+            };
+            try
+            {
+                upgrade.Show();
+                click("buttonUpgrade_Click");
+                waitFor(() => said != null, 20);
+                Assert.StartsWith(WBGlobalSettings.GetString("updateText45"), said);
+                Assert.Contains("404", said);
+                Assert.True(control("buttonUpgrade").Enabled);
+
+                installer = true;
+                click("buttonUpgrade_Click");
+                waitFor(() => ((ProgressBar)control("progressBarCurrentProcess")).Value > 0, 20);
+                Assert.InRange(((ProgressBar)control("progressBarCurrentProcess")).Value, 1, 50);
+                said = null;
+                click("buttonCancel_Click");
+                waitFor(() => false, 2);
+                Assert.Null(said);
+                Assert.Equal(DialogResult.Cancel, upgrade.DialogResult);
+                Assert.Null(lost);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.UnhandledException -= crash;
+                user.Dispose();
+                upgrade.Dispose();
+                site.Close();
+                WBGlobalSettings.Settings.WebPageAdress = address;
+            }
+        }
+
+        /// <summary>
         /// The update check offers a version only when it is newer, part by part as numbers.
         /// </summary>
         [Fact]
