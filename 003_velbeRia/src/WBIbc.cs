@@ -686,7 +686,7 @@ namespace velbeRia
 
 			int n = theRules.Length;
 			// The native dialog takes the quoted rule path, then a space, then the parameters; the
-			// returned string uses the same layout, and the parameters start after n + 1
+			// returned string uses the same layout, and the parameters start after n + 3
 			// characters.
 			string tmpStr = "\"" + theRules + "\" " + theParameters;
 			int i;
@@ -709,7 +709,7 @@ namespace velbeRia
 			tmpLen = IbcStrlen(file2) + 1;
 			char* str = (char*)IbcMalloc(4 * tmpLen + 8);
 			Encoding.Default.GetChars(file2, tmpLen, str, tmpLen);
-			theParameters = new string(str + n +1);
+			theParameters = new string(str + n +3);
 			ibcFree(file2);
 			ibcFree(file);
 			ibcFree(str);

@@ -609,7 +609,7 @@ int IbcBr2BTEx(IbcContext *ctx, unsigned char *lpDest, unsigned char cSrc, unsig
 /* ---- dialogs (answer as cancelled) ------------------------------------------------------ */
 
 /* Without an output buffer: whether the rule file has settings to show (none here). Otherwise
-   the parameters come back unchanged in the layout WBIbc reads: the path, a space, the
+   the parameters come back unchanged in the layout they came in: the quoted path, a space, the
    parameters. */
 int IbcRuleSettings(void *hWnd, const unsigned char *szInParams, unsigned char *szOutParams, int iLenOutParams)
 {
@@ -642,7 +642,7 @@ int IbcRuleSettings(void *hWnd, const unsigned char *szInParams, unsigned char *
 		memcpy(path, in, n);
 	}
 	path[n] = 0;
-	snprintf((char *)szOutParams, (size_t)iLenOutParams, "%s %s", path, params);
+	snprintf((char *)szOutParams, (size_t)iLenOutParams, "\"%s\" %s", path, params);
 	return 0;
 }
 

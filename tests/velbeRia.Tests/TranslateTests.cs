@@ -84,6 +84,20 @@ namespace velbeRia.Tests
             Assert.False(doc.BrailleView);
         }
 
+        /// <summary>
+        /// Braille > Translation properties: the rule file's settings dialog hands its parameters
+        /// back as they were when nothing is changed in it.
+        /// </summary>
+        [Fact]
+        public void RuleFilePropertiesGiveTheParametersBack()
+        {
+            WBIbc ibc = doc.teControl.ibc;
+            ibc.ruleFile = new WBRuleFile("English grade 2.ibk").NameFullPath;
+            ibc.parameters = "-g2 -cap";
+            ibc.RuleSettings(IntPtr.Zero);
+            Assert.Equal("-g2 -cap", ibc.parameters);
+        }
+
         [Fact]
         public void StopRequestLeavesNoTranslation()
         {
