@@ -284,7 +284,7 @@ namespace velbeRia
 					if (!frmDoc.teControl.IsStyleUsedInDocument(frmDoc, (WBStyle) lstBox.SelectedItems [idx]) && lstBox.SelectedItems [idx].ToString() != ("Default Paragraph Font"))
 					{
 						styleList.Remove((WBStyle) lstBox.SelectedItems [idx]);
-						frmDoc.teControl.DeleteStyleInTer((WBStyle) listBoxStyle.SelectedItems [idx]);
+						frmDoc.teControl.DeleteStyleInTer((WBStyle) lstBox.SelectedItems [idx]);
 					}
 				}
 				reloadStyleListBoxdataSources();

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -96,6 +97,51 @@ namespace velbeRia.Tests
             ibc.parameters = "-g2 -cap";
             ibc.RuleSettings(IntPtr.Zero);
             Assert.Equal("-g2 -cap", ibc.parameters);
+        }
+
+        /// <summary>
+        /// Braille > Translation properties: Delete under the paragraph styles removes the style
+        /// selected there from the editor, also when the other lists kept another selection (the
+        /// switch of styles was cancelled at the prompt about unapplied changes).
+        /// </summary>
+        [Fact]
+        public void DeletingAParagraphStyleRemovesTheOneSelectedInThatList()
+        {
+            WBStyleList styles = doc.teControl.format.styleList;
+            foreach (string name in new string[] { "Mine", "Other" })
+            {
+                WBStyle style = new WBStyle();
+                style.setAttribute(WBAttributeType.StyleName, name);
+                styles.addStyle(style);
+            }
+            doc.teControl.updateStyles();
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
+            user.Interval = 100;
+            user.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
+                        Application.OpenForms[i].Close();
+            };
+            FormTranslate dialog = new FormTranslate(doc, WBGlobalSettings.Settings);
+            BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            ListBox paragraphStyles = (ListBox)typeof(FormTranslate).GetField("listBoxParagraphStyle", hidden).GetValue(dialog);
+            try
+            {
+                user.Start();
+                dialog.Show();
+                paragraphStyles.SelectedIndex = paragraphStyles.Items.IndexOf(styles.getStyle("Mine"));
+                typeof(FormTranslate).GetMethod("buttonParagraphDeleteStyle_Click", hidden).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+            }
+            finally
+            {
+                user.Dispose();
+                dialog.Dispose();
+            }
+            string mine = "Mine", other = "Other", normal = "Normal";
+            Assert.True(doc.teControl.TerGetStyleIdU(ref mine) < 0);
+            Assert.True(doc.teControl.TerGetStyleIdU(ref other) > 0);
+            Assert.True(doc.teControl.TerGetStyleIdU(ref normal) >= 0);
         }
 
         [Fact]
