@@ -862,8 +862,8 @@ namespace velbeRia
 			updateMargins();
 			int headerpos = (int) numericUpDownMarginsTop.TwipsValue;
 			setHeaderPos(headerpos);
-			// The footer positions also receive the top-margin value.
-			setFooterPos(headerpos);
+			// The footer positions receive the bottom margin, as in TransferHeaderFooterPosToAllPos.
+			setFooterPos((int)currentFormat.getAttribute(WBAttributeType.PageMarginBottom).value);
 			bValidateMarginsAgainstEmbosser = true;
 		}
 		
