@@ -227,8 +227,9 @@ namespace velbeRia
 
         
         /// <summary>
-        /// Maps major 4 to NT 4.0, major 5 to 2000/XP/Server 2003 plus an edition suffix, and major
-        /// 6 to a GetProductInfo name. Any other major returns an empty string.
+        /// Maps major 4 to NT 4.0, major 5 to 2000/XP/Server 2003 plus an edition suffix, 6.0 to a
+        /// GetProductInfo name and 6.1 to 6.3 to 7, 8 and 8.1 or their servers. Any other major
+        /// returns an empty string.
         /// </summary>
         public string GetOSName()
         {
@@ -263,9 +264,28 @@ namespace velbeRia
                     }
                     name += GetOSProductType();
                     break;
-                // GetOSProductType2 supplies the whole name, including the "Windows " prefix.
+                // For 6.0, GetOSProductType2 supplies the whole Vista or Server 2008 name,
+                // including the "Windows " prefix. 6.1 to 6.3 are 7, 8 and 8.1, or their servers.
                 case 6:
-                    name += GetOSProductType2();
+                    if (minor == 0)
+                    {
+                        name += GetOSProductType2();
+                        break;
+                    }
+                    bool server = GetVersionEx(ref osVersionInfo) && osVersionInfo.wProductType != VER_NT_WORKSTATION;
+                    name = "Windows";
+                    if (minor == 1)
+                    {
+                        name += server ? " Server 2008 R2" : " 7";
+                    }
+                    else if (minor == 2)
+                    {
+                        name += server ? " Server 2012" : " 8";
+                    }
+                    else if (minor == 3)
+                    {
+                        name += server ? " Server 2012 R2" : " 8.1";
+                    }
                     break;
             }
 
