@@ -143,11 +143,8 @@ namespace velbeRia
                 }
                 else if (prevTerCell != null && prevTerCell.nextCell == -1)
                 {
-                    if (aTerCell.originalText.Length > 0)
-                    {
-                        cur_row_index++;
-                        cur_col_index = 0;
-                    }
+                    cur_row_index++;
+                    cur_col_index = 0;
                 }
                 else if (prevTerCell != null)
                 {
