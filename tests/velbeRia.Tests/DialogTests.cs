@@ -23,6 +23,7 @@ namespace velbeRia.Tests
 
 		public DialogTests()
 		{
+			TestHost.ProvideProgramFiles();
 			savedMode = WBGlobalSettings.getUserRegistryFlag(ModeFlag);
 			WBGlobalSettings.setUserRegistryFlag("Light", ModeFlag);
 			main = new FormMain();
@@ -40,7 +41,6 @@ namespace velbeRia.Tests
 		[Fact]
 		public void SpellingReplacementsAndDeletionsEditTheDocument()
 		{
-			TestHost.ProvideProgramFiles();
 			main.wordDictionary.DictionaryFile = "en-US.dic";
 			doc.MdiParent = main;
 			// Load (which hands the main window's dictionary to the document) runs when the main
