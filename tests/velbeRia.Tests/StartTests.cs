@@ -268,18 +268,10 @@ namespace velbeRia.Tests
             Form shown = new Form();
             string site = WBGlobalSettings.Settings.WebPageAdress;
             WBGlobalSettings.Settings.WebPageAdress = "http://127.0.0.1:1/velbeRia";
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
-            user.Interval = 100;
-            user.Tick += delegate
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
-                        Application.OpenForms[i].Close();
-            };
+            System.Windows.Forms.Timer user = TestHost.CloseMessageBoxes(text => { });
             try
             {
                 shown.Show();
-                user.Start();
                 typeof(FormMain).GetMethod("checkForUpgradesToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
                 Assert.True(shown.Enabled);
             }
@@ -346,24 +338,13 @@ namespace velbeRia.Tests
             string address = WBGlobalSettings.Settings.WebPageAdress;
             WBGlobalSettings.Settings.WebPageAdress = "http://127.0.0.1:" + port + "/velbeRia";
             string said = null;
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
-            user.Interval = 100;
-            user.Tick += delegate
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
-                    {
-                        said = (string)Application.OpenForms[i].GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Application.OpenForms[i]);
-                        Application.OpenForms[i].Close();
-                    }
-            };
             // An exception the download thread does not catch ends the program.
             object lost = null;
             UnhandledExceptionEventHandler crash = (sender, e) => lost = e.ExceptionObject;
             AppDomain.CurrentDomain.UnhandledException += crash;
             // The program makes its user folder when it loads the settings.
             Directory.CreateDirectory(WBGlobalSettings.Settings.PathUser);
-            user.Start();
+            System.Windows.Forms.Timer user = TestHost.CloseMessageBoxes(text => said = text);
             FormUpgrade upgrade = new FormUpgrade();
             Func<string, Control> control = name => (Control)typeof(FormUpgrade).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(upgrade);
             Action<string> click = name => typeof(FormUpgrade).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(upgrade, new object[] { upgrade, EventArgs.Empty });

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace velbeRia.Tests
@@ -41,6 +43,27 @@ namespace velbeRia.Tests
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A user who closes every message box the program shows (a closed box answers Cancel),
+        /// handing its text to said. The returned timer runs until it is disposed.
+        /// </summary>
+        public static Timer CloseMessageBoxes(Action<string> said)
+        {
+            Timer user = new Timer();
+            user.Interval = 100;
+            user.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
+                    {
+                        said((string)Application.OpenForms[i].GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Application.OpenForms[i]));
+                        Application.OpenForms[i].Close();
+                    }
+            };
+            user.Start();
+            return user;
         }
     }
 }

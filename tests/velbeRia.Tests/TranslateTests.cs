@@ -115,20 +115,12 @@ namespace velbeRia.Tests
                 styles.addStyle(style);
             }
             doc.teControl.updateStyles();
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer();
-            user.Interval = 100;
-            user.Tick += delegate
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                    if (Application.OpenForms[i].GetType().Name == "MessageBoxForm")
-                        Application.OpenForms[i].Close();
-            };
+            System.Windows.Forms.Timer user = TestHost.CloseMessageBoxes(text => { });
             FormTranslate dialog = new FormTranslate(doc, WBGlobalSettings.Settings);
             BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
             ListBox paragraphStyles = (ListBox)typeof(FormTranslate).GetField("listBoxParagraphStyle", hidden).GetValue(dialog);
             try
             {
-                user.Start();
                 dialog.Show();
                 paragraphStyles.SelectedIndex = paragraphStyles.Items.IndexOf(styles.getStyle("Mine"));
                 typeof(FormTranslate).GetMethod("buttonParagraphDeleteStyle_Click", hidden).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
